@@ -1,5 +1,5 @@
 using Lorvolin.PRIVATRA.ICV.SDK3;
-using Lorvolin.PRIVATRA.ICV.SDK3.WAPConfig;
+using static Lorvolin.PRIVATRA.ICV.SDK3.WAPConfig;
 
 namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 {

@@ -1,10 +1,9 @@
 using System;
-using Lorvolin.PRIVATRA.ICV.SDK;
-using Lorvolin.PRIVATRA.ICV.SDK.IO;
-using Lorvolin.PRIVATRA.ICV.SDK.WAPConfig;
+using Lorvolin.PRIVATRA.ICV.SDK3;
+using static Lorvolin.PRIVATRA.ICV.SDK3.WAPConfig;
 using Lorvolin.PRIVATRA.ICV.COMMON;
 
-namespace Lorvolin.PRIVATRA.ICV.WAP
+namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 {
     public class ConfigCtrlDateTime
     {
@@ -116,10 +115,10 @@ namespace Lorvolin.PRIVATRA.ICV.WAP
                     switch (timeSettingConfig.TimeSettings.Style.value)
                     {
                         case @"YYYY-MM-DD hh:mm:ss":
-                            info.Style = Lorvolin.PRIVATRA.ICV.SDK.DateTimeStyle.YYYYMMDD;
+                            info.Style = Lorvolin.PRIVATRA.ICV.SDK3.DateTimeStyle.YYYYMMDD;
                             break;
                         case @"MM/DD/YYYY hh:mm:ss":
-                            info.Style = Lorvolin.PRIVATRA.ICV.SDK.DateTimeStyle.MMDDYYYY;
+                            info.Style = Lorvolin.PRIVATRA.ICV.SDK3.DateTimeStyle.MMDDYYYY;
                             break;
                     }
                 }
@@ -136,10 +135,10 @@ namespace Lorvolin.PRIVATRA.ICV.WAP
             {
                 switch(info.Style)
                 {
-                    case Lorvolin.PRIVATRA.ICV.SDK.DateTimeStyle.YYYYMMDD:
+                    case Lorvolin.PRIVATRA.ICV.SDK3.DateTimeStyle.YYYYMMDD:
                         TimeSettingsConfig.TimeSettings.Style.value = DateTimeStyle.ISO_FORMAT;
                         break;
-                    case Lorvolin.PRIVATRA.ICV.SDK.DateTimeStyle.MMDDYYYY:
+                    case Lorvolin.PRIVATRA.ICV.SDK3.DateTimeStyle.MMDDYYYY:
                         TimeSettingsConfig.TimeSettings.Style.value = DateTimeStyle.USA_FORMAT;
                         break;
                 }

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Lorvolin.PRIVATRA.ICV.COMMON;
 using Lorvolin.PRIVATRA.ICV.SDK3;
-using Lorvolin.PRIVATRA.ICV.SDK3.WAPConfig;
+using static Lorvolin.PRIVATRA.ICV.SDK3.WAPConfig;
 using System.Text.RegularExpressions;
 
 namespace Lorvolin.PRIVATRA.ICV.BWCConfig

@@ -1,4 +1,4 @@
-using Lorvolin.PRIVATRA.ICV.SDK3.WAPConfig;
+using static Lorvolin.PRIVATRA.ICV.SDK3.WAPConfig;
 using Lorvolin.PRIVATRA.ICV.SDK3;
 using System.Collections.Generic;
 using System.Linq;

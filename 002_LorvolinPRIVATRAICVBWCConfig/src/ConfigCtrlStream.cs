@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 
 using Lorvolin.PRIVATRA.ICV.SDK3;
-using Lorvolin.PRIVATRA.ICV.SDK3.WAPConfig;
+using static Lorvolin.PRIVATRA.ICV.SDK3.WAPConfig;
 
 namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Lorvolin.PRIVATRA.ICV.SDK3;
-using Lorvolin.PRIVATRA.ICV.SDK3.WAPConfig;
+using static Lorvolin.PRIVATRA.ICV.SDK3.WAPConfig;
 using Lorvolin.PRIVATRA.ICV.COMMON;
 
 namespace Lorvolin.PRIVATRA.ICV.BWCConfig
@@ -59,6 +59,29 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
         }
 
         #region 基本操作
+        /// <summary>
+        /// 情報を表示します。
+        /// </summary>
+        public virtual void DisplayInfo()
+        {
+        }
+
+        /// <summary>
+        /// 設定項目を適用します。0 は成功です。
+        /// </summary>
+        protected virtual WAPErrorID ApplySettingItems()
+        {
+            return 0;
+        }
+
+        /// <summary>
+        /// 適用前に確認します。
+        /// </summary>
+        protected virtual bool ConfirmBeforeApplyChanges()
+        {
+            return true;
+        }
+
         /// <summary>
         /// 情報を適用します。
         /// </summary>

@@ -3,15 +3,11 @@ using System.Xml.Serialization;
 using System.Drawing.Imaging;
 using System.Security.Cryptography;
 
-using Lorvolin.PRIVATRA.ICV.BWCSDK;
-using Lorvolin.PRIVATRA.ICV.WAP.Util;
-using Lorvolin.PRIVATRA.ShareLib.Utils.FileUtil;
-using Lorvolin.PRIVATRA.ICV.WAP.Model.Encryption;
-
-using WAP_SDK.Logger;
+using Lorvolin.PRIVATRA.ICV.BWCSDK3;
 
 
-namespace Lorvolin.PRIVATRA.ICV.WAP
+
+namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 {
     /// <summary>
     /// Shared state for the in-car application: paths, version, vehicle identity, mode flags and
@@ -31,6 +27,11 @@ namespace Lorvolin.PRIVATRA.ICV.WAP
         public bool isDevelopMode { get; set; } = false;
         public bool isDebugMode { get; set; } = false;
 
+        public WAPDataContainer(bool developMode)
+        {
+            isDevelopMode = developMode;
+        }
+
         private DriveDetector driveDetector;
 
         /// <summary>
@@ -41,7 +42,7 @@ namespace Lorvolin.PRIVATRA.ICV.WAP
             {
                 if (driveDetector == null)
                 {
-                    driveDetector = new DriveDetector();
+                    driveDetector = new DriveDetector(isDevelopMode);
                 }
                 return driveDetector;
 

@@ -2,10 +2,10 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Lorvolin.PRIVATRA.ICV.COMMON;
-using Lorvolin.PRIVATRA.ICV.SDK;
-using Lorvolin.PRIVATRA.ICV.SDK.WAPConfig;
+using Lorvolin.PRIVATRA.ICV.SDK3;
+using static Lorvolin.PRIVATRA.ICV.SDK3.WAPConfig;
 
-namespace Lorvolin.PRIVATRA.ICV.WAP
+namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 {
     /// <summary>
     /// 管理者画面

@@ -2,9 +2,9 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using Lorvolin.PRIVATRA.ICV.SDK;
+using Lorvolin.PRIVATRA.ICV.SDK3;
 
-namespace Lorvolin.PRIVATRA.ICV.WAP
+namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 {
 	public partial class frmCamera : SettingPanelBase
 	{

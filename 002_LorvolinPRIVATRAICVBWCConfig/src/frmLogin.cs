@@ -1,7 +1,7 @@
 using Lorvolin.PRIVATRA.ICV.APFW;
 using Lorvolin.PRIVATRA.ICV.BWCSDK3;
 using Lorvolin.PRIVATRA.ICV.COMMON;
-using Lorvolin.PRIVATRA.ICV.SDK3.WAPConfig;
+using static Lorvolin.PRIVATRA.ICV.SDK3.WAPConfig;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;

@@ -3,7 +3,7 @@ using Lorvolin.PRIVATRA.ICV.BWCConfig;
 using Lorvolin.PRIVATRA.ICV.BWCSDK3;
 using Lorvolin.PRIVATRA.ICV.COMMON;
 using Lorvolin.PRIVATRA.ICV.SDK3;
-using Lorvolin.PRIVATRA.ICV.SDK3.WAPConfig;
+using static Lorvolin.PRIVATRA.ICV.SDK3.WAPConfig;
 using System;
 using System.Collections.Generic;
 using System.Linq;

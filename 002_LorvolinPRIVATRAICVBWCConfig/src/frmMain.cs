@@ -15,8 +15,7 @@ using System.Xml;
 using System.Xml.Serialization;
 using System.Xml.Schema;
 using Lorvolin.PRIVATRA.ICV.SDK3;
-using Lorvolin.PRIVATRA.ICV.SDK3.WAPConfig;
-using Lorvolin.PRIVATRA.ICV.BWCConfig.common;
+using static Lorvolin.PRIVATRA.ICV.SDK3.WAPConfig;
 using System.Xml.Linq;
 
 namespace Lorvolin.PRIVATRA.ICV.BWCConfig

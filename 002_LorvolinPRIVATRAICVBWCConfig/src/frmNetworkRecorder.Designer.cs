@@ -1,4 +1,4 @@
-namespace Lorvolin.PRIVATRA.ICV.WAP
+namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 {
     partial class frmNetworkRecorder
     {
@@ -48,15 +48,15 @@ namespace Lorvolin.PRIVATRA.ICV.WAP
             this.tbxST1SSIDToBeSet = new System.Windows.Forms.TextBox();
             this.tbxST1SSIDToBeReplaced = new System.Windows.Forms.TextBox();
             this.label7 = new System.Windows.Forms.Label();
-            this.tbxST1Gateway = new Lorvolin.PRIVATRA.ICV.WAP.IPAddressTextBox();
+            this.tbxST1Gateway = new Lorvolin.PRIVATRA.ICV.BWCConfig.IPAddressTextBox();
             this.label9 = new System.Windows.Forms.Label();
             this.panel2 = new System.Windows.Forms.Panel();
             this.rbtAPDisable = new System.Windows.Forms.RadioButton();
             this.rbtAPEnable = new System.Windows.Forms.RadioButton();
             this.label4 = new System.Windows.Forms.Label();
             this.label5 = new System.Windows.Forms.Label();
-            this.tbxST1Subnet = new Lorvolin.PRIVATRA.ICV.WAP.IPAddressTextBox();
-            this.tbxST1IPAddress = new Lorvolin.PRIVATRA.ICV.WAP.IPAddressTextBox();
+            this.tbxST1Subnet = new Lorvolin.PRIVATRA.ICV.BWCConfig.IPAddressTextBox();
+            this.tbxST1IPAddress = new Lorvolin.PRIVATRA.ICV.BWCConfig.IPAddressTextBox();
             this.label3 = new System.Windows.Forms.Label();
             this.cmbST1DHCP = new System.Windows.Forms.ComboBox();
             this.label2 = new System.Windows.Forms.Label();

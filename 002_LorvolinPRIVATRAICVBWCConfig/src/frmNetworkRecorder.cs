@@ -1,7 +1,7 @@
-namespace Lorvolin.PRIVATRA.ICV.WAP
+namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 {
-    using Lorvolin.PRIVATRA.ICV.SDK;
-    using Lorvolin.PRIVATRA.ICV.SDK.WAPConfig;
+    using Lorvolin.PRIVATRA.ICV.SDK3;
+    using static Lorvolin.PRIVATRA.ICV.SDK3.WAPConfig;
     using System;
     using System.ComponentModel;
     using System.Drawing;

@@ -1,7 +1,7 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 
-namespace Lorvolin.PRIVATRA.ICV.WAP
+namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 {
     partial class frmNetworkSP
     {
@@ -26,7 +26,7 @@ namespace Lorvolin.PRIVATRA.ICV.WAP
             this.rbtAPEnable = new System.Windows.Forms.RadioButton();
             this.grpAP = new System.Windows.Forms.GroupBox();
             this.cbxBroadcastSSID = new System.Windows.Forms.CheckBox();
-            this.tbxAPGateway = new Lorvolin.PRIVATRA.ICV.WAP.IPAddressTextBox();
+            this.tbxAPGateway = new Lorvolin.PRIVATRA.ICV.BWCConfig.IPAddressTextBox();
             this.label9 = new System.Windows.Forms.Label();
             this.tbxAPKey = new System.Windows.Forms.TextBox();
             this.label8 = new System.Windows.Forms.Label();
@@ -35,8 +35,8 @@ namespace Lorvolin.PRIVATRA.ICV.WAP
             this.tbxAPSSID = new System.Windows.Forms.TextBox();
             this.label6 = new System.Windows.Forms.Label();
             this.label4 = new System.Windows.Forms.Label();
-            this.tbxAPSubnet = new Lorvolin.PRIVATRA.ICV.WAP.IPAddressTextBox();
-            this.tbxAPIPAddress = new Lorvolin.PRIVATRA.ICV.WAP.IPAddressTextBox();
+            this.tbxAPSubnet = new Lorvolin.PRIVATRA.ICV.BWCConfig.IPAddressTextBox();
+            this.tbxAPIPAddress = new Lorvolin.PRIVATRA.ICV.BWCConfig.IPAddressTextBox();
             this.label3 = new System.Windows.Forms.Label();
             this.cmbAPDHCP = new System.Windows.Forms.ComboBox();
             this.label2 = new System.Windows.Forms.Label();
@@ -346,7 +346,7 @@ namespace Lorvolin.PRIVATRA.ICV.WAP
         private System.Windows.Forms.RadioButton rbtAPDisable;
         private System.Windows.Forms.RadioButton rbtAPEnable;
         private System.Windows.Forms.GroupBox grpAP;
-        private Lorvolin.PRIVATRA.ICV.WAP.IPAddressTextBox tbxAPGateway;
+        private Lorvolin.PRIVATRA.ICV.BWCConfig.IPAddressTextBox tbxAPGateway;
         private System.Windows.Forms.Label label9;
         private System.Windows.Forms.TextBox tbxAPKey;
         private System.Windows.Forms.Label label8;
@@ -355,8 +355,8 @@ namespace Lorvolin.PRIVATRA.ICV.WAP
         private System.Windows.Forms.TextBox tbxAPSSID;
         private System.Windows.Forms.Label label6;
         private System.Windows.Forms.Label label4;
-        private Lorvolin.PRIVATRA.ICV.WAP.IPAddressTextBox tbxAPSubnet;
-        private Lorvolin.PRIVATRA.ICV.WAP.IPAddressTextBox tbxAPIPAddress;
+        private Lorvolin.PRIVATRA.ICV.BWCConfig.IPAddressTextBox tbxAPSubnet;
+        private Lorvolin.PRIVATRA.ICV.BWCConfig.IPAddressTextBox tbxAPIPAddress;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.ComboBox cmbAPDHCP;
         private System.Windows.Forms.Label label2;

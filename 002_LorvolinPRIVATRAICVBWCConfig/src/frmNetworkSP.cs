@@ -1,10 +1,10 @@
-using Lorvolin.PRIVATRA.ICV.SDK;
-using Lorvolin.PRIVATRA.ICV.SDK.WAPConfig;
+using Lorvolin.PRIVATRA.ICV.SDK3;
+using static Lorvolin.PRIVATRA.ICV.SDK3.WAPConfig;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-namespace Lorvolin.PRIVATRA.ICV.WAP
+namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 {
     public partial class frmNetworkSP : SettingPanelBase
     {

@@ -1,4 +1,4 @@
-namespace Lorvolin.PRIVATRA.ICV.WAP
+namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 {
     partial class frmRecording
     {

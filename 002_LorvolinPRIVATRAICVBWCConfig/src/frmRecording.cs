@@ -3,13 +3,13 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 
-namespace Lorvolin.PRIVATRA.ICV.WAP
+namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 {
     public partial class frmRecording : SettingPanelBase
     {
         private WAPCtrl ctrl;
 
-        private SDK.WAPConfig.RecordingInfo info;
+        private SDK3.WAPConfig.RecordingInfo info;
 
         /// <summary>
         /// These hold the initial default tag values for classify switches 1 to 3. They are null
@@ -45,7 +45,7 @@ namespace Lorvolin.PRIVATRA.ICV.WAP
 
             switch (info.rec.RecordingMode)
             {
-                case SDK.BWCRecMode.CONTINUOUS:
+                case SDK3.BWCRecMode.CONTINUOUS:
                     cmbRecMode.SelectedIndex = 1;
                     break;
                 default:
@@ -56,16 +56,16 @@ namespace Lorvolin.PRIVATRA.ICV.WAP
             // Index 0 is "Continue"; unlisted values show as it.
             switch (info.rec.RecContinueTime)
             {
-                case SDK.RecContinueTime.MINUTES_10:
+                case SDK3.RecContinueTime.MINUTES_10:
                     cmbRecContinueTime.SelectedIndex = 1;
                     break;
-                case SDK.RecContinueTime.MINUTES_15:
+                case SDK3.RecContinueTime.MINUTES_15:
                     cmbRecContinueTime.SelectedIndex = 2;
                     break;
-                case SDK.RecContinueTime.MINUTES_30:
+                case SDK3.RecContinueTime.MINUTES_30:
                     cmbRecContinueTime.SelectedIndex = 3;
                     break;
-                case SDK.RecContinueTime.MINUTES_60:
+                case SDK3.RecContinueTime.MINUTES_60:
                     cmbRecContinueTime.SelectedIndex = 4;
                     break;
                 default:
@@ -115,13 +115,13 @@ namespace Lorvolin.PRIVATRA.ICV.WAP
             // shows as 1280.
             switch (info.stream.Resolution)
             {
-                case SDK.BWCResolution.WIDTH_640:
+                case SDK3.BWCResolution.WIDTH_640:
                     switch (info.stream.TransferRate)
                     {
-                        case SDK.BitRate.BITRATE_2_0_MB:
+                        case SDK3.BitRate.BITRATE_2_0_MB:
                             cmbResolutionAndBitrate.SelectedIndex = 4;
                             break;
-                        case SDK.BitRate.BITRATE_1_0_MB:
+                        case SDK3.BitRate.BITRATE_1_0_MB:
                             cmbResolutionAndBitrate.SelectedIndex = 5;
                             break;
                         default:
@@ -129,13 +129,13 @@ namespace Lorvolin.PRIVATRA.ICV.WAP
                             break;
                     }
                     break;
-                case SDK.BWCResolution.WIDTH_432:
+                case SDK3.BWCResolution.WIDTH_432:
                     switch (info.stream.TransferRate)
                     {
-                        case SDK.BitRate.BITRATE_1_0_MB:
+                        case SDK3.BitRate.BITRATE_1_0_MB:
                             cmbResolutionAndBitrate.SelectedIndex = 7;
                             break;
-                        case SDK.BitRate.BITRATE_750_KB:
+                        case SDK3.BitRate.BITRATE_750_KB:
                             cmbResolutionAndBitrate.SelectedIndex = 8;
                             break;
                         default:
@@ -146,10 +146,10 @@ namespace Lorvolin.PRIVATRA.ICV.WAP
                 default:
                     switch (info.stream.TransferRate)
                     {
-                        case SDK.BitRate.BITRATE_4_0_MB:
+                        case SDK3.BitRate.BITRATE_4_0_MB:
                             cmbResolutionAndBitrate.SelectedIndex = 1;
                             break;
-                        case SDK.BitRate.BITRATE_2_0_MB:
+                        case SDK3.BitRate.BITRATE_2_0_MB:
                             cmbResolutionAndBitrate.SelectedIndex = 2;
                             break;
                         default:
@@ -164,7 +164,7 @@ namespace Lorvolin.PRIVATRA.ICV.WAP
             // the first button alone would leave neither checked.
             rbtPowerDisconnectionOff.Checked = !rbtPowerDisconnectionOn.Checked;
 
-            rbtSnapshotEnable.Checked = (info.snapshot.Button == SDK.SnapshotButton.ENABLE);
+            rbtSnapshotEnable.Checked = (info.snapshot.Button == SDK3.SnapshotButton.ENABLE);
             rbtSnapshotDisable.Checked = !rbtSnapshotEnable.Checked;
 
             rbtSimulRecON.Checked = info.startRecording.IsSimulRec;
@@ -208,15 +208,15 @@ namespace Lorvolin.PRIVATRA.ICV.WAP
                     break;
             }
 
-            rbtAudioMuteEnable.Checked = (info.mute.Button == SDK.MuteButton.ENABLE);
+            rbtAudioMuteEnable.Checked = (info.mute.Button == SDK3.MuteButton.ENABLE);
             rbtAudioMuteDisable.Checked = !rbtAudioMuteEnable.Checked;
 
             switch (info.mute.Default)
             {
-                case SDK.MuteDefault.ON:
+                case SDK3.MuteDefault.ON:
                     cmbAudioMuteDefault.SelectedIndex = 1;
                     break;
-                case SDK.MuteDefault.LAST:
+                case SDK3.MuteDefault.LAST:
                     cmbAudioMuteDefault.SelectedIndex = 2;
                     break;
                 default:
@@ -224,7 +224,7 @@ namespace Lorvolin.PRIVATRA.ICV.WAP
                     break;
             }
 
-            rbtClassifyButtonEnable.Checked = (info.classify.Button == SDK.ClassifyButton.ENABLE);
+            rbtClassifyButtonEnable.Checked = (info.classify.Button == SDK3.ClassifyButton.ENABLE);
             rbtClassifyButtonDisable.Checked = !rbtClassifyButtonEnable.Checked;
         }
 
@@ -233,34 +233,34 @@ namespace Lorvolin.PRIVATRA.ICV.WAP
         /// not show keep the values read through the controller. Without a loaded object nothing is
         /// sent.
         /// </summary>
-        protected override SDK.WAPErrorID ApplySettingItems()
+        protected override SDK3.WAPErrorID ApplySettingItems()
         {
             // Without loaded data there is nothing to merge into, so the apply is rejected.
             if (info == null)
             {
-                return SDK.WAPErrorID.ERR_PARAMETER;
+                return SDK3.WAPErrorID.ERR_PARAMETER;
             }
 
             // Any index other than 1 saves as Event. This matches DisplayInfo, which shows every
             // non-continuous mode as Event.
-            info.rec.RecordingMode = (cmbRecMode.SelectedIndex == 1) ? SDK.BWCRecMode.CONTINUOUS : SDK.BWCRecMode.EVENT;
+            info.rec.RecordingMode = (cmbRecMode.SelectedIndex == 1) ? SDK3.BWCRecMode.CONTINUOUS : SDK3.BWCRecMode.EVENT;
 
             switch (cmbRecContinueTime.SelectedIndex)
             {
                 case 1:
-                    info.rec.RecContinueTime = SDK.RecContinueTime.MINUTES_10;
+                    info.rec.RecContinueTime = SDK3.RecContinueTime.MINUTES_10;
                     break;
                 case 2:
-                    info.rec.RecContinueTime = SDK.RecContinueTime.MINUTES_15;
+                    info.rec.RecContinueTime = SDK3.RecContinueTime.MINUTES_15;
                     break;
                 case 3:
-                    info.rec.RecContinueTime = SDK.RecContinueTime.MINUTES_30;
+                    info.rec.RecContinueTime = SDK3.RecContinueTime.MINUTES_30;
                     break;
                 case 4:
-                    info.rec.RecContinueTime = SDK.RecContinueTime.MINUTES_60;
+                    info.rec.RecContinueTime = SDK3.RecContinueTime.MINUTES_60;
                     break;
                 default:
-                    info.rec.RecContinueTime = SDK.RecContinueTime.CONTINUE;
+                    info.rec.RecContinueTime = SDK3.RecContinueTime.CONTINUE;
                     break;
             }
 
@@ -300,47 +300,47 @@ namespace Lorvolin.PRIVATRA.ICV.WAP
             switch (cmbResolutionAndBitrate.SelectedIndex)
             {
                 case 8:
-                    info.stream.Resolution = SDK.BWCResolution.WIDTH_432;
-                    info.stream.TransferRate = SDK.BitRate.BITRATE_750_KB;
+                    info.stream.Resolution = SDK3.BWCResolution.WIDTH_432;
+                    info.stream.TransferRate = SDK3.BitRate.BITRATE_750_KB;
                     break;
                 case 7:
-                    info.stream.Resolution = SDK.BWCResolution.WIDTH_432;
-                    info.stream.TransferRate = SDK.BitRate.BITRATE_1_0_MB;
+                    info.stream.Resolution = SDK3.BWCResolution.WIDTH_432;
+                    info.stream.TransferRate = SDK3.BitRate.BITRATE_1_0_MB;
                     break;
                 case 6:
-                    info.stream.Resolution = SDK.BWCResolution.WIDTH_432;
-                    info.stream.TransferRate = SDK.BitRate.BITRATE_2_0_MB;
+                    info.stream.Resolution = SDK3.BWCResolution.WIDTH_432;
+                    info.stream.TransferRate = SDK3.BitRate.BITRATE_2_0_MB;
                     break;
                 case 5:
-                    info.stream.Resolution = SDK.BWCResolution.WIDTH_640;
-                    info.stream.TransferRate = SDK.BitRate.BITRATE_1_0_MB;
+                    info.stream.Resolution = SDK3.BWCResolution.WIDTH_640;
+                    info.stream.TransferRate = SDK3.BitRate.BITRATE_1_0_MB;
                     break;
                 case 4:
-                    info.stream.Resolution = SDK.BWCResolution.WIDTH_640;
-                    info.stream.TransferRate = SDK.BitRate.BITRATE_2_0_MB;
+                    info.stream.Resolution = SDK3.BWCResolution.WIDTH_640;
+                    info.stream.TransferRate = SDK3.BitRate.BITRATE_2_0_MB;
                     break;
                 case 3:
-                    info.stream.Resolution = SDK.BWCResolution.WIDTH_640;
-                    info.stream.TransferRate = SDK.BitRate.BITRATE_4_0_MB;
+                    info.stream.Resolution = SDK3.BWCResolution.WIDTH_640;
+                    info.stream.TransferRate = SDK3.BitRate.BITRATE_4_0_MB;
                     break;
                 case 2:
-                    info.stream.Resolution = SDK.BWCResolution.WIDTH_1280;
-                    info.stream.TransferRate = SDK.BitRate.BITRATE_2_0_MB;
+                    info.stream.Resolution = SDK3.BWCResolution.WIDTH_1280;
+                    info.stream.TransferRate = SDK3.BitRate.BITRATE_2_0_MB;
                     break;
                 case 1:
-                    info.stream.Resolution = SDK.BWCResolution.WIDTH_1280;
-                    info.stream.TransferRate = SDK.BitRate.BITRATE_4_0_MB;
+                    info.stream.Resolution = SDK3.BWCResolution.WIDTH_1280;
+                    info.stream.TransferRate = SDK3.BitRate.BITRATE_4_0_MB;
                     break;
                 default:
-                    info.stream.Resolution = SDK.BWCResolution.WIDTH_1280;
-                    info.stream.TransferRate = SDK.BitRate.BITRATE_6_0_MB;
+                    info.stream.Resolution = SDK3.BWCResolution.WIDTH_1280;
+                    info.stream.TransferRate = SDK3.BitRate.BITRATE_6_0_MB;
                     break;
             }
 
             info.startRecording.IsPowerDisconnection = rbtPowerDisconnectionOn.Checked;
             info.startRecording.IsSimulRec = rbtSimulRecON.Checked;
 
-            info.snapshot.Button = rbtSnapshotEnable.Checked ? SDK.SnapshotButton.ENABLE : SDK.SnapshotButton.DISABLE;
+            info.snapshot.Button = rbtSnapshotEnable.Checked ? SDK3.SnapshotButton.ENABLE : SDK3.SnapshotButton.DISABLE;
 
             info.recPressingTime.Button = rbtRecButtonEnable.Checked ? "ENABLE" : "DISABLE";
             info.rec.AutoDisable = rbtAutoDisableOn.Checked;
@@ -373,26 +373,26 @@ namespace Lorvolin.PRIVATRA.ICV.WAP
                     break;
             }
 
-            info.mute.Button = rbtAudioMuteEnable.Checked ? SDK.MuteButton.ENABLE : SDK.MuteButton.DISABLE;
+            info.mute.Button = rbtAudioMuteEnable.Checked ? SDK3.MuteButton.ENABLE : SDK3.MuteButton.DISABLE;
 
             switch (cmbAudioMuteDefault.SelectedIndex)
             {
                 case 1:
-                    info.mute.Default = SDK.MuteDefault.ON;
+                    info.mute.Default = SDK3.MuteDefault.ON;
                     break;
                 case 2:
-                    info.mute.Default = SDK.MuteDefault.LAST;
+                    info.mute.Default = SDK3.MuteDefault.LAST;
                     break;
                 default:
-                    info.mute.Default = SDK.MuteDefault.OFF;
+                    info.mute.Default = SDK3.MuteDefault.OFF;
                     break;
             }
 
-            info.classify.Button = rbtClassifyButtonEnable.Checked ? SDK.ClassifyButton.ENABLE : SDK.ClassifyButton.DISABLE;
+            info.classify.Button = rbtClassifyButtonEnable.Checked ? SDK3.ClassifyButton.ENABLE : SDK3.ClassifyButton.DISABLE;
 
             // Only switches with Id 1 to 3 are written, and classifysw must not be null here. The
             // applied values also become the initial values, so later rebuilds list them first.
-            foreach (SDK.WAPConfig.RecordingInfo.Classify.ClassifySwitch sw in info.classify.classifysw)
+            foreach (SDK3.WAPConfig.RecordingInfo.Classify.ClassifySwitch sw in info.classify.classifysw)
             {
                 if (sw.Id == 1)
                 {
@@ -475,7 +475,7 @@ namespace Lorvolin.PRIVATRA.ICV.WAP
 
             if (info.classify.classifysw != null)
             {
-                foreach (SDK.WAPConfig.RecordingInfo.Classify.ClassifySwitch sw in info.classify.classifysw)
+                foreach (SDK3.WAPConfig.RecordingInfo.Classify.ClassifySwitch sw in info.classify.classifysw)
                 {
                     // Only the first value seen is kept. Once ApplySettingItems stores the applied
                     // tags here, later rebuilds keep them instead of rereading the switches. A
@@ -560,7 +560,7 @@ namespace Lorvolin.PRIVATRA.ICV.WAP
 
             if (info.classifyInfolist != null)
             {
-                foreach (SDK.Info value in info.classifyInfolist)
+                foreach (SDK3.Info value in info.classifyInfolist)
                 {
                     list.Add(value.clsname);
                 }
@@ -642,7 +642,7 @@ namespace Lorvolin.PRIVATRA.ICV.WAP
                 }
 
 
-                SDK.WAPConfig.RecordingInfo tmp;
+                SDK3.WAPConfig.RecordingInfo tmp;
 
                 // On a rejected file, info is left as it was. A successful reload with a null
                 // result still rebuilds the lists from the current info.

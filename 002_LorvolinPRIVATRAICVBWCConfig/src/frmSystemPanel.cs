@@ -3,10 +3,10 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using Lorvolin.PRIVATRA.ICV.COMMON;
-using Lorvolin.PRIVATRA.ICV.SDK;
-using Lorvolin.PRIVATRA.ICV.SDK.WAPConfig;
+using Lorvolin.PRIVATRA.ICV.SDK3;
+using static Lorvolin.PRIVATRA.ICV.SDK3.WAPConfig;
 
-namespace Lorvolin.PRIVATRA.ICV.WAP
+namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 {
 	public class frmSystemPanel : SettingPanelBase
 	{
