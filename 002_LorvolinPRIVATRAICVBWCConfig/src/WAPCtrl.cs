@@ -2103,5 +2103,115 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             }
         }
         #endregion[general]
+
+        #region Camera ID and CFN rules (ported from 005)
+        //Current camera state
+        private string CurrentCameraID;
+        private string CurrentSerialNumber;
+
+        /// <summary>
+        /// Set last found Camera ID to Current Camera ID
+        /// </summary>
+        /// <param name="updatedCameraID"></param>
+        public void SetLastCameraID(string updatedCameraID)
+        {
+            // With no basic configuration there is no serial number to pair with, so the
+            // remembered camera state is dropped entirely.
+            if (this.basicInformationConfig == null)
+            {
+                CurrentSerialNumber = null;
+                CurrentCameraID = null;
+                return;
+            }
+            CurrentSerialNumber = this.basicInformationConfig.BasicInformation.SerialNumber;
+            CurrentCameraID = updatedCameraID;
+        }
+
+        /// <summary>
+        /// Get Current Camera ID
+        /// </summary>
+        /// <returns></returns>
+        public string GetCurrentCameraID()
+        {
+            string decodedCameraID = null;
+
+            if (this.basicInformationConfig != null)
+            {
+                // A matching serial number means the same device is still attached. An ID set by
+                // SetLastCameraID wins over the one in the configuration file.
+                if (this.basicInformationConfig.BasicInformation.SerialNumber != CurrentSerialNumber)
+                {
+                    // A different serial number means another device. The remembered ID is
+                    // discarded.
+                    CurrentSerialNumber = this.basicInformationConfig.BasicInformation.SerialNumber;
+                    CurrentCameraID = null;
+                }
+                decodedCameraID = CurrentCameraID;
+                if (decodedCameraID == null && this.systemSettingsConfigOrg != null)
+                {
+                    decodedCameraID = this.systemSettingsConfigOrg.SystemSettings.CameraID;
+                }
+            }
+
+            // Callers never receive null. When no ID is known, CameraIDName.Blank is returned.
+            if (decodedCameraID == null)
+            {
+                return CameraIDName.Blank;
+            }
+            else
+            {
+                return decodedCameraID;
+            }
+        }
+
+        /// <summary>
+        /// The Case File Number rule list (classify tags) loaded from the setting folder by the
+        /// last Initialize or ReloadCFNRule. Null before the first load.
+        /// </summary>
+        public List<Info> GetCFNRuleList()
+        {
+            return classifyInfoList;
+        }
+
+        /// <summary>
+        /// Checks the rule file, copies it into the setting folder and reloads the list from there.
+        /// SDK3's RecordingInfo holds no classify list, so the reloaded list itself is returned.
+        /// </summary>
+        public bool ReloadCFNRule(string filepath, out List<Info> info)
+        {
+            // The rule file is checked, copied and then reloaded, in that order. A failure at any
+            // step returns false with info null. After a failed reload the list may already
+            // reflect the new file.
+            info = null;
+            if (cfnserializer == null)
+            {
+                cfnserializer = new CFNRuleListSerializer();
+            }
+            if (cfnserializer.IsNormalCFNRuleList(filepath) == false)
+            {
+                return false;
+            }
+            if (cfnserializer.CopyCFNRuleFile(filepath) == false)
+            {
+                return false;
+            }
+            if (cfnserializer.LoadListFromSettingFolder(out classifyInfoList) == false)
+            {
+                return false;
+            }
+            info = classifyInfoList;
+            return true;
+        }
+
+        public void DeleteCFNRule()
+        {
+            if (cfnserializer == null)
+            {
+                cfnserializer = new CFNRuleListSerializer();
+            }
+            cfnserializer.DeleteCFNRuleFile();
+            classifyInfoList = new List<Info>();
+        }
+        #endregion
     }
 }

@@ -60,6 +60,11 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             this.label3 = new System.Windows.Forms.Label();
             this.cmbST1DHCP = new System.Windows.Forms.ComboBox();
             this.label2 = new System.Windows.Forms.Label();
+            this.label14 = new System.Windows.Forms.Label();
+            this.cmbST1Priority = new System.Windows.Forms.ComboBox();
+            this.label15 = new System.Windows.Forms.Label();
+            this.cmbCommToVPU = new System.Windows.Forms.ComboBox();
+            this.chkSimulRecBtwBWCs = new System.Windows.Forms.CheckBox();
             this.panel1.SuspendLayout();
             this.grpST1.SuspendLayout();
             this.grpST1AP.SuspendLayout();
@@ -126,6 +131,8 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             this.grpST1.Controls.Add(this.label3);
             this.grpST1.Controls.Add(this.cmbST1DHCP);
             this.grpST1.Controls.Add(this.label2);
+            this.grpST1.Controls.Add(this.label14);
+            this.grpST1.Controls.Add(this.cmbST1Priority);
             this.grpST1.Font = new System.Drawing.Font("Arial", 9F);
             this.grpST1.Location = new System.Drawing.Point(12, 45);
             this.grpST1.Name = "grpST1";
@@ -471,13 +478,74 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             this.label2.TabIndex = 0;
             this.label2.Text = "DHCP";
             // 
+            // label14
+            // 
+            this.label14.AutoSize = true;
+            this.label14.Font = new System.Drawing.Font("Arial", 9F);
+            this.label14.Location = new System.Drawing.Point(345, 86);
+            this.label14.Name = "label14";
+            this.label14.TabIndex = 12;
+            this.label14.Text = "Connection Order";
+            // 
+            // cmbST1Priority
+            // 
+            this.cmbST1Priority.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbST1Priority.Font = new System.Drawing.Font("Arial", 9F);
+            this.cmbST1Priority.FormattingEnabled = true;
+            this.cmbST1Priority.Items.AddRange(new object[] {
+            "Descending",
+            "Signal Level"});
+            this.cmbST1Priority.Location = new System.Drawing.Point(460, 81);
+            this.cmbST1Priority.Name = "cmbST1Priority";
+            this.cmbST1Priority.Size = new System.Drawing.Size(110, 23);
+            this.cmbST1Priority.TabIndex = 13;
+            this.cmbST1Priority.SelectionChangeCommitted += new System.EventHandler(this.SettingValue_Changed);
+            // 
+            // label15
+            // 
+            this.label15.AutoSize = true;
+            this.label15.Font = new System.Drawing.Font("Arial", 9F);
+            this.label15.Location = new System.Drawing.Point(15, 417);
+            this.label15.Name = "label15";
+            this.label15.TabIndex = 3;
+            this.label15.Text = "Communication with Recorder:";
+            // 
+            // cmbCommToVPU
+            // 
+            this.cmbCommToVPU.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbCommToVPU.Font = new System.Drawing.Font("Arial", 9F);
+            this.cmbCommToVPU.FormattingEnabled = true;
+            this.cmbCommToVPU.Items.AddRange(new object[] {
+            "OFF",
+            "VPU",
+            "CTB"});
+            this.cmbCommToVPU.Location = new System.Drawing.Point(200, 412);
+            this.cmbCommToVPU.Name = "cmbCommToVPU";
+            this.cmbCommToVPU.Size = new System.Drawing.Size(106, 23);
+            this.cmbCommToVPU.TabIndex = 4;
+            this.cmbCommToVPU.SelectionChangeCommitted += new System.EventHandler(this.SettingValue_Changed);
+            // 
+            // chkSimulRecBtwBWCs
+            // 
+            this.chkSimulRecBtwBWCs.AutoSize = true;
+            this.chkSimulRecBtwBWCs.Font = new System.Drawing.Font("Arial", 9F);
+            this.chkSimulRecBtwBWCs.Location = new System.Drawing.Point(330, 415);
+            this.chkSimulRecBtwBWCs.Name = "chkSimulRecBtwBWCs";
+            this.chkSimulRecBtwBWCs.TabIndex = 5;
+            this.chkSimulRecBtwBWCs.Text = "Simultaneous Recording between BWCs";
+            this.chkSimulRecBtwBWCs.UseVisualStyleBackColor = true;
+            this.chkSimulRecBtwBWCs.CheckedChanged += new System.EventHandler(this.SettingValue_Changed);
+            // 
             // frmNetworkRecorder
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 17F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(598, 417);
+            this.ClientSize = new System.Drawing.Size(598, 447);
             this.ControlBox = false;
             this.Controls.Add(this.grpST1);
+            this.Controls.Add(this.label15);
+            this.Controls.Add(this.cmbCommToVPU);
+            this.Controls.Add(this.chkSimulRecBtwBWCs);
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.label1);
             this.Font = new System.Drawing.Font("Arial", 11F);
@@ -535,5 +603,10 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
         private System.Windows.Forms.Label label13;
         private System.Windows.Forms.CheckBox chkKeyUsingSpecialString;
         private System.Windows.Forms.CheckBox chkSSIDUsingSpecialString;
+        private System.Windows.Forms.Label label14;
+        private System.Windows.Forms.ComboBox cmbST1Priority;
+        private System.Windows.Forms.Label label15;
+        private System.Windows.Forms.ComboBox cmbCommToVPU;
+        private System.Windows.Forms.CheckBox chkSimulRecBtwBWCs;
     }
 }

@@ -23,7 +23,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
         /// コンストラクタ
         /// </summary>
         public frmNetworkRecorder(WAPCtrl ctrl)
-            : base("Network_BE")
+            : base("Network(Recorder)")
         {
             InitializeComponent();
 
@@ -40,12 +40,12 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
         {
             this.ctrl.GetNetworkRecorderInfo(out this.info);
             // With no info the controls keep their designer defaults, and ApplySettingItems later
-            // reports NotConnected.
+            // reports a read error.
             if (this.info == null)
             {
                 return;
             }
-            if (info.UseStationMode1 == SwitchValue.On)
+            if (info.IsST1Enabled)
             {
                 rbtST1Enable.Checked = true;
                 rbtST1Disable.Checked = false;
@@ -56,35 +56,33 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                 rbtST1Disable.Checked = true;
             }
 
-            DHCPType dhcpType = info.wirelessLAN.Mode;
-            if (dhcpType == DHCPType.Off)
+            if (!info.Apconf.Nwconf.IsUseDHCP)
             {
-                // Index 0 is "OFF". Every other mode read from the device is shown as "Client" and
-                // written back as DHCPType.Client.
+                // Index 0 is "OFF" (static address); index 1, "Client", is DHCP.
                 cmbST1DHCP.SelectedIndex = 0;
             }
             else
             {
                 cmbST1DHCP.SelectedIndex = 1;
             }
-            tbxST1IPAddress.Text = info.wirelessLAN.IP;
-            tbxST1Subnet.Text = info.wirelessLAN.Mask;
-            tbxST1Gateway.Text = info.wirelessLAN.GW;
+            tbxST1IPAddress.Text = info.Apconf.Nwconf.IpAddress;
+            tbxST1Subnet.Text = info.Apconf.Nwconf.SubnetMask;
+            tbxST1Gateway.Text = info.Apconf.Nwconf.DefaultGW;
 
             // Only the first access point entry is read and written by this page.
-            rbtAPEnable.Checked = info.apconf[0].Sw;
+            rbtAPEnable.Checked = info.Apconf.Apconf[0].Sw;
             
             // Setting Checked to false on one radio button does not check its partner, so both are
             // set explicitly.
             this.rbtAPDisable.Checked = !this.rbtAPEnable.Checked;
 
-            this.tbxST1SSIDToBeReplaced.Text = this.info.link2VPU.SSID;
-            this.tbxST1SSIDToBeSet.Text = this.info.apconf[0].SSID;
+            this.tbxST1SSIDToBeReplaced.Text = this.info.Link2VPU.SSID;
+            this.tbxST1SSIDToBeSet.Text = this.info.Apconf.Apconf[0].SSID;
 
-            BWCWLANEncryptionType sec = info.apconf[0].Security;
+            BWCWLANEncryptionType sec = info.Apconf.Apconf[0].Security;
             // Index 0 is "WPA-PSK". Any other encryption type is shown as "WPA2-PSK" and saved as
-            // WPA2_PSK.
-            if (sec == BWCWLANEncryptionType.WPA_PSK_Auto)
+            // WPA2.
+            if (sec == BWCWLANEncryptionType.WPA)
             {
                 cmbST1Security.SelectedIndex = 0;
             }
@@ -93,8 +91,13 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                 cmbST1Security.SelectedIndex = 1;
             }
 
-            this.tbxST1KeyToBeReplaced.Text = this.info.link2VPU.Key;
-            this.tbxST1KeyToBeSet.Text = this.info.apconf[0].Key;
+            this.tbxST1KeyToBeReplaced.Text = this.info.Link2VPU.Key;
+            this.tbxST1KeyToBeSet.Text = this.info.Apconf.Apconf[0].Key;
+            // Index 0 is "Descending" (ORDER), index 1 "Signal Level" (RANDOM).
+            this.cmbST1Priority.SelectedIndex = (this.info.Apconf.Priority == WLANConnectionOrder.Random) ? 1 : 0;
+            // OFF, VPU, and CTB over WLAN or Bluetooth: the ST1 switch above tells CTBLAN from CTBBLE.
+            this.cmbCommToVPU.SelectedIndex = (this.info.MethodCommToVPU == CommMethod.OFF) ? 0 : (this.info.MethodCommToVPU == CommMethod.VPULAN) ? 1 : 2;
+            this.chkSimulRecBtwBWCs.Checked = this.info.IsSimulRecBtwBWCs;
             // The check boxes must be set before updateControlStatus, which decides read-only
             // state and derived values from them.
             initializeUseSpecialStringCheckBox();
@@ -110,44 +113,82 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
         {
             if (this.info == null)
             {
-                return WAPErrorID.NotConnected;
+                return WAPErrorID.Error_GetConfigFile_ReadError;
             }
-            this.info.UseStationMode1 = this.rbtST1Enable.Checked ? SwitchValue.On : SwitchValue.Off;
+            this.info.IsST1Enabled = this.rbtST1Enable.Checked;
 
             int index = cmbST1DHCP.SelectedIndex;
             if (index == 0)
             {
-                this.info.wirelessLAN.Mode = DHCPType.Off;
+                this.info.Apconf.Nwconf.IsUseDHCP = false;
             }
             else
             {
-                this.info.wirelessLAN.Mode = DHCPType.Client;
+                this.info.Apconf.Nwconf.IsUseDHCP = true;
             }
-            this.info.wirelessLAN.IP = this.tbxST1IPAddress.Text;
-            this.info.wirelessLAN.Mask = this.tbxST1Subnet.Text;
-            this.info.wirelessLAN.GW = this.tbxST1Gateway.Text;
+            this.info.Apconf.Nwconf.IpAddress = this.tbxST1IPAddress.Text;
+            this.info.Apconf.Nwconf.SubnetMask = this.tbxST1Subnet.Text;
+            this.info.Apconf.Nwconf.DefaultGW = this.tbxST1Gateway.Text;
 
-            this.info.apconf[0].Sw = this.rbtAPEnable.Checked;
+            this.info.Apconf.Apconf[0].Sw = this.rbtAPEnable.Checked;
 
-            this.info.link2VPU.SSID = this.tbxST1SSIDToBeReplaced.Text;
-            this.info.apconf[0].SSID = this.tbxST1SSIDToBeSet.Text;
+            this.info.Link2VPU.SSID = this.tbxST1SSIDToBeReplaced.Text;
+            this.info.Apconf.Apconf[0].SSID = this.tbxST1SSIDToBeSet.Text;
 
             index = cmbST1Security.SelectedIndex;
             if (index == 0)
             {
-                this.info.apconf[0].Security = BWCWLANEncryptionType.WPA_PSK_Auto;
+                this.info.Apconf.Apconf[0].Security = BWCWLANEncryptionType.WPA;
             }
             else
             {
-                this.info.apconf[0].Security = BWCWLANEncryptionType.WPA2_PSK;
+                this.info.Apconf.Apconf[0].Security = BWCWLANEncryptionType.WPA2;
             }
-            this.info.link2VPU.Key = this.tbxST1KeyToBeReplaced.Text;
-            this.info.apconf[0].Key = this.tbxST1KeyToBeSet.Text;
+            this.info.Link2VPU.Key = this.tbxST1KeyToBeReplaced.Text;
+            this.info.Apconf.Apconf[0].Key = this.tbxST1KeyToBeSet.Text;
+            this.info.Apconf.Priority = (this.cmbST1Priority.SelectedIndex == 1) ? WLANConnectionOrder.Random : WLANConnectionOrder.Order;
+            // ConfigCtrlNetworkRecorder writes the ST1 switch from the method, so CTB follows the
+            // ST1 radio buttons: CTB over WLAN when ST1 is enabled, over Bluetooth otherwise.
+            index = this.cmbCommToVPU.SelectedIndex;
+            this.info.MethodCommToVPU = (index == 0) ? CommMethod.OFF : (index == 1) ? CommMethod.VPULAN : this.rbtST1Enable.Checked ? CommMethod.CTBLAN : CommMethod.CTBBLE;
+            this.info.IsSimulRecBtwBWCs = this.chkSimulRecBtwBWCs.Checked;
 
             // The device result is returned as is. Edits already copied into info stay there even
             // if the call fails.
             return this.ctrl.SetNetworkRecorderInfo(this.info);
         }
+        /// <summary>
+        /// Called by frmMain just before the configuration is written to the camera. Other pages
+        /// (Officer, 5 Fields) may have changed the vehicle ID after this page was applied, so the
+        /// SSID and key actually set are derived again from the stored [#VEHICLEID] templates.
+        /// </summary>
+        public void SetActualValue()
+        {
+            NetworkRecInfo actual;
+            this.ctrl.GetNetworkRecorderInfo(out actual);
+            if (actual == null || actual.Apconf.Apconf.Count == 0)
+            {
+                return;
+            }
+            string ssid = actual.Apconf.Apconf[0].SSID;
+            string key = actual.Apconf.Apconf[0].Key;
+            if (hasSpecialCharacters(actual.Link2VPU.SSID, AP_SpecialCharacters))
+            {
+                replaceSpecialCharacters(actual.Link2VPU.SSID, actual.VehicleID, out ssid, 32);
+            }
+            if (hasSpecialCharacters(actual.Link2VPU.Key, AP_SpecialCharacters))
+            {
+                replaceSpecialCharacters(actual.Link2VPU.Key, actual.VehicleID, out key, 63);
+            }
+            // Written only when the derived values differ, so an unchanged page rewrites nothing.
+            if (ssid != actual.Apconf.Apconf[0].SSID || key != actual.Apconf.Apconf[0].Key)
+            {
+                actual.Apconf.Apconf[0].SSID = ssid;
+                actual.Apconf.Apconf[0].Key = key;
+                this.ctrl.SetNetworkRecorderInfo(actual);
+            }
+        }
+
         /// <summary>
         /// 設定変更前の確認処理
         /// </summary>
@@ -208,7 +249,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                     // The derived SSID is capped at 32 characters. For example, "CAR-[#VEHICLEID]"
                     // with vehicle ID "1234" gives "CAR-1234"; a result of 40 characters keeps
                     // only its first 32.
-                    replaceSpecialCharacters(tbxST1SSIDToBeReplaced.Text, StealthApplication.GetDataContainer().VehicleID, out replaceString, 32);
+                    replaceSpecialCharacters(tbxST1SSIDToBeReplaced.Text, this.info?.VehicleID, out replaceString, 32);
                     tbxST1SSIDToBeSet.Text = replaceString;
                 }
             }
@@ -227,7 +268,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                     string replaceString = "";
                     // The derived key is capped at 63 characters. Without the placeholder in the
                     // template, the key-to-be-set box keeps its previous text.
-                    replaceSpecialCharacters(tbxST1KeyToBeReplaced.Text, StealthApplication.GetDataContainer().VehicleID, out replaceString, 63);
+                    replaceSpecialCharacters(tbxST1KeyToBeReplaced.Text, this.info?.VehicleID, out replaceString, 63);
                     tbxST1KeyToBeSet.Text = replaceString;
                 }
             }
@@ -329,7 +370,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             if (tbxST1SSIDToBeReplaced.Text != "")
             {
                 string replaceString = "";
-                replaceSpecialCharacters(tbxST1SSIDToBeReplaced.Text, StealthApplication.GetDataContainer().VehicleID, out replaceString, 32);
+                replaceSpecialCharacters(tbxST1SSIDToBeReplaced.Text, this.info.VehicleID, out replaceString, 32);
                 if (!tbxST1SSIDToBeReplaced.Text.Equals(replaceString))
                 {
                     chkSSIDUsingSpecialString.Checked = true;
@@ -343,7 +384,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             if (tbxST1KeyToBeReplaced.Text != "")
             {
                 string replaceString = "";
-                replaceSpecialCharacters(tbxST1KeyToBeReplaced.Text, StealthApplication.GetDataContainer().VehicleID, out replaceString, 63);
+                replaceSpecialCharacters(tbxST1KeyToBeReplaced.Text, this.info.VehicleID, out replaceString, 63);
                 if (!tbxST1KeyToBeReplaced.Text.Equals(replaceString))
                 {
                     chkKeyUsingSpecialString.Checked = true;
