@@ -172,9 +172,15 @@ public class AppLogger
 				}
 			}
 			DirectoryInfo directoryInfo = new DirectoryInfo(path);
-			directorySecurity = directoryInfo.GetAccessControl();
-			directorySecurity.AddAccessRule(fileSystemAccessRule);
-			directoryInfo.SetAccessControl(directorySecurity);
+			try
+			{
+				directorySecurity = directoryInfo.GetAccessControl();
+				directorySecurity.AddAccessRule(fileSystemAccessRule);
+				directoryInfo.SetAccessControl(directorySecurity);
+			}
+			catch (PlatformNotSupportedException)
+			{
+			}
 			return true;
 		}
 		catch (Exception)

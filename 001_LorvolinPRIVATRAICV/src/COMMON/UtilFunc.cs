@@ -69,9 +69,13 @@ namespace Lorvolin.PRIVATRA.ICV.COMMON
                     DirectoryInfo dInfo = new DirectoryInfo(path);
                     // An existing folder keeps its current entries; the rule is added on top of
                     // them.
-                    directorySecurity = dInfo.GetAccessControl();
-                    directorySecurity.AddAccessRule(accessRule);
-                    dInfo.SetAccessControl(directorySecurity);
+                    try
+                    {
+                        directorySecurity = dInfo.GetAccessControl();
+                        directorySecurity.AddAccessRule(accessRule);
+                        dInfo.SetAccessControl(directorySecurity);
+                    }
+                    catch (PlatformNotSupportedException) { }
                 }
 
                 // Cleanup deletes only the files directly in the folder; subfolders and their

@@ -379,9 +379,9 @@ namespace Lorvolin.PRIVATRA.ICV.SDK3
                 // access test
                 try
                 {
-                    // destination must contain a backslash; otherwise LastIndexOf returns -1,
+                    // destination must contain a path separator; otherwise LastIndexOfAny returns -1,
                     // Substring throws and the outer handler reports a write error.
-                    String path = destination.Substring(0, destination.LastIndexOf("\\")) + "\\temp";
+                    String path = destination.Substring(0, destination.LastIndexOfAny(new char[] { '\\', '/' })) + "\\temp";
                     pathstr = path;
                     try
                     {
@@ -475,7 +475,7 @@ namespace Lorvolin.PRIVATRA.ICV.SDK3
             {
                 try
                 {
-                    String path = pathBWC.Substring(0, pathBWC.LastIndexOf("\\")) + "\\temp";
+                    String path = pathBWC.Substring(0, pathBWC.LastIndexOfAny(new char[] { '\\', '/' })) + "\\temp";
                     pathstr = path;
                     try
                     {
@@ -559,7 +559,7 @@ namespace Lorvolin.PRIVATRA.ICV.SDK3
             // access test
             try
             {
-                String path = this.saveDirFinal.Substring(0, this.saveDirFinal.LastIndexOf("\\")) + "\\temp";
+                String path = this.saveDirFinal.Substring(0, this.saveDirFinal.LastIndexOfAny(new char[] { '\\', '/' })) + "\\temp";
                 try
                 {
                     System.IO.Directory.Delete(path);
@@ -970,7 +970,11 @@ namespace Lorvolin.PRIVATRA.ICV.SDK3
                         String secondFilename = filename.Substring(0, filename.Length - 4) + "_" + builder.ToString() + ".xml";
                         String secondPath = System.IO.Path.Combine(lSaveDir, secondFilename);
                         System.IO.File.Copy(file, secondPath, true);
-                        System.IO.File.SetAccessControl(secondPath, fSecurity);
+                        try
+                        {
+                            System.IO.File.SetAccessControl(secondPath, fSecurity);
+                        }
+                        catch (PlatformNotSupportedException) { }
                         System.IO.File.Delete(file);
                     }
                 }
