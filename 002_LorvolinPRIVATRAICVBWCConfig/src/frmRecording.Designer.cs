@@ -86,6 +86,17 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             this.rbtSimulRecOFF = new System.Windows.Forms.RadioButton();
             this.rbtSimulRecON = new System.Windows.Forms.RadioButton();
             this.label27 = new System.Windows.Forms.Label();
+            this.grpPostRec = new System.Windows.Forms.GroupBox();
+            this.label28 = new System.Windows.Forms.Label();
+            this.numPostRecTimeVideo = new System.Windows.Forms.NumericUpDown();
+            this.label29 = new System.Windows.Forms.Label();
+            this.numPostRecTimeAudio = new System.Windows.Forms.NumericUpDown();
+            this.grpAudio = new System.Windows.Forms.GroupBox();
+            this.label30 = new System.Windows.Forms.Label();
+            this.cmbAudioGain = new System.Windows.Forms.ComboBox();
+            this.chkWindFilter = new System.Windows.Forms.CheckBox();
+            this.label31 = new System.Windows.Forms.Label();
+            this.numCutOffFrequency = new System.Windows.Forms.NumericUpDown();
             this.groupBox1.SuspendLayout();
             this.groupBox2.SuspendLayout();
             this.grpStartRecording.SuspendLayout();
@@ -231,6 +242,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             this.groupBox2.Font = new System.Drawing.Font("Arial", 9F);
             this.groupBox2.Location = new System.Drawing.Point(11, 237);
             this.groupBox2.Name = "groupBox2";
+            this.groupBox2.Visible = false;
             this.groupBox2.Size = new System.Drawing.Size(217, 74);
             this.groupBox2.TabIndex = 0;
             this.groupBox2.TabStop = false;
@@ -332,6 +344,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             this.groupBox4.Font = new System.Drawing.Font("Arial", 9F);
             this.groupBox4.Location = new System.Drawing.Point(235, 204);
             this.groupBox4.Name = "groupBox4";
+            this.groupBox4.Visible = false;
             this.groupBox4.Size = new System.Drawing.Size(217, 76);
             this.groupBox4.TabIndex = 0;
             this.groupBox4.TabStop = false;
@@ -396,6 +409,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             this.grpRecButton.Font = new System.Drawing.Font("Arial", 9F);
             this.grpRecButton.Location = new System.Drawing.Point(235, 12);
             this.grpRecButton.Name = "grpRecButton";
+            this.grpRecButton.Visible = false;
             this.grpRecButton.Size = new System.Drawing.Size(214, 186);
             this.grpRecButton.TabIndex = 0;
             this.grpRecButton.TabStop = false;
@@ -552,6 +566,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             this.groupBox6.Font = new System.Drawing.Font("Arial", 9F);
             this.groupBox6.Location = new System.Drawing.Point(235, 286);
             this.groupBox6.Name = "groupBox6";
+            this.groupBox6.Visible = false;
             this.groupBox6.Size = new System.Drawing.Size(214, 186);
             this.groupBox6.TabIndex = 0;
             this.groupBox6.TabStop = false;
@@ -734,6 +749,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             this.cmbDefaultClassify3.FormattingEnabled = true;
             this.cmbDefaultClassify3.Location = new System.Drawing.Point(90, 348);
             this.cmbDefaultClassify3.Name = "cmbDefaultClassify3";
+            this.cmbDefaultClassify3.Visible = false;
             this.cmbDefaultClassify3.Size = new System.Drawing.Size(116, 23);
             this.cmbDefaultClassify3.TabIndex = 27;
             this.cmbDefaultClassify3.SelectionChangeCommitted += new System.EventHandler(this.SettingValue_Changed);
@@ -744,6 +760,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             this.label26.Font = new System.Drawing.Font("Arial", 9F);
             this.label26.Location = new System.Drawing.Point(15, 348);
             this.label26.Name = "label26";
+            this.label26.Visible = false;
             this.label26.Size = new System.Drawing.Size(61, 15);
             this.label26.TabIndex = 0;
             this.label26.Text = "Classify3:";
@@ -755,6 +772,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             this.cmbDefaultClassify2.FormattingEnabled = true;
             this.cmbDefaultClassify2.Location = new System.Drawing.Point(90, 317);
             this.cmbDefaultClassify2.Name = "cmbDefaultClassify2";
+            this.cmbDefaultClassify2.Visible = false;
             this.cmbDefaultClassify2.Size = new System.Drawing.Size(116, 23);
             this.cmbDefaultClassify2.TabIndex = 26;
             this.cmbDefaultClassify2.SelectionChangeCommitted += new System.EventHandler(this.SettingValue_Changed);
@@ -765,6 +783,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             this.label25.Font = new System.Drawing.Font("Arial", 9F);
             this.label25.Location = new System.Drawing.Point(15, 320);
             this.label25.Name = "label25";
+            this.label25.Visible = false;
             this.label25.Size = new System.Drawing.Size(61, 15);
             this.label25.TabIndex = 0;
             this.label25.Text = "Classify2:";
@@ -776,6 +795,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             this.cmbDefaultClassify1.FormattingEnabled = true;
             this.cmbDefaultClassify1.Location = new System.Drawing.Point(90, 286);
             this.cmbDefaultClassify1.Name = "cmbDefaultClassify1";
+            this.cmbDefaultClassify1.Visible = false;
             this.cmbDefaultClassify1.Size = new System.Drawing.Size(116, 23);
             this.cmbDefaultClassify1.TabIndex = 25;
             this.cmbDefaultClassify1.SelectionChangeCommitted += new System.EventHandler(this.SettingValue_Changed);
@@ -786,6 +806,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             this.label24.Font = new System.Drawing.Font("Arial", 9F);
             this.label24.Location = new System.Drawing.Point(15, 289);
             this.label24.Name = "label24";
+            this.label24.Visible = false;
             this.label24.Size = new System.Drawing.Size(61, 15);
             this.label24.TabIndex = 0;
             this.label24.Text = "Classify1:";
@@ -796,6 +817,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             this.label23.Font = new System.Drawing.Font("Arial", 9F);
             this.label23.Location = new System.Drawing.Point(6, 265);
             this.label23.Name = "label23";
+            this.label23.Visible = false;
             this.label23.Size = new System.Drawing.Size(116, 15);
             this.label23.TabIndex = 0;
             this.label23.Text = "Default Classify Tag";
@@ -806,6 +828,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             this.label22.Font = new System.Drawing.Font("Arial", 9F);
             this.label22.Location = new System.Drawing.Point(6, 260);
             this.label22.Name = "label22";
+            this.label22.Visible = false;
             this.label22.Size = new System.Drawing.Size(200, 2);
             this.label22.TabIndex = 15;
             // 
@@ -816,6 +839,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             this.panel6.Font = new System.Drawing.Font("Arial", 9F);
             this.panel6.Location = new System.Drawing.Point(18, 222);
             this.panel6.Name = "panel6";
+            this.panel6.Visible = false;
             this.panel6.Size = new System.Drawing.Size(185, 29);
             this.panel6.TabIndex = 19;
             // 
@@ -851,6 +875,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             this.label21.Font = new System.Drawing.Font("Arial", 9F);
             this.label21.Location = new System.Drawing.Point(6, 202);
             this.label21.Name = "label21";
+            this.label21.Visible = false;
             this.label21.Size = new System.Drawing.Size(42, 15);
             this.label21.TabIndex = 0;
             this.label21.Text = "Button";
@@ -906,6 +931,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             this.grpSimulRec.Font = new System.Drawing.Font("Arial", 9F);
             this.grpSimulRec.Location = new System.Drawing.Point(11, 399);
             this.grpSimulRec.Name = "grpSimulRec";
+            this.grpSimulRec.Visible = false;
             this.grpSimulRec.Size = new System.Drawing.Size(217, 73);
             this.grpSimulRec.TabIndex = 1;
             this.grpSimulRec.TabStop = false;
@@ -957,6 +983,130 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             this.label27.TabIndex = 0;
             this.label27.Text = "Recorder";
             // 
+            // grpPostRec
+            // 
+            this.grpPostRec.Controls.Add(this.numPostRecTimeAudio);
+            this.grpPostRec.Controls.Add(this.label29);
+            this.grpPostRec.Controls.Add(this.numPostRecTimeVideo);
+            this.grpPostRec.Controls.Add(this.label28);
+            this.grpPostRec.Font = new System.Drawing.Font("Arial", 9F);
+            this.grpPostRec.Location = new System.Drawing.Point(235, 12);
+            this.grpPostRec.Name = "grpPostRec";
+            this.grpPostRec.Size = new System.Drawing.Size(214, 120);
+            this.grpPostRec.TabIndex = 0;
+            this.grpPostRec.TabStop = false;
+            this.grpPostRec.Text = "Post Rec";
+            // 
+            // label28
+            // 
+            this.label28.AutoSize = true;
+            this.label28.Font = new System.Drawing.Font("Arial", 9F);
+            this.label28.Location = new System.Drawing.Point(6, 20);
+            this.label28.Name = "label28";
+            this.label28.TabIndex = 0;
+            this.label28.Text = "PostRec Time(Video) [s]";
+            // 
+            // numPostRecTimeVideo
+            // 
+            this.numPostRecTimeVideo.Font = new System.Drawing.Font("Arial", 9F);
+            this.numPostRecTimeVideo.Location = new System.Drawing.Point(26, 40);
+            this.numPostRecTimeVideo.Maximum = new decimal(new int[] { 600, 0, 0, 0});
+            this.numPostRecTimeVideo.Minimum = new decimal(new int[] { 0, 0, 0, 0});
+            this.numPostRecTimeVideo.Name = "numPostRecTimeVideo";
+            this.numPostRecTimeVideo.Size = new System.Drawing.Size(185, 21);
+            this.numPostRecTimeVideo.TabIndex = 1;
+            this.numPostRecTimeVideo.ValueChanged += new System.EventHandler(this.SettingValue_Changed);
+            // 
+            // label29
+            // 
+            this.label29.AutoSize = true;
+            this.label29.Font = new System.Drawing.Font("Arial", 9F);
+            this.label29.Location = new System.Drawing.Point(6, 68);
+            this.label29.Name = "label29";
+            this.label29.TabIndex = 0;
+            this.label29.Text = "PostRec Time(Audio) [s]";
+            // 
+            // numPostRecTimeAudio
+            // 
+            this.numPostRecTimeAudio.Font = new System.Drawing.Font("Arial", 9F);
+            this.numPostRecTimeAudio.Location = new System.Drawing.Point(26, 88);
+            this.numPostRecTimeAudio.Maximum = new decimal(new int[] { 600, 0, 0, 0});
+            this.numPostRecTimeAudio.Minimum = new decimal(new int[] { 0, 0, 0, 0});
+            this.numPostRecTimeAudio.Name = "numPostRecTimeAudio";
+            this.numPostRecTimeAudio.Size = new System.Drawing.Size(185, 21);
+            this.numPostRecTimeAudio.TabIndex = 2;
+            this.numPostRecTimeAudio.ValueChanged += new System.EventHandler(this.SettingValue_Changed);
+            // 
+            // grpAudio
+            // 
+            this.grpAudio.Controls.Add(this.numCutOffFrequency);
+            this.grpAudio.Controls.Add(this.label31);
+            this.grpAudio.Controls.Add(this.chkWindFilter);
+            this.grpAudio.Controls.Add(this.cmbAudioGain);
+            this.grpAudio.Controls.Add(this.label30);
+            this.grpAudio.Font = new System.Drawing.Font("Arial", 9F);
+            this.grpAudio.Location = new System.Drawing.Point(235, 138);
+            this.grpAudio.Name = "grpAudio";
+            this.grpAudio.Size = new System.Drawing.Size(214, 150);
+            this.grpAudio.TabIndex = 0;
+            this.grpAudio.TabStop = false;
+            this.grpAudio.Text = "Audio";
+            // 
+            // label30
+            // 
+            this.label30.AutoSize = true;
+            this.label30.Font = new System.Drawing.Font("Arial", 9F);
+            this.label30.Location = new System.Drawing.Point(6, 20);
+            this.label30.Name = "label30";
+            this.label30.TabIndex = 0;
+            this.label30.Text = "Audio Gain";
+            // 
+            // cmbAudioGain
+            // 
+            this.cmbAudioGain.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbAudioGain.Font = new System.Drawing.Font("Arial", 9F);
+            this.cmbAudioGain.FormattingEnabled = true;
+            this.cmbAudioGain.Items.AddRange(new object[] {
+            "Low",
+            "Mid (+12dB)",
+            "High (+24dB)"});
+            this.cmbAudioGain.Location = new System.Drawing.Point(26, 40);
+            this.cmbAudioGain.Name = "cmbAudioGain";
+            this.cmbAudioGain.Size = new System.Drawing.Size(185, 23);
+            this.cmbAudioGain.TabIndex = 1;
+            this.cmbAudioGain.SelectionChangeCommitted += new System.EventHandler(this.SettingValue_Changed);
+            // 
+            // chkWindFilter
+            // 
+            this.chkWindFilter.AutoSize = true;
+            this.chkWindFilter.Font = new System.Drawing.Font("Arial", 9F);
+            this.chkWindFilter.Location = new System.Drawing.Point(9, 72);
+            this.chkWindFilter.Name = "chkWindFilter";
+            this.chkWindFilter.TabIndex = 2;
+            this.chkWindFilter.Text = "Wind Filter";
+            this.chkWindFilter.UseVisualStyleBackColor = true;
+            this.chkWindFilter.CheckedChanged += new System.EventHandler(this.SettingValue_Changed);
+            // 
+            // label31
+            // 
+            this.label31.AutoSize = true;
+            this.label31.Font = new System.Drawing.Font("Arial", 9F);
+            this.label31.Location = new System.Drawing.Point(6, 98);
+            this.label31.Name = "label31";
+            this.label31.TabIndex = 0;
+            this.label31.Text = "Cut-off Frequency [Hz]";
+            // 
+            // numCutOffFrequency
+            // 
+            this.numCutOffFrequency.Font = new System.Drawing.Font("Arial", 9F);
+            this.numCutOffFrequency.Location = new System.Drawing.Point(26, 118);
+            this.numCutOffFrequency.Maximum = new decimal(new int[] { 20000, 0, 0, 0});
+            this.numCutOffFrequency.Minimum = new decimal(new int[] { 1, 0, 0, 0});
+            this.numCutOffFrequency.Name = "numCutOffFrequency";
+            this.numCutOffFrequency.Size = new System.Drawing.Size(185, 21);
+            this.numCutOffFrequency.TabIndex = 3;
+            this.numCutOffFrequency.ValueChanged += new System.EventHandler(this.SettingValue_Changed);
+            // 
             // frmRecording
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 17F);
@@ -964,6 +1114,8 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             this.ClientSize = new System.Drawing.Size(688, 484);
             this.ControlBox = false;
             this.Controls.Add(this.grpSimulRec);
+            this.Controls.Add(this.grpPostRec);
+            this.Controls.Add(this.grpAudio);
             this.Controls.Add(this.grpClassify);
             this.Controls.Add(this.groupBox6);
             this.Controls.Add(this.grpRecButton);
@@ -1082,5 +1234,16 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
         private System.Windows.Forms.RadioButton rbtSimulRecOFF;
         private System.Windows.Forms.RadioButton rbtSimulRecON;
         private System.Windows.Forms.Label label27;
+        private System.Windows.Forms.GroupBox grpPostRec;
+        private System.Windows.Forms.Label label28;
+        private System.Windows.Forms.NumericUpDown numPostRecTimeVideo;
+        private System.Windows.Forms.Label label29;
+        private System.Windows.Forms.NumericUpDown numPostRecTimeAudio;
+        private System.Windows.Forms.GroupBox grpAudio;
+        private System.Windows.Forms.Label label30;
+        private System.Windows.Forms.ComboBox cmbAudioGain;
+        private System.Windows.Forms.CheckBox chkWindFilter;
+        private System.Windows.Forms.Label label31;
+        private System.Windows.Forms.NumericUpDown numCutOffFrequency;
     }
 }

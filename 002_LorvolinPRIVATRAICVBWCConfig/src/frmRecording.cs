@@ -12,6 +12,12 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
         private SDK3.WAPConfig.RecordingInfo info;
 
         /// <summary>
+        /// The Case File Number rule list (classify tags). SDK3's RecordingInfo holds no list, so
+        /// it comes from WAPCtrl.GetCFNRuleList and ReloadCFNRule.
+        /// </summary>
+        private List<SDK3.Info> classifyInfolist;
+
+        /// <summary>
         /// These hold the initial default tag values for classify switches 1 to 3. They are null
         /// until first read, and they are always the first three entries of each default-tag combo.
         /// </summary>
@@ -45,7 +51,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 
             switch (info.rec.RecordingMode)
             {
-                case SDK3.BWCRecMode.CONTINUOUS:
+                case SDK3.BWCRecMode.Continuous:
                     cmbRecMode.SelectedIndex = 1;
                     break;
                 default:
@@ -56,16 +62,16 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             // Index 0 is "Continue"; unlisted values show as it.
             switch (info.rec.RecContinueTime)
             {
-                case SDK3.RecContinueTime.MINUTES_10:
+                case SDK3.RecContinueTime._10:
                     cmbRecContinueTime.SelectedIndex = 1;
                     break;
-                case SDK3.RecContinueTime.MINUTES_15:
+                case SDK3.RecContinueTime._15:
                     cmbRecContinueTime.SelectedIndex = 2;
                     break;
-                case SDK3.RecContinueTime.MINUTES_30:
+                case SDK3.RecContinueTime._30:
                     cmbRecContinueTime.SelectedIndex = 3;
                     break;
-                case SDK3.RecContinueTime.MINUTES_60:
+                case SDK3.RecContinueTime._60:
                     cmbRecContinueTime.SelectedIndex = 4;
                     break;
                 default:
@@ -109,123 +115,32 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                     break;
             }
 
-            // Combo indexes follow the Designer list: 0–2 are 1280x720 at 6, 4 and 2 Mbps; 3–5 are
-            // 640x360 at 4, 2 and 1 Mbps; 6–8 are 432x240 at 2, 1 and 0.75 Mbps. An unlisted rate
-            // shows as the first entry of its resolution, and any resolution other than 640 or 432
-            // shows as 1280.
-            switch (info.stream.Resolution)
-            {
-                case SDK3.BWCResolution.WIDTH_640:
-                    switch (info.stream.TransferRate)
-                    {
-                        case SDK3.BitRate.BITRATE_2_0_MB:
-                            cmbResolutionAndBitrate.SelectedIndex = 4;
-                            break;
-                        case SDK3.BitRate.BITRATE_1_0_MB:
-                            cmbResolutionAndBitrate.SelectedIndex = 5;
-                            break;
-                        default:
-                            cmbResolutionAndBitrate.SelectedIndex = 3;
-                            break;
-                    }
-                    break;
-                case SDK3.BWCResolution.WIDTH_432:
-                    switch (info.stream.TransferRate)
-                    {
-                        case SDK3.BitRate.BITRATE_1_0_MB:
-                            cmbResolutionAndBitrate.SelectedIndex = 7;
-                            break;
-                        case SDK3.BitRate.BITRATE_750_KB:
-                            cmbResolutionAndBitrate.SelectedIndex = 8;
-                            break;
-                        default:
-                            cmbResolutionAndBitrate.SelectedIndex = 6;
-                            break;
-                    }
-                    break;
-                default:
-                    switch (info.stream.TransferRate)
-                    {
-                        case SDK3.BitRate.BITRATE_4_0_MB:
-                            cmbResolutionAndBitrate.SelectedIndex = 1;
-                            break;
-                        case SDK3.BitRate.BITRATE_2_0_MB:
-                            cmbResolutionAndBitrate.SelectedIndex = 2;
-                            break;
-                        default:
-                            cmbResolutionAndBitrate.SelectedIndex = 0;
-                            break;
-                    }
-                    break;
-            }
+            // Resolution and bit rate are StreamInfo settings, edited on Allocation(Video/Audio);
+            // cmbResolutionAndBitrate is hidden.
 
             rbtPowerDisconnectionOn.Checked = info.startRecording.IsPowerDisconnection;
             // Setting the partner button explicitly gives both a defined state; assigning false to
             // the first button alone would leave neither checked.
             rbtPowerDisconnectionOff.Checked = !rbtPowerDisconnectionOn.Checked;
 
-            rbtSnapshotEnable.Checked = (info.snapshot.Button == SDK3.SnapshotButton.ENABLE);
-            rbtSnapshotDisable.Checked = !rbtSnapshotEnable.Checked;
-
             rbtSimulRecON.Checked = info.startRecording.IsSimulRec;
             rbtSimulRecOFF.Checked = !rbtSimulRecON.Checked;
 
-            // This button is compared as a string, not an enum. Any text other than "ENABLE" shows
-            // as disabled, and ApplySettingItems writes back only "ENABLE" or "DISABLE".
-            rbtRecButtonEnable.Checked = (info.recPressingTime.Button == "ENABLE");
-            rbtRecButtonDisable.Checked = !rbtRecButtonEnable.Checked;
-            rbtAutoDisableOn.Checked = info.rec.AutoDisable;
-            rbtAutoDisableOff.Checked = !rbtAutoDisableOn.Checked;
+            // The snapshot, rec, mute and classify buttons and the default classify tags are
+            // SystemInfo.CustomButton settings, edited on Allocation(Main Unit); the audio in-use
+            // switch and bit rate are StreamInfo settings. Their controls here are hidden.
 
-            // Unlisted stop times show as index 0, which ApplySettingItems saves as 2 seconds.
-            switch (info.recPressingTime.ToStop)
-            {
-                case 3:
-                    cmbButtonPressingTimeToStop.SelectedIndex = 1;
-                    break;
-                case 5:
-                    cmbButtonPressingTimeToStop.SelectedIndex = 2;
-                    break;
-                default:
-                    cmbButtonPressingTimeToStop.SelectedIndex = 0;
-                    break;
-            }
+            numPostRecTimeVideo.Value = Math.Max(numPostRecTimeVideo.Minimum, Math.Min(numPostRecTimeVideo.Maximum, info.rec.PostRecTimeVideo));
+            numPostRecTimeAudio.Value = Math.Max(numPostRecTimeAudio.Minimum, Math.Min(numPostRecTimeAudio.Maximum, info.rec.PostRecTimeAudio));
 
-            cbxAudioInUse.Checked = info.stream.IsCheckedAudio;
+            // The combo lists Low (standard), Mid (+12dB) and High (+24dB) in enum order.
+            cmbAudioGain.SelectedIndex = (int)info.rec.AudioGain;
 
-            // The combo lists 128, 96 and 64 kbps in that order. Any other rate shows, and is
-            // saved, as 128.
-            switch (info.stream.AudioRate)
-            {
-                case 64:
-                    cmbAudioBitRate.SelectedIndex = 2;
-                    break;
-                case 96:
-                    cmbAudioBitRate.SelectedIndex = 1;
-                    break;
-                default:
-                    cmbAudioBitRate.SelectedIndex = 0;
-                    break;
-            }
-
-            rbtAudioMuteEnable.Checked = (info.mute.Button == SDK3.MuteButton.ENABLE);
-            rbtAudioMuteDisable.Checked = !rbtAudioMuteEnable.Checked;
-
-            switch (info.mute.Default)
-            {
-                case SDK3.MuteDefault.ON:
-                    cmbAudioMuteDefault.SelectedIndex = 1;
-                    break;
-                case SDK3.MuteDefault.LAST:
-                    cmbAudioMuteDefault.SelectedIndex = 2;
-                    break;
-                default:
-                    cmbAudioMuteDefault.SelectedIndex = 0;
-                    break;
-            }
-
-            rbtClassifyButtonEnable.Checked = (info.classify.Button == SDK3.ClassifyButton.ENABLE);
-            rbtClassifyButtonDisable.Checked = !rbtClassifyButtonEnable.Checked;
+            // A cutoff of 0 means the wind filter is off; the box then shows the 300 Hz that
+            // ConfigCtrlRecording stores for an unused filter.
+            chkWindFilter.Checked = (info.rec.NoiseCutFrequency != 0);
+            numCutOffFrequency.Value = chkWindFilter.Checked ? Math.Max(numCutOffFrequency.Minimum, Math.Min(numCutOffFrequency.Maximum, info.rec.NoiseCutFrequency)) : 300;
+            classifyInfolist = ctrl.GetCFNRuleList();
         }
 
         /// <summary>
@@ -238,29 +153,29 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             // Without loaded data there is nothing to merge into, so the apply is rejected.
             if (info == null)
             {
-                return SDK3.WAPErrorID.ERR_PARAMETER;
+                return SDK3.WAPErrorID.Error;
             }
 
             // Any index other than 1 saves as Event. This matches DisplayInfo, which shows every
             // non-continuous mode as Event.
-            info.rec.RecordingMode = (cmbRecMode.SelectedIndex == 1) ? SDK3.BWCRecMode.CONTINUOUS : SDK3.BWCRecMode.EVENT;
+            info.rec.RecordingMode = (cmbRecMode.SelectedIndex == 1) ? SDK3.BWCRecMode.Continuous : SDK3.BWCRecMode.Event;
 
             switch (cmbRecContinueTime.SelectedIndex)
             {
                 case 1:
-                    info.rec.RecContinueTime = SDK3.RecContinueTime.MINUTES_10;
+                    info.rec.RecContinueTime = SDK3.RecContinueTime._10;
                     break;
                 case 2:
-                    info.rec.RecContinueTime = SDK3.RecContinueTime.MINUTES_15;
+                    info.rec.RecContinueTime = SDK3.RecContinueTime._15;
                     break;
                 case 3:
-                    info.rec.RecContinueTime = SDK3.RecContinueTime.MINUTES_30;
+                    info.rec.RecContinueTime = SDK3.RecContinueTime._30;
                     break;
                 case 4:
-                    info.rec.RecContinueTime = SDK3.RecContinueTime.MINUTES_60;
+                    info.rec.RecContinueTime = SDK3.RecContinueTime._60;
                     break;
                 default:
-                    info.rec.RecContinueTime = SDK3.RecContinueTime.CONTINUE;
+                    info.rec.RecContinueTime = SDK3.RecContinueTime.Continue;
                     break;
             }
 
@@ -295,121 +210,13 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                     info.rec.PreRecTimeAudio = 0;
                     break;
             }
-            // This must stay the inverse of the mapping in DisplayInfo and match the Designer item
-            // order.
-            switch (cmbResolutionAndBitrate.SelectedIndex)
-            {
-                case 8:
-                    info.stream.Resolution = SDK3.BWCResolution.WIDTH_432;
-                    info.stream.TransferRate = SDK3.BitRate.BITRATE_750_KB;
-                    break;
-                case 7:
-                    info.stream.Resolution = SDK3.BWCResolution.WIDTH_432;
-                    info.stream.TransferRate = SDK3.BitRate.BITRATE_1_0_MB;
-                    break;
-                case 6:
-                    info.stream.Resolution = SDK3.BWCResolution.WIDTH_432;
-                    info.stream.TransferRate = SDK3.BitRate.BITRATE_2_0_MB;
-                    break;
-                case 5:
-                    info.stream.Resolution = SDK3.BWCResolution.WIDTH_640;
-                    info.stream.TransferRate = SDK3.BitRate.BITRATE_1_0_MB;
-                    break;
-                case 4:
-                    info.stream.Resolution = SDK3.BWCResolution.WIDTH_640;
-                    info.stream.TransferRate = SDK3.BitRate.BITRATE_2_0_MB;
-                    break;
-                case 3:
-                    info.stream.Resolution = SDK3.BWCResolution.WIDTH_640;
-                    info.stream.TransferRate = SDK3.BitRate.BITRATE_4_0_MB;
-                    break;
-                case 2:
-                    info.stream.Resolution = SDK3.BWCResolution.WIDTH_1280;
-                    info.stream.TransferRate = SDK3.BitRate.BITRATE_2_0_MB;
-                    break;
-                case 1:
-                    info.stream.Resolution = SDK3.BWCResolution.WIDTH_1280;
-                    info.stream.TransferRate = SDK3.BitRate.BITRATE_4_0_MB;
-                    break;
-                default:
-                    info.stream.Resolution = SDK3.BWCResolution.WIDTH_1280;
-                    info.stream.TransferRate = SDK3.BitRate.BITRATE_6_0_MB;
-                    break;
-            }
-
             info.startRecording.IsPowerDisconnection = rbtPowerDisconnectionOn.Checked;
             info.startRecording.IsSimulRec = rbtSimulRecON.Checked;
 
-            info.snapshot.Button = rbtSnapshotEnable.Checked ? SDK3.SnapshotButton.ENABLE : SDK3.SnapshotButton.DISABLE;
-
-            info.recPressingTime.Button = rbtRecButtonEnable.Checked ? "ENABLE" : "DISABLE";
-            info.rec.AutoDisable = rbtAutoDisableOn.Checked;
-
-            switch (cmbButtonPressingTimeToStop.SelectedIndex)
-            {
-                case 1:
-                    info.recPressingTime.ToStop = 3;
-                    break;
-                case 2:
-                    info.recPressingTime.ToStop = 5;
-                    break;
-                default:
-                    info.recPressingTime.ToStop = 2;
-                    break;
-            }
-
-            info.stream.IsCheckedAudio = cbxAudioInUse.Checked;
-
-            switch (cmbAudioBitRate.SelectedIndex)
-            {
-                case 1:
-                    info.stream.AudioRate = 96;
-                    break;
-                case 2:
-                    info.stream.AudioRate = 64;
-                    break;
-                default:
-                    info.stream.AudioRate = 128;
-                    break;
-            }
-
-            info.mute.Button = rbtAudioMuteEnable.Checked ? SDK3.MuteButton.ENABLE : SDK3.MuteButton.DISABLE;
-
-            switch (cmbAudioMuteDefault.SelectedIndex)
-            {
-                case 1:
-                    info.mute.Default = SDK3.MuteDefault.ON;
-                    break;
-                case 2:
-                    info.mute.Default = SDK3.MuteDefault.LAST;
-                    break;
-                default:
-                    info.mute.Default = SDK3.MuteDefault.OFF;
-                    break;
-            }
-
-            info.classify.Button = rbtClassifyButtonEnable.Checked ? SDK3.ClassifyButton.ENABLE : SDK3.ClassifyButton.DISABLE;
-
-            // Only switches with Id 1 to 3 are written, and classifysw must not be null here. The
-            // applied values also become the initial values, so later rebuilds list them first.
-            foreach (SDK3.WAPConfig.RecordingInfo.Classify.ClassifySwitch sw in info.classify.classifysw)
-            {
-                if (sw.Id == 1)
-                {
-                    sw.Value = cmbDefaultClassify1.SelectedItem.ToString();
-                    IniClassify1 = sw.Value;
-                }
-                else if (sw.Id == 2)
-                {
-                    sw.Value = cmbDefaultClassify2.SelectedItem.ToString();
-                    IniClassify2 = sw.Value;
-                }
-                else if (sw.Id == 3)
-                {
-                    sw.Value = cmbDefaultClassify3.SelectedItem.ToString();
-                    IniClassify3 = sw.Value;
-                }
-            }
+            info.rec.PostRecTimeVideo = (int)numPostRecTimeVideo.Value;
+            info.rec.PostRecTimeAudio = (int)numPostRecTimeAudio.Value;
+            info.rec.AudioGain = (SDK3.AudioGainType)cmbAudioGain.SelectedIndex;
+            info.rec.NoiseCutFrequency = chkWindFilter.Checked ? (int)numCutOffFrequency.Value : 0;
 
             return ctrl.SetRecordingInfo(info);
         }
@@ -425,6 +232,32 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                 return false;
             }
             return true;
+        }
+
+        /// <summary>
+        /// Called by frmMain just before the configuration is written to the camera. The stream
+        /// settings (Allocation(Video/Audio)) may have changed the main recording bit rate or the
+        /// proxy stream since this page was applied, so the pre-record times are cut to what the
+        /// camera can actually hold at that bit rate, audio never longer than video.
+        /// </summary>
+        public void SetActualValue()
+        {
+            SDK3.WAPConfig.RecordingInfo actual;
+            ctrl.GetRecordingInfo(out actual);
+            if (actual == null)
+            {
+                return;
+            }
+            int max = SDK3.BitrateMaxPreRecTimeConverter.GetMax(actual.rec.CurrentMainRecordingBitrate, actual.rec.CurrentProxyRecordingSwitch);
+            int video = Math.Min(actual.rec.PreRecTimeVideo, max);
+            int audio = Math.Min(actual.rec.PreRecTimeAudio, video);
+            // Written only when a time had to be cut, so an unchanged page rewrites nothing.
+            if (video != actual.rec.PreRecTimeVideo || audio != actual.rec.PreRecTimeAudio)
+            {
+                actual.rec.PreRecTimeVideo = video;
+                actual.rec.PreRecTimeAudio = audio;
+                ctrl.SetRecordingInfo(actual);
+            }
         }
 
         private void updateControlStatus()
@@ -473,27 +306,11 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 
             int index;
 
-            if (info.classify.classifysw != null)
-            {
-                foreach (SDK3.WAPConfig.RecordingInfo.Classify.ClassifySwitch sw in info.classify.classifysw)
-                {
-                    // Only the first value seen is kept. Once ApplySettingItems stores the applied
-                    // tags here, later rebuilds keep them instead of rereading the switches. A
-                    // null value becomes an empty entry.
-                    if (sw.Id == 1 && IniClassify1 == null)
-                    {
-                        IniClassify1 = (sw.Value != null) ? sw.Value : "";
-                    }
-                    if (sw.Id == 2 && IniClassify2 == null)
-                    {
-                        IniClassify2 = (sw.Value != null) ? sw.Value : "";
-                    }
-                    if (sw.Id == 3 && IniClassify3 == null)
-                    {
-                        IniClassify3 = (sw.Value != null) ? sw.Value : "";
-                    }
-                }
-            }
+            // The default classify tags are SystemInfo settings (Allocation(Main Unit)); the hidden
+            // default-tag combos keep empty initial entries.
+            IniClassify1 = IniClassify1 ?? "";
+            IniClassify2 = IniClassify2 ?? "";
+            IniClassify3 = IniClassify3 ?? "";
 
             // The rebuilt combos start with the three initial tag values, then the imported names.
             // So indexes 0, 1 and 2 hold the initial values of switches 1, 2 and 3.
@@ -558,9 +375,9 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             List<string> list = new List<string>();
             List<string> classifyList = new List<string>();
 
-            if (info.classifyInfolist != null)
+            if (classifyInfolist != null)
             {
-                foreach (SDK3.Info value in info.classifyInfolist)
+                foreach (SDK3.Info value in classifyInfolist)
                 {
                     list.Add(value.clsname);
                 }
@@ -642,10 +459,9 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                 }
 
 
-                SDK3.WAPConfig.RecordingInfo tmp;
+                List<SDK3.Info> tmp;
 
-                // On a rejected file, info is left as it was. A successful reload with a null
-                // result still rebuilds the lists from the current info.
+                // On a rejected file, the list is left as it was.
                 if (!ctrl.ReloadCFNRule(filename, out tmp))
                 {
                     MessageBox.Show("One or more Case File Number Rules are abnormal in the list file.", "Error");
@@ -654,9 +470,8 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 
                 if (tmp != null)
                 {
-                    // Only the tag list is taken from the reloaded settings; the other values on
-                    // this panel stay as edited.
-                    info.classifyInfolist = tmp.classifyInfolist;
+                    // Only the tag list is reloaded; the other values on this panel stay as edited.
+                    classifyInfolist = tmp;
                 }
 
                 // Default-tag selections are kept where they still exist in the new list.
@@ -687,9 +502,8 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                 return;
             }
 
-            // classifyInfolist must not be null here. The local list is cleared so the rebuild
-            // shows it empty.
-            info.classifyInfolist.Clear();
+            // The local list is cleared so the rebuild shows it empty.
+            classifyInfolist = new List<SDK3.Info>();
 
             ctrl.DeleteCFNRule();
 
