@@ -14,12 +14,21 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 
         private WAPCtrl ctrl;
         private SystemInfo info = null;
+        /// <summary>
+        /// The system mode from frmMain (1 = UEMS, 2 = UDE; 0 = not told yet), which decides
+        /// whether Station Mode2 or Station Mode3 is offered as the Wi-Fi initial state.
+        /// </summary>
+        private int uemsVersion = 0;
+        /// <summary>
+        /// The Wi-Fi modes listed in cmbWiFiInitialState, in item order.
+        /// </summary>
+        private List<WLANMode> wifiModes = new List<WLANMode>();
 
         #endregion
 
         #region Constructor
 
-        public frmSystemPanel(WAPCtrl ctrl) : base("System")
+        public frmSystemPanel(WAPCtrl ctrl) : base("Allocation(Main Unit)")
 		{
 			InitializeComponent();
             this.ctrl = ctrl;
@@ -44,78 +53,66 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 
             // Camera ID
             this.tbxCameraID.Text = ctrl.GetCurrentCameraID();
-            // Time Adjustment Method.
-            switch (info.TimeAdjustMethod)
-            {
-                // These indexes follow the item order NTP, GPS, OFF. Any method other than GPS or
-                // None is shown as NTP.
-                case TimeAdjustMethod.GPS:
-                    this.cmbTimeAdjustment.SelectedIndex = 1;
-                    break;
-                case TimeAdjustMethod.None:
-                    this.cmbTimeAdjustment.SelectedIndex = 2;
-                    break;
-                default:    //NTP
-                    this.cmbTimeAdjustment.SelectedIndex = 0;
-                    break;
-            }
-
-            // NTP
-            this.tbxNTPServer.Text = string.IsNullOrEmpty(info.ntp.NTPServer) ? "" : info.ntp.NTPServer;
+            // Time adjustment and NTP (and GPS below) are DeviceSettingInfo settings, edited on
+            // the Device page; their controls here are hidden.
  
              // LED Indicator
-            this.rbtLEDOn.Checked = (SwitchValue.ON == info.indicator.LedSw) ? true : false;
+            this.rbtLEDOn.Checked = info.Indicator.UseLED;
             // Set as the complement, so exactly one button of the pair is checked whatever the
             // stored value is.
             this.rbtLEDOff.Checked = (this.rbtLEDOn.Checked) ? false : true;
             // Vibrator
-            this.rbtVibOn.Checked = (SwitchValue.ON == info.indicator.VibratorSw) ? true : false;
+            this.rbtVibOn.Checked = info.Indicator.UseVibrator;
             this.rbtVibOff.Checked = (this.rbtVibOn.Checked) ? false : true;
 
-            // GPS
-            this.rbtGPSOn.Checked = (SwitchValue.ON == info.gps.SW) ? true : false;
-            this.rbtGPSOff.Checked = (this.rbtGPSOn.Checked) ? false : true;
-
-            // GPS Collection Time.
-            int gpsPeriod = info.gps.GPeriod;
-            // Periods other than 1, 2, 5 or 10 s are shown as 5 s. Applying then saves 5.
-            switch (gpsPeriod)
-            {
-                case 1:
-                    this.cmbGPSCollectionTime.SelectedIndex = 0;
-                    break;
-                case 2:
-                    this.cmbGPSCollectionTime.SelectedIndex = 1;
-                    break;
-                case 5:
-                    this.cmbGPSCollectionTime.SelectedIndex = 2;
-                    break;
-                case 10:
-                    this.cmbGPSCollectionTime.SelectedIndex = 3;
-                    break;
-                default:
-                    this.cmbGPSCollectionTime.SelectedIndex = 2;
-                    break;
-            }
-
-            // SpeedUnit.
-            this.rbtSpeedUnitKPH.Checked = (SpeedUnit.KPH == info.gps.SpeedUnit) ? true : false;
-            this.rbtSpeedUnitMPH.Checked = (this.rbtSpeedUnitKPH.Checked) ? false : true;
 
             // Battery LED
-            this.cmbBatteryThOrange.SelectedIndex = info.indicator.BatteryLEDOrange / 5 - 1;
-            this.cmbBatteryThRed.SelectedIndex = info.indicator.BatteryLEDRed / 5 - 1;
+            this.cmbBatteryThOrange.SelectedIndex = info.Indicator.BatteryLEDOrange / 5 - 1;
+            this.cmbBatteryThRed.SelectedIndex = info.Indicator.BatteryLEDRed / 5 - 1;
+            this.numBatteryLED1.Value = Math.Max(0, Math.Min(100, info.Indicator.BatteryLED1));
+            this.numBatteryLED2.Value = Math.Max(0, Math.Min(100, info.Indicator.BatteryLED2));
 
             // Vibration whlie Recording
-            this.cmbVibWhileRec.SelectedIndex = 1; // 10s
-            for (int i = 0; i < this.cmbVibWhileRec.Items.Count; i++)
+            // An interval not in the list shows as 10s.
+            this.cmbVibWhileRec.SelectedIndex = VibrationIntervalConverter.GetIndex(info.Indicator.VibratorIntervalWhileRec);
+
+            this.cmbIndicatorInitialState.SelectedIndex = (int)info.Indicator.InitialState;
+            // Unspecified (an unknown stored level) shows as Last.
+            this.cmbLEDBrightness.SelectedIndex = Math.Max(0, LEDBrightnessConverter.GetIndex(info.Indicator.InitialLEDBrightnessLevel));
+            this.cmbLEDOffTime.SelectedIndex = LEDOffTimeConverter.GetIndex(info.Indicator.LEDOffTime);
+            this.updateWiFiInitialStateList(info.WiFiInitialState);
+
+            // Custom buttons: each combo lists the functions CustomButtonConverter offers on that
+            // button; a function the button does not offer leaves no selection.
+            ComboBox[] buttons = { this.cmbButton1, this.cmbButton2, this.cmbButton3, this.cmbButton4, this.cmbButton5 };
+            for (int i = 0; i < buttons.Length; i++)
             {
-                if ((string)this.cmbVibWhileRec.Items[i] == info.indicator.VibratorIntervalWhileRec.ToString())
-                {
-                    this.cmbVibWhileRec.SelectedIndex = i;
-                    break;
-                }
+                buttons[i].SelectedIndex = CustomButtonConverter.GetIndex(i, info.CustomButton.Btn[i]);
             }
+            // Default classify tags: the stored tag first, then the imported Case File Number rules.
+            ComboBox[] classify = { this.cmbClassify1, this.cmbClassify2, this.cmbClassify3 };
+            List<Info> rules = ctrl.GetCFNRuleList();
+            for (int i = 0; i < classify.Length; i++)
+            {
+                classify[i].Items.Clear();
+                classify[i].Items.Add(info.CustomButton.Classify[i] ?? "");
+                if (rules != null)
+                {
+                    foreach (Info rule in rules)
+                    {
+                        if (!classify[i].Items.Contains(rule.clsname)) classify[i].Items.Add(rule.clsname);
+                    }
+                }
+                classify[i].SelectedIndex = 0;
+            }
+            this.chkUseRecButton.Checked = info.CustomButton.UseRecButton;
+            this.numRecPressingTimeToStart.Value = Math.Max(0, Math.Min(10, info.CustomButton.RecPressingTime.ToStart));
+            // The stop time combo lists 2, 3 and 5 s; any other time shows as 2 s.
+            this.cmbRecPressingTimeToStop.SelectedIndex = Math.Max(0, this.cmbRecPressingTimeToStop.Items.IndexOf(info.CustomButton.RecPressingTime.ToStop.ToString()));
+            this.chkDisableMainRecOnSecondCamera.Checked = info.CustomButton.DisableMainRecOnSecondCamera;
+            this.chkMuteButton.Checked = info.CustomButton.Mute.ButtonEnable;
+            this.cmbMuteDefault.SelectedIndex = (int)info.CustomButton.Mute.Default;
+            updateControlStatus();
         }
         
         #endregion
@@ -130,69 +127,48 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 
             if (null == info)
             {
-                return WAPErrorID.WAP_ERROR_INTERNAL;
+                return WAPErrorID.Error;
             }
 
-            // Time Adjustment Method.
-            switch (this.cmbTimeAdjustment.SelectedIndex)
-            {
-                case 1:
-                    info.TimeAdjustMethod = TimeAdjustMethod.GPS;
-                    break;
-                case 2:
-                    info.TimeAdjustMethod = TimeAdjustMethod.None;
-                    break;
-                default:    //NTP
-                    info.TimeAdjustMethod = TimeAdjustMethod.NTP;
-                    break;
-            }
-
-            // NTP
-            info.ntp.NTPServer = this.tbxNTPServer.Text;
-            if (info.ntp.NTPServer.Length == 0)
-            {
-                info.ntp.UseResolver = false;
-            }
-            else
-            {
-                info.ntp.UseResolver = isIPAddressString(info.ntp.NTPServer) ? false : true;
-            }
-            
             // LED Indicator
-            info.indicator.LedSw = (this.rbtLEDOn.Checked) ? SwitchValue.ON : SwitchValue.OFF;
+            info.Indicator.UseLED = this.rbtLEDOn.Checked;
             // Vibrator
-            info.indicator.VibratorSw = (this.rbtVibOn.Checked) ? SwitchValue.ON : SwitchValue.OFF;
-
-            // GPS
-            info.gps.SW = (this.rbtGPSOn.Checked) ? SwitchValue.ON : SwitchValue.OFF;
-            // GPS Collection Time.
-            switch (this.cmbGPSCollectionTime.SelectedIndex)
-            {
-                case 0:
-                    info.gps.GPeriod = 1;
-                    break;
-                case 1:
-                    info.gps.GPeriod = 2;
-                    break;
-                case 2:
-                    info.gps.GPeriod = 5;
-                    break;
-                case 3:
-                    info.gps.GPeriod = 10;
-                    break;
-                default:
-                    info.gps.GPeriod = 5;
-                    break;
-            }
-            // SpeedUnit.
-            info.gps.SpeedUnit = (this.rbtSpeedUnitKPH.Checked) ? SpeedUnit.KPH : SpeedUnit.MPH;
+            info.Indicator.UseVibrator = this.rbtVibOn.Checked;
 
             // Battery LED.
-            info.indicator.BatteryLEDOrange = (this.cmbBatteryThOrange.SelectedIndex + 1) * 5;
-            info.indicator.BatteryLEDRed = (this.cmbBatteryThRed.SelectedIndex + 1) * 5;
+            info.Indicator.BatteryLEDOrange = (this.cmbBatteryThOrange.SelectedIndex + 1) * 5;
+            info.Indicator.BatteryLEDRed = (this.cmbBatteryThRed.SelectedIndex + 1) * 5;
+            info.Indicator.BatteryLED1 = (int)this.numBatteryLED1.Value;
+            info.Indicator.BatteryLED2 = (int)this.numBatteryLED2.Value;
 
             // Vibration whlie Recording
-            info.indicator.VibratorIntervalWhileRec = Int32.Parse((string)this.cmbVibWhileRec.SelectedItem);
+            info.Indicator.VibratorIntervalWhileRec = VibrationIntervalConverter.GetSetting(this.cmbVibWhileRec.SelectedIndex);
+            info.Indicator.InitialState = (IndicatorType)this.cmbIndicatorInitialState.SelectedIndex;
+            info.Indicator.InitialLEDBrightnessLevel = LEDBrightnessConverter.GetTypeEnumFromIndex(this.cmbLEDBrightness.SelectedIndex);
+            info.Indicator.LEDOffTime = LEDOffTimeConverter.GetValue(this.cmbLEDOffTime.SelectedIndex);
+            if (this.cmbWiFiInitialState.SelectedIndex >= 0)
+            {
+                info.WiFiInitialState = wifiModes[this.cmbWiFiInitialState.SelectedIndex];
+            }
+
+            ComboBox[] buttons = { this.cmbButton1, this.cmbButton2, this.cmbButton3, this.cmbButton4, this.cmbButton5 };
+            for (int i = 0; i < buttons.Length; i++)
+            {
+                // A button left without a selection keeps its stored function.
+                if (buttons[i].SelectedIndex >= 0)
+                {
+                    info.CustomButton.Btn[i] = CustomButtonConverter.GetTypeEnumFromIndex(i, buttons[i].SelectedIndex);
+                }
+            }
+            info.CustomButton.Classify[0] = (string)this.cmbClassify1.SelectedItem;
+            info.CustomButton.Classify[1] = (string)this.cmbClassify2.SelectedItem;
+            info.CustomButton.Classify[2] = (string)this.cmbClassify3.SelectedItem;
+            info.CustomButton.UseRecButton = this.chkUseRecButton.Checked;
+            info.CustomButton.RecPressingTime.ToStart = (int)this.numRecPressingTimeToStart.Value;
+            info.CustomButton.RecPressingTime.ToStop = Int32.Parse((string)this.cmbRecPressingTimeToStop.SelectedItem);
+            info.CustomButton.DisableMainRecOnSecondCamera = this.chkDisableMainRecOnSecondCamera.Checked;
+            info.CustomButton.Mute.ButtonEnable = this.chkMuteButton.Checked;
+            info.CustomButton.Mute.Default = (MuteDefault)this.cmbMuteDefault.SelectedIndex;
  
             return ctrl.SetSystemInfo(info);
         }
@@ -210,7 +186,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
         {
             // Backspace is let through so text can still be deleted. A rejected key does not mark
             // the page changed.
-            if (false == UtilFunc.IsValidCharacter(e.KeyChar) && '\b' != e.KeyChar)
+            if (false == UtilFunc.IsValidCharacter(e.KeyChar, false) && '\b' != e.KeyChar)
             {
                 e.Handled = true;
             }
@@ -231,6 +207,37 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 
             pnlBatteryLED.Enabled = this.rbtLEDOn.Checked;
             pnlRecVibration.Enabled = this.rbtVibOn.Checked;
+
+            // The stop time applies only while the rec button is used, and a mute default only
+            // while the mute button is.
+            cmbRecPressingTimeToStop.Enabled = chkUseRecButton.Checked;
+            cmbMuteDefault.Enabled = chkMuteButton.Checked;
+        }
+
+        /// <summary>
+        /// Lists Last, OFF and the modes the camera allows as the Wi-Fi initial state. Station
+        /// Mode2 belongs to the UEMS system and Station Mode3 to UDE, so under a known system mode
+        /// only its own station is offered; a selected station of the other mode moves over.
+        /// </summary>
+        private void updateWiFiInitialStateList(WLANMode selected)
+        {
+            if (uemsVersion == 1 && selected == WLANMode.ST3) selected = WLANMode.ST2;
+            if (uemsVersion == 2 && selected == WLANMode.ST2) selected = WLANMode.ST3;
+            wifiModes.Clear();
+            wifiModes.Add(WLANMode.LAST);
+            wifiModes.Add(WLANMode.OFF);
+            foreach (WLANMode mode in info.availableWiFiModeAsInitial)
+            {
+                if ((uemsVersion == 1 && mode == WLANMode.ST3) || (uemsVersion == 2 && mode == WLANMode.ST2)) continue;
+                if (!wifiModes.Contains(mode)) wifiModes.Add(mode);
+            }
+            if (!wifiModes.Contains(selected)) wifiModes.Add(selected);
+            cmbWiFiInitialState.Items.Clear();
+            foreach (WLANMode mode in wifiModes)
+            {
+                cmbWiFiInitialState.Items.Add(mode == WLANMode.LAST ? "Last" : mode == WLANMode.OFF ? "OFF" : mode == WLANMode.AP ? "AP" : "Station Mode" + mode.ToString().Substring(2));
+            }
+            cmbWiFiInitialState.SelectedIndex = wifiModes.IndexOf(selected);
         }
 
 
@@ -279,6 +286,22 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 			ctrl.SetLastCameraID( serialNumber );
 			this.tbxCameraID.Text = serialNumber;
 			this.ApplySettingItems();
+		}
+
+		/// <summary>
+		/// Called by frmMain when its system mode combo changes while this page is shown, with
+		/// the combo's index + 1 (1 = UEMS, 2 = UDE). Re-lists the Wi-Fi initial state for that
+		/// mode and marks the page changed, like frmNetworkBE.updateUEMSVersionToControl.
+		/// </summary>
+		public void updateUEMSVersionToControl(int version)
+		{
+			IsChanged = true;
+			uemsVersion = version;
+			if (info != null)
+			{
+				updateWiFiInitialStateList((cmbWiFiInitialState.SelectedIndex >= 0) ? wifiModes[cmbWiFiInitialState.SelectedIndex] : info.WiFiInitialState);
+			}
+			updateControlStatus();
 		}
 
 		public void UpdateCameraID()
@@ -400,6 +423,45 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             this.panel4 = new System.Windows.Forms.Panel();
             this.rbtGPSOff = new System.Windows.Forms.RadioButton();
             this.rbtGPSOn = new System.Windows.Forms.RadioButton();
+            this.gbxBatteryGreen = new System.Windows.Forms.GroupBox();
+            this.gbxCustomButton = new System.Windows.Forms.GroupBox();
+            this.label16 = new System.Windows.Forms.Label();
+            this.cmbIndicatorInitialState = new System.Windows.Forms.ComboBox();
+            this.label17 = new System.Windows.Forms.Label();
+            this.cmbLEDBrightness = new System.Windows.Forms.ComboBox();
+            this.label18 = new System.Windows.Forms.Label();
+            this.cmbLEDOffTime = new System.Windows.Forms.ComboBox();
+            this.label19 = new System.Windows.Forms.Label();
+            this.cmbWiFiInitialState = new System.Windows.Forms.ComboBox();
+            this.label20 = new System.Windows.Forms.Label();
+            this.numBatteryLED1 = new System.Windows.Forms.NumericUpDown();
+            this.label21 = new System.Windows.Forms.Label();
+            this.numBatteryLED2 = new System.Windows.Forms.NumericUpDown();
+            this.label22 = new System.Windows.Forms.Label();
+            this.cmbButton1 = new System.Windows.Forms.ComboBox();
+            this.label23 = new System.Windows.Forms.Label();
+            this.cmbButton2 = new System.Windows.Forms.ComboBox();
+            this.label24 = new System.Windows.Forms.Label();
+            this.cmbButton3 = new System.Windows.Forms.ComboBox();
+            this.label25 = new System.Windows.Forms.Label();
+            this.cmbButton4 = new System.Windows.Forms.ComboBox();
+            this.label26 = new System.Windows.Forms.Label();
+            this.cmbButton5 = new System.Windows.Forms.ComboBox();
+            this.label27 = new System.Windows.Forms.Label();
+            this.cmbClassify1 = new System.Windows.Forms.ComboBox();
+            this.label28 = new System.Windows.Forms.Label();
+            this.cmbClassify2 = new System.Windows.Forms.ComboBox();
+            this.label29 = new System.Windows.Forms.Label();
+            this.cmbClassify3 = new System.Windows.Forms.ComboBox();
+            this.chkUseRecButton = new System.Windows.Forms.CheckBox();
+            this.label30 = new System.Windows.Forms.Label();
+            this.numRecPressingTimeToStart = new System.Windows.Forms.NumericUpDown();
+            this.label31 = new System.Windows.Forms.Label();
+            this.cmbRecPressingTimeToStop = new System.Windows.Forms.ComboBox();
+            this.chkDisableMainRecOnSecondCamera = new System.Windows.Forms.CheckBox();
+            this.chkMuteButton = new System.Windows.Forms.CheckBox();
+            this.label32 = new System.Windows.Forms.Label();
+            this.cmbMuteDefault = new System.Windows.Forms.ComboBox();
             this.gbxSystem.SuspendLayout();
             this.pnlRecVibration.SuspendLayout();
             this.pnlBatteryLED.SuspendLayout();
@@ -418,6 +480,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             this.label1.Font = new System.Drawing.Font("Arial", 9F);
             this.label1.Location = new System.Drawing.Point(10, 20);
             this.label1.Name = "label1";
+            this.label1.Visible = false;
             this.label1.Size = new System.Drawing.Size(67, 15);
             this.label1.TabIndex = 0;
             this.label1.Text = "Camera ID";
@@ -435,6 +498,14 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             this.gbxSystem.Controls.Add(this.label2);
             this.gbxSystem.Controls.Add(this.tbxCameraID);
             this.gbxSystem.Controls.Add(this.label1);
+            this.gbxSystem.Controls.Add(this.label16);
+            this.gbxSystem.Controls.Add(this.cmbIndicatorInitialState);
+            this.gbxSystem.Controls.Add(this.label17);
+            this.gbxSystem.Controls.Add(this.cmbLEDBrightness);
+            this.gbxSystem.Controls.Add(this.label18);
+            this.gbxSystem.Controls.Add(this.cmbLEDOffTime);
+            this.gbxSystem.Controls.Add(this.label19);
+            this.gbxSystem.Controls.Add(this.cmbWiFiInitialState);
             this.gbxSystem.Font = new System.Drawing.Font("Arial", 9F);
             this.gbxSystem.Location = new System.Drawing.Point(12, 12);
             this.gbxSystem.Name = "gbxSystem";
@@ -605,6 +676,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             this.pnlNTPServer.Font = new System.Drawing.Font("Arial", 9F);
             this.pnlNTPServer.Location = new System.Drawing.Point(6, 91);
             this.pnlNTPServer.Name = "pnlNTPServer";
+            this.pnlNTPServer.Visible = false;
             this.pnlNTPServer.Size = new System.Drawing.Size(341, 54);
             this.pnlNTPServer.TabIndex = 1;
             // 
@@ -734,6 +806,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             "OFF"});
             this.cmbTimeAdjustment.Location = new System.Drawing.Point(191, 64);
             this.cmbTimeAdjustment.Name = "cmbTimeAdjustment";
+            this.cmbTimeAdjustment.Visible = false;
             this.cmbTimeAdjustment.Size = new System.Drawing.Size(102, 23);
             this.cmbTimeAdjustment.TabIndex = 2;
             this.cmbTimeAdjustment.SelectionChangeCommitted += new System.EventHandler(this.SettingValue_Changed);
@@ -744,6 +817,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             this.label2.Font = new System.Drawing.Font("Arial", 9F);
             this.label2.Location = new System.Drawing.Point(10, 65);
             this.label2.Name = "label2";
+            this.label2.Visible = false;
             this.label2.Size = new System.Drawing.Size(145, 15);
             this.label2.TabIndex = 0;
             this.label2.Text = "Time Adjustment Method:";
@@ -754,6 +828,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             this.tbxCameraID.Location = new System.Drawing.Point(24, 37);
             this.tbxCameraID.MaxLength = 50;
             this.tbxCameraID.Name = "tbxCameraID";
+            this.tbxCameraID.Visible = false;
             this.tbxCameraID.ShortcutsEnabled = false;
             this.tbxCameraID.Size = new System.Drawing.Size(320, 21);
             this.tbxCameraID.TabIndex = 1;
@@ -768,6 +843,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             this.groupBox1.Font = new System.Drawing.Font("Arial", 9F);
             this.groupBox1.Location = new System.Drawing.Point(12, 337);
             this.groupBox1.Name = "groupBox1";
+            this.groupBox1.Visible = false;
             this.groupBox1.Size = new System.Drawing.Size(356, 118);
             this.groupBox1.TabIndex = 0;
             this.groupBox1.TabStop = false;
@@ -904,11 +980,490 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             this.rbtGPSOn.UseVisualStyleBackColor = true;
             this.rbtGPSOn.CheckedChanged += new System.EventHandler(this.SettingValue_Changed);
             // 
+            // label16
+            // 
+            this.label16.AutoSize = true;
+            this.label16.Font = new System.Drawing.Font("Arial", 9F);
+            this.label16.Location = new System.Drawing.Point(10, 24);
+            this.label16.Name = "label16";
+            this.label16.TabIndex = 0;
+            this.label16.Text = "Indicator Initial State:";
+            // 
+            // cmbIndicatorInitialState
+            // 
+            this.cmbIndicatorInitialState.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbIndicatorInitialState.Font = new System.Drawing.Font("Arial", 9F);
+            this.cmbIndicatorInitialState.FormattingEnabled = true;
+            this.cmbIndicatorInitialState.Items.AddRange(new object[] {
+            "Last",
+            "None",
+            "Vibration",
+            "LED",
+            "LED + Vibration"});
+            this.cmbIndicatorInitialState.Location = new System.Drawing.Point(191, 20);
+            this.cmbIndicatorInitialState.Name = "cmbIndicatorInitialState";
+            this.cmbIndicatorInitialState.Size = new System.Drawing.Size(150, 23);
+            this.cmbIndicatorInitialState.TabIndex = 1;
+            this.cmbIndicatorInitialState.SelectionChangeCommitted += new System.EventHandler(this.SettingValue_Changed);
+            // 
+            // label17
+            // 
+            this.label17.AutoSize = true;
+            this.label17.Font = new System.Drawing.Font("Arial", 9F);
+            this.label17.Location = new System.Drawing.Point(10, 53);
+            this.label17.Name = "label17";
+            this.label17.TabIndex = 0;
+            this.label17.Text = "LED Brightness:";
+            // 
+            // cmbLEDBrightness
+            // 
+            this.cmbLEDBrightness.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbLEDBrightness.Font = new System.Drawing.Font("Arial", 9F);
+            this.cmbLEDBrightness.FormattingEnabled = true;
+            this.cmbLEDBrightness.Items.AddRange(new object[] {
+            "Last",
+            "Level0 (OFF)",
+            "Level1",
+            "Level2",
+            "Level3"});
+            this.cmbLEDBrightness.Location = new System.Drawing.Point(191, 49);
+            this.cmbLEDBrightness.Name = "cmbLEDBrightness";
+            this.cmbLEDBrightness.Size = new System.Drawing.Size(150, 23);
+            this.cmbLEDBrightness.TabIndex = 2;
+            this.cmbLEDBrightness.SelectionChangeCommitted += new System.EventHandler(this.SettingValue_Changed);
+            // 
+            // label18
+            // 
+            this.label18.AutoSize = true;
+            this.label18.Font = new System.Drawing.Font("Arial", 9F);
+            this.label18.Location = new System.Drawing.Point(10, 82);
+            this.label18.Name = "label18";
+            this.label18.TabIndex = 0;
+            this.label18.Text = "LED Off Time [s]:";
+            // 
+            // cmbLEDOffTime
+            // 
+            this.cmbLEDOffTime.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbLEDOffTime.Font = new System.Drawing.Font("Arial", 9F);
+            this.cmbLEDOffTime.FormattingEnabled = true;
+            this.cmbLEDOffTime.Items.AddRange(new object[] {
+            "OFF",
+            "10",
+            "20",
+            "30",
+            "60",
+            "90",
+            "120"});
+            this.cmbLEDOffTime.Location = new System.Drawing.Point(191, 78);
+            this.cmbLEDOffTime.Name = "cmbLEDOffTime";
+            this.cmbLEDOffTime.Size = new System.Drawing.Size(150, 23);
+            this.cmbLEDOffTime.TabIndex = 3;
+            this.cmbLEDOffTime.SelectionChangeCommitted += new System.EventHandler(this.SettingValue_Changed);
+            // 
+            // label19
+            // 
+            this.label19.AutoSize = true;
+            this.label19.Font = new System.Drawing.Font("Arial", 9F);
+            this.label19.Location = new System.Drawing.Point(10, 111);
+            this.label19.Name = "label19";
+            this.label19.TabIndex = 0;
+            this.label19.Text = "Wi-Fi Initial State:";
+            // 
+            // cmbWiFiInitialState
+            // 
+            this.cmbWiFiInitialState.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbWiFiInitialState.Font = new System.Drawing.Font("Arial", 9F);
+            this.cmbWiFiInitialState.FormattingEnabled = true;
+            this.cmbWiFiInitialState.Location = new System.Drawing.Point(191, 107);
+            this.cmbWiFiInitialState.Name = "cmbWiFiInitialState";
+            this.cmbWiFiInitialState.Size = new System.Drawing.Size(150, 23);
+            this.cmbWiFiInitialState.TabIndex = 4;
+            this.cmbWiFiInitialState.SelectionChangeCommitted += new System.EventHandler(this.SettingValue_Changed);
+            // 
+            // gbxBatteryGreen
+            // 
+            this.gbxBatteryGreen.Controls.Add(this.label20);
+            this.gbxBatteryGreen.Controls.Add(this.numBatteryLED1);
+            this.gbxBatteryGreen.Controls.Add(this.label21);
+            this.gbxBatteryGreen.Controls.Add(this.numBatteryLED2);
+            this.gbxBatteryGreen.Font = new System.Drawing.Font("Arial", 9F);
+            this.gbxBatteryGreen.Location = new System.Drawing.Point(12, 337);
+            this.gbxBatteryGreen.Name = "gbxBatteryGreen";
+            this.gbxBatteryGreen.Size = new System.Drawing.Size(356, 84);
+            this.gbxBatteryGreen.TabIndex = 2;
+            this.gbxBatteryGreen.TabStop = false;
+            this.gbxBatteryGreen.Text = "Battery LED";
+            // 
+            // label20
+            // 
+            this.label20.AutoSize = true;
+            this.label20.Font = new System.Drawing.Font("Arial", 9F);
+            this.label20.Location = new System.Drawing.Point(10, 24);
+            this.label20.Name = "label20";
+            this.label20.TabIndex = 0;
+            this.label20.Text = "Battery LED Threshold (Green 1) [%]:";
+            // 
+            // numBatteryLED1
+            // 
+            this.numBatteryLED1.Font = new System.Drawing.Font("Arial", 9F);
+            this.numBatteryLED1.Location = new System.Drawing.Point(250, 20);
+            this.numBatteryLED1.Maximum = new decimal(new int[] { 100, 0, 0, 0});
+            this.numBatteryLED1.Minimum = new decimal(new int[] { 0, 0, 0, 0});
+            this.numBatteryLED1.Name = "numBatteryLED1";
+            this.numBatteryLED1.Size = new System.Drawing.Size(60, 21);
+            this.numBatteryLED1.TabIndex = 1;
+            this.numBatteryLED1.ValueChanged += new System.EventHandler(this.SettingValue_Changed);
+            // 
+            // label21
+            // 
+            this.label21.AutoSize = true;
+            this.label21.Font = new System.Drawing.Font("Arial", 9F);
+            this.label21.Location = new System.Drawing.Point(10, 52);
+            this.label21.Name = "label21";
+            this.label21.TabIndex = 0;
+            this.label21.Text = "Battery LED Threshold (Green 2) [%]:";
+            // 
+            // numBatteryLED2
+            // 
+            this.numBatteryLED2.Font = new System.Drawing.Font("Arial", 9F);
+            this.numBatteryLED2.Location = new System.Drawing.Point(250, 48);
+            this.numBatteryLED2.Maximum = new decimal(new int[] { 100, 0, 0, 0});
+            this.numBatteryLED2.Minimum = new decimal(new int[] { 0, 0, 0, 0});
+            this.numBatteryLED2.Name = "numBatteryLED2";
+            this.numBatteryLED2.Size = new System.Drawing.Size(60, 21);
+            this.numBatteryLED2.TabIndex = 2;
+            this.numBatteryLED2.ValueChanged += new System.EventHandler(this.SettingValue_Changed);
+            // 
+            // gbxCustomButton
+            // 
+            this.gbxCustomButton.Controls.Add(this.label22);
+            this.gbxCustomButton.Controls.Add(this.cmbButton1);
+            this.gbxCustomButton.Controls.Add(this.label23);
+            this.gbxCustomButton.Controls.Add(this.cmbButton2);
+            this.gbxCustomButton.Controls.Add(this.label24);
+            this.gbxCustomButton.Controls.Add(this.cmbButton3);
+            this.gbxCustomButton.Controls.Add(this.label25);
+            this.gbxCustomButton.Controls.Add(this.cmbButton4);
+            this.gbxCustomButton.Controls.Add(this.label26);
+            this.gbxCustomButton.Controls.Add(this.cmbButton5);
+            this.gbxCustomButton.Controls.Add(this.label27);
+            this.gbxCustomButton.Controls.Add(this.cmbClassify1);
+            this.gbxCustomButton.Controls.Add(this.label28);
+            this.gbxCustomButton.Controls.Add(this.cmbClassify2);
+            this.gbxCustomButton.Controls.Add(this.label29);
+            this.gbxCustomButton.Controls.Add(this.cmbClassify3);
+            this.gbxCustomButton.Controls.Add(this.chkUseRecButton);
+            this.gbxCustomButton.Controls.Add(this.label30);
+            this.gbxCustomButton.Controls.Add(this.numRecPressingTimeToStart);
+            this.gbxCustomButton.Controls.Add(this.label31);
+            this.gbxCustomButton.Controls.Add(this.cmbRecPressingTimeToStop);
+            this.gbxCustomButton.Controls.Add(this.chkDisableMainRecOnSecondCamera);
+            this.gbxCustomButton.Controls.Add(this.chkMuteButton);
+            this.gbxCustomButton.Controls.Add(this.label32);
+            this.gbxCustomButton.Controls.Add(this.cmbMuteDefault);
+            this.gbxCustomButton.Font = new System.Drawing.Font("Arial", 9F);
+            this.gbxCustomButton.Location = new System.Drawing.Point(380, 12);
+            this.gbxCustomButton.Name = "gbxCustomButton";
+            this.gbxCustomButton.Size = new System.Drawing.Size(380, 443);
+            this.gbxCustomButton.TabIndex = 3;
+            this.gbxCustomButton.TabStop = false;
+            this.gbxCustomButton.Text = "Custom Button";
+            // 
+            // label22
+            // 
+            this.label22.AutoSize = true;
+            this.label22.Font = new System.Drawing.Font("Arial", 9F);
+            this.label22.Location = new System.Drawing.Point(10, 24);
+            this.label22.Name = "label22";
+            this.label22.TabIndex = 0;
+            this.label22.Text = "Button 1 (Upper):";
+            // 
+            // cmbButton1
+            // 
+            this.cmbButton1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbButton1.Font = new System.Drawing.Font("Arial", 9F);
+            this.cmbButton1.FormattingEnabled = true;
+            this.cmbButton1.Items.AddRange(new object[] {
+            "OFF",
+            "Rec Stop",
+            "Classify1",
+            "Snapshot",
+            "LED Brightness"});
+            this.cmbButton1.Location = new System.Drawing.Point(200, 20);
+            this.cmbButton1.Name = "cmbButton1";
+            this.cmbButton1.Size = new System.Drawing.Size(165, 23);
+            this.cmbButton1.TabIndex = 1;
+            this.cmbButton1.SelectionChangeCommitted += new System.EventHandler(this.SettingValue_Changed);
+            // 
+            // label23
+            // 
+            this.label23.AutoSize = true;
+            this.label23.Font = new System.Drawing.Font("Arial", 9F);
+            this.label23.Location = new System.Drawing.Point(10, 53);
+            this.label23.Name = "label23";
+            this.label23.TabIndex = 0;
+            this.label23.Text = "Button 2 (Middle):";
+            // 
+            // cmbButton2
+            // 
+            this.cmbButton2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbButton2.Font = new System.Drawing.Font("Arial", 9F);
+            this.cmbButton2.FormattingEnabled = true;
+            this.cmbButton2.Items.AddRange(new object[] {
+            "OFF",
+            "Rec Stop",
+            "Classify2",
+            "Snapshot",
+            "LED Brightness"});
+            this.cmbButton2.Location = new System.Drawing.Point(200, 49);
+            this.cmbButton2.Name = "cmbButton2";
+            this.cmbButton2.Size = new System.Drawing.Size(165, 23);
+            this.cmbButton2.TabIndex = 3;
+            this.cmbButton2.SelectionChangeCommitted += new System.EventHandler(this.SettingValue_Changed);
+            // 
+            // label24
+            // 
+            this.label24.AutoSize = true;
+            this.label24.Font = new System.Drawing.Font("Arial", 9F);
+            this.label24.Location = new System.Drawing.Point(10, 82);
+            this.label24.Name = "label24";
+            this.label24.TabIndex = 0;
+            this.label24.Text = "Button 3 (Lower):";
+            // 
+            // cmbButton3
+            // 
+            this.cmbButton3.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbButton3.Font = new System.Drawing.Font("Arial", 9F);
+            this.cmbButton3.FormattingEnabled = true;
+            this.cmbButton3.Items.AddRange(new object[] {
+            "OFF",
+            "Rec Stop",
+            "Classify3",
+            "Snapshot",
+            "LED Brightness"});
+            this.cmbButton3.Location = new System.Drawing.Point(200, 78);
+            this.cmbButton3.Name = "cmbButton3";
+            this.cmbButton3.Size = new System.Drawing.Size(165, 23);
+            this.cmbButton3.TabIndex = 5;
+            this.cmbButton3.SelectionChangeCommitted += new System.EventHandler(this.SettingValue_Changed);
+            // 
+            // label25
+            // 
+            this.label25.AutoSize = true;
+            this.label25.Font = new System.Drawing.Font("Arial", 9F);
+            this.label25.Location = new System.Drawing.Point(10, 111);
+            this.label25.Name = "label25";
+            this.label25.TabIndex = 0;
+            this.label25.Text = "Button 4 (FUNC1):";
+            // 
+            // cmbButton4
+            // 
+            this.cmbButton4.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbButton4.Font = new System.Drawing.Font("Arial", 9F);
+            this.cmbButton4.FormattingEnabled = true;
+            this.cmbButton4.Items.AddRange(new object[] {
+            "OFF",
+            "Rec Stop",
+            "Snapshot",
+            "LED Brightness"});
+            this.cmbButton4.Location = new System.Drawing.Point(200, 107);
+            this.cmbButton4.Name = "cmbButton4";
+            this.cmbButton4.Size = new System.Drawing.Size(165, 23);
+            this.cmbButton4.TabIndex = 7;
+            this.cmbButton4.SelectionChangeCommitted += new System.EventHandler(this.SettingValue_Changed);
+            // 
+            // label26
+            // 
+            this.label26.AutoSize = true;
+            this.label26.Font = new System.Drawing.Font("Arial", 9F);
+            this.label26.Location = new System.Drawing.Point(10, 140);
+            this.label26.Name = "label26";
+            this.label26.TabIndex = 0;
+            this.label26.Text = "Button 5 (FUNC2):";
+            // 
+            // cmbButton5
+            // 
+            this.cmbButton5.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbButton5.Font = new System.Drawing.Font("Arial", 9F);
+            this.cmbButton5.FormattingEnabled = true;
+            this.cmbButton5.Items.AddRange(new object[] {
+            "OFF",
+            "Snapshot",
+            "LED Brightness"});
+            this.cmbButton5.Location = new System.Drawing.Point(200, 136);
+            this.cmbButton5.Name = "cmbButton5";
+            this.cmbButton5.Size = new System.Drawing.Size(165, 23);
+            this.cmbButton5.TabIndex = 9;
+            this.cmbButton5.SelectionChangeCommitted += new System.EventHandler(this.SettingValue_Changed);
+            // 
+            // label27
+            // 
+            this.label27.AutoSize = true;
+            this.label27.Font = new System.Drawing.Font("Arial", 9F);
+            this.label27.Location = new System.Drawing.Point(10, 174);
+            this.label27.Name = "label27";
+            this.label27.TabIndex = 0;
+            this.label27.Text = "Default Classify1 Tag:";
+            // 
+            // cmbClassify1
+            // 
+            this.cmbClassify1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbClassify1.Font = new System.Drawing.Font("Arial", 9F);
+            this.cmbClassify1.FormattingEnabled = true;
+            this.cmbClassify1.Location = new System.Drawing.Point(200, 170);
+            this.cmbClassify1.Name = "cmbClassify1";
+            this.cmbClassify1.Size = new System.Drawing.Size(165, 23);
+            this.cmbClassify1.TabIndex = 11;
+            this.cmbClassify1.SelectionChangeCommitted += new System.EventHandler(this.SettingValue_Changed);
+            // 
+            // label28
+            // 
+            this.label28.AutoSize = true;
+            this.label28.Font = new System.Drawing.Font("Arial", 9F);
+            this.label28.Location = new System.Drawing.Point(10, 203);
+            this.label28.Name = "label28";
+            this.label28.TabIndex = 0;
+            this.label28.Text = "Default Classify2 Tag:";
+            // 
+            // cmbClassify2
+            // 
+            this.cmbClassify2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbClassify2.Font = new System.Drawing.Font("Arial", 9F);
+            this.cmbClassify2.FormattingEnabled = true;
+            this.cmbClassify2.Location = new System.Drawing.Point(200, 199);
+            this.cmbClassify2.Name = "cmbClassify2";
+            this.cmbClassify2.Size = new System.Drawing.Size(165, 23);
+            this.cmbClassify2.TabIndex = 12;
+            this.cmbClassify2.SelectionChangeCommitted += new System.EventHandler(this.SettingValue_Changed);
+            // 
+            // label29
+            // 
+            this.label29.AutoSize = true;
+            this.label29.Font = new System.Drawing.Font("Arial", 9F);
+            this.label29.Location = new System.Drawing.Point(10, 232);
+            this.label29.Name = "label29";
+            this.label29.TabIndex = 0;
+            this.label29.Text = "Default Classify3 Tag:";
+            // 
+            // cmbClassify3
+            // 
+            this.cmbClassify3.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbClassify3.Font = new System.Drawing.Font("Arial", 9F);
+            this.cmbClassify3.FormattingEnabled = true;
+            this.cmbClassify3.Location = new System.Drawing.Point(200, 228);
+            this.cmbClassify3.Name = "cmbClassify3";
+            this.cmbClassify3.Size = new System.Drawing.Size(165, 23);
+            this.cmbClassify3.TabIndex = 13;
+            this.cmbClassify3.SelectionChangeCommitted += new System.EventHandler(this.SettingValue_Changed);
+            // 
+            // chkUseRecButton
+            // 
+            this.chkUseRecButton.AutoSize = true;
+            this.chkUseRecButton.Font = new System.Drawing.Font("Arial", 9F);
+            this.chkUseRecButton.Location = new System.Drawing.Point(13, 266);
+            this.chkUseRecButton.Name = "chkUseRecButton";
+            this.chkUseRecButton.TabIndex = 14;
+            this.chkUseRecButton.Text = "Use Rec Button";
+            this.chkUseRecButton.UseVisualStyleBackColor = true;
+            this.chkUseRecButton.CheckedChanged += new System.EventHandler(this.SettingValue_Changed);
+            // 
+            // label30
+            // 
+            this.label30.AutoSize = true;
+            this.label30.Font = new System.Drawing.Font("Arial", 9F);
+            this.label30.Location = new System.Drawing.Point(10, 295);
+            this.label30.Name = "label30";
+            this.label30.TabIndex = 0;
+            this.label30.Text = "Rec Pressing Time to Start [s]:";
+            // 
+            // numRecPressingTimeToStart
+            // 
+            this.numRecPressingTimeToStart.Font = new System.Drawing.Font("Arial", 9F);
+            this.numRecPressingTimeToStart.Location = new System.Drawing.Point(200, 291);
+            this.numRecPressingTimeToStart.Maximum = new decimal(new int[] { 10, 0, 0, 0});
+            this.numRecPressingTimeToStart.Minimum = new decimal(new int[] { 0, 0, 0, 0});
+            this.numRecPressingTimeToStart.Name = "numRecPressingTimeToStart";
+            this.numRecPressingTimeToStart.Size = new System.Drawing.Size(80, 21);
+            this.numRecPressingTimeToStart.TabIndex = 15;
+            this.numRecPressingTimeToStart.ValueChanged += new System.EventHandler(this.SettingValue_Changed);
+            // 
+            // label31
+            // 
+            this.label31.AutoSize = true;
+            this.label31.Font = new System.Drawing.Font("Arial", 9F);
+            this.label31.Location = new System.Drawing.Point(10, 324);
+            this.label31.Name = "label31";
+            this.label31.TabIndex = 0;
+            this.label31.Text = "Rec Pressing Time to Stop [s]:";
+            // 
+            // cmbRecPressingTimeToStop
+            // 
+            this.cmbRecPressingTimeToStop.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbRecPressingTimeToStop.Font = new System.Drawing.Font("Arial", 9F);
+            this.cmbRecPressingTimeToStop.FormattingEnabled = true;
+            this.cmbRecPressingTimeToStop.Items.AddRange(new object[] {
+            "2",
+            "3",
+            "5"});
+            this.cmbRecPressingTimeToStop.Location = new System.Drawing.Point(200, 320);
+            this.cmbRecPressingTimeToStop.Name = "cmbRecPressingTimeToStop";
+            this.cmbRecPressingTimeToStop.Size = new System.Drawing.Size(80, 23);
+            this.cmbRecPressingTimeToStop.TabIndex = 16;
+            this.cmbRecPressingTimeToStop.SelectionChangeCommitted += new System.EventHandler(this.SettingValue_Changed);
+            // 
+            // chkDisableMainRecOnSecondCamera
+            // 
+            this.chkDisableMainRecOnSecondCamera.AutoSize = true;
+            this.chkDisableMainRecOnSecondCamera.Font = new System.Drawing.Font("Arial", 9F);
+            this.chkDisableMainRecOnSecondCamera.Location = new System.Drawing.Point(13, 353);
+            this.chkDisableMainRecOnSecondCamera.Name = "chkDisableMainRecOnSecondCamera";
+            this.chkDisableMainRecOnSecondCamera.TabIndex = 17;
+            this.chkDisableMainRecOnSecondCamera.Text = "Disable Rec Button on Second Camera";
+            this.chkDisableMainRecOnSecondCamera.UseVisualStyleBackColor = true;
+            this.chkDisableMainRecOnSecondCamera.CheckedChanged += new System.EventHandler(this.SettingValue_Changed);
+            // 
+            // chkMuteButton
+            // 
+            this.chkMuteButton.AutoSize = true;
+            this.chkMuteButton.Font = new System.Drawing.Font("Arial", 9F);
+            this.chkMuteButton.Location = new System.Drawing.Point(13, 382);
+            this.chkMuteButton.Name = "chkMuteButton";
+            this.chkMuteButton.TabIndex = 18;
+            this.chkMuteButton.Text = "Use Mute Button";
+            this.chkMuteButton.UseVisualStyleBackColor = true;
+            this.chkMuteButton.CheckedChanged += new System.EventHandler(this.SettingValue_Changed);
+            // 
+            // label32
+            // 
+            this.label32.AutoSize = true;
+            this.label32.Font = new System.Drawing.Font("Arial", 9F);
+            this.label32.Location = new System.Drawing.Point(10, 411);
+            this.label32.Name = "label32";
+            this.label32.TabIndex = 0;
+            this.label32.Text = "Mute Default:";
+            // 
+            // cmbMuteDefault
+            // 
+            this.cmbMuteDefault.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbMuteDefault.Font = new System.Drawing.Font("Arial", 9F);
+            this.cmbMuteDefault.FormattingEnabled = true;
+            this.cmbMuteDefault.Items.AddRange(new object[] {
+            "OFF",
+            "ON",
+            "LAST"});
+            this.cmbMuteDefault.Location = new System.Drawing.Point(200, 407);
+            this.cmbMuteDefault.Name = "cmbMuteDefault";
+            this.cmbMuteDefault.Size = new System.Drawing.Size(80, 23);
+            this.cmbMuteDefault.TabIndex = 19;
+            this.cmbMuteDefault.SelectionChangeCommitted += new System.EventHandler(this.SettingValue_Changed);
+            // 
             // frmSystemPanel
             // 
-            this.ClientSize = new System.Drawing.Size(390, 463);
+            this.ClientSize = new System.Drawing.Size(770, 463);
             this.ControlBox = false;
             this.Controls.Add(this.groupBox1);
+            this.Controls.Add(this.gbxBatteryGreen);
+            this.Controls.Add(this.gbxCustomButton);
             this.Controls.Add(this.gbxSystem);
             this.Font = new System.Drawing.Font("Arial", 11F);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
@@ -982,6 +1537,45 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
         private System.Windows.Forms.Label label15;
         private System.Windows.Forms.Label label14;
         private System.Windows.Forms.Panel pnlBatteryLED;
+        private System.Windows.Forms.GroupBox gbxBatteryGreen;
+        private System.Windows.Forms.GroupBox gbxCustomButton;
+        private System.Windows.Forms.Label label16;
+        private System.Windows.Forms.ComboBox cmbIndicatorInitialState;
+        private System.Windows.Forms.Label label17;
+        private System.Windows.Forms.ComboBox cmbLEDBrightness;
+        private System.Windows.Forms.Label label18;
+        private System.Windows.Forms.ComboBox cmbLEDOffTime;
+        private System.Windows.Forms.Label label19;
+        private System.Windows.Forms.ComboBox cmbWiFiInitialState;
+        private System.Windows.Forms.Label label20;
+        private System.Windows.Forms.NumericUpDown numBatteryLED1;
+        private System.Windows.Forms.Label label21;
+        private System.Windows.Forms.NumericUpDown numBatteryLED2;
+        private System.Windows.Forms.Label label22;
+        private System.Windows.Forms.ComboBox cmbButton1;
+        private System.Windows.Forms.Label label23;
+        private System.Windows.Forms.ComboBox cmbButton2;
+        private System.Windows.Forms.Label label24;
+        private System.Windows.Forms.ComboBox cmbButton3;
+        private System.Windows.Forms.Label label25;
+        private System.Windows.Forms.ComboBox cmbButton4;
+        private System.Windows.Forms.Label label26;
+        private System.Windows.Forms.ComboBox cmbButton5;
+        private System.Windows.Forms.Label label27;
+        private System.Windows.Forms.ComboBox cmbClassify1;
+        private System.Windows.Forms.Label label28;
+        private System.Windows.Forms.ComboBox cmbClassify2;
+        private System.Windows.Forms.Label label29;
+        private System.Windows.Forms.ComboBox cmbClassify3;
+        private System.Windows.Forms.CheckBox chkUseRecButton;
+        private System.Windows.Forms.Label label30;
+        private System.Windows.Forms.NumericUpDown numRecPressingTimeToStart;
+        private System.Windows.Forms.Label label31;
+        private System.Windows.Forms.ComboBox cmbRecPressingTimeToStop;
+        private System.Windows.Forms.CheckBox chkDisableMainRecOnSecondCamera;
+        private System.Windows.Forms.CheckBox chkMuteButton;
+        private System.Windows.Forms.Label label32;
+        private System.Windows.Forms.ComboBox cmbMuteDefault;
 		#endregion
 	}
 }
