@@ -18,6 +18,19 @@ namespace BWCConfig.Tests
     [Collection("WinForms")]
     public class PagesBTests
     {
+        static PagesBTests()
+        {
+            // AppLogger logs through the root appender "LogAppender" that the program's App.config
+            // declares; the test host has no such file, so the same appender is set up here.
+            var repository = log4net.LogManager.GetRepository(typeof(WAPCtrl).Assembly);
+            if (((log4net.Repository.Hierarchy.Hierarchy)repository).Root.GetAppender("LogAppender") == null)
+            {
+                System.Xml.XmlDocument config = new System.Xml.XmlDocument();
+                config.LoadXml("<log4net><appender name=\"LogAppender\" type=\"log4net.Appender.FileAppender\"><file value=\"" + Path.Combine(Path.GetTempPath(), "PagesBTests.log") + "\" /><layout type=\"log4net.Layout.SimpleLayout\" /></appender><root><level value=\"ALL\" /><appender-ref ref=\"LogAppender\" /></root></log4net>");
+                log4net.Config.XmlConfigurator.Configure(repository, config.DocumentElement);
+            }
+        }
+
         private static T Xml<T>(string body)
         {
             return (T)new XmlSerializer(typeof(T)).Deserialize(new StringReader("<WCAM>" + body + "</WCAM>"));
