@@ -99,6 +99,45 @@ namespace BWCConfig.Tests
         }
 
         [Fact]
+        public void SystemPanel_UDEModeMovesWiFiInitialStateToStation3()
+        {
+            WAPCtrl ctrl = Ctrl();
+            ctrl.networkSettingsConfig.NetworkSettings.WlanModeSwitch.defaultValue = "ST2";
+            frmSystemPanel page = new frmSystemPanel(ctrl);
+            page.Show();
+            // frmMain passes its system mode index + 1: 2 is the UDE system, which uses Station Mode3.
+            page.updateUEMSVersionToControl(2);
+            page.Apply(false);
+            page.Close();
+            page.Dispose();
+            Assert.Equal("ST3", ctrl.networkSettingsConfig.NetworkSettings.WlanModeSwitch.defaultValue);
+        }
+
+        [Fact]
+        public void NetworkRecorder_SetActualValue_FillsVehicleIDIntoSSID()
+        {
+            WAPCtrl ctrl = Ctrl();
+            ctrl.wirelessSettingsConfig.WirelessSettings.Station1.Link2VPU.SSID = "VPU-[#VEHICLEID]";
+            new frmNetworkRecorder(ctrl).SetActualValue();
+            // Login field 5 holds the vehicle ID.
+            Assert.Equal("VPU-CAR7", ctrl.wirelessSettingsConfig.WirelessSettings.Station1.APConf[0].SSID);
+        }
+
+        [Fact]
+        public void Recording_SetActualValue_CutsPreRecToBitrateMaximum()
+        {
+            WAPCtrl ctrl = Ctrl();
+            // 8 Mbps with a proxy stream leaves room for 60 s of pre-record.
+            ctrl.streamSettingsConfig.StreamSettings.Recording[0].bps = 8192;
+            ctrl.streamSettingsConfig.StreamSettings.Proxy[0].sw = "ON";
+            ctrl.recordingSettingsConfig.RecordingSettings.PreRec.video = 120;
+            ctrl.recordingSettingsConfig.RecordingSettings.PreRec.audio = 90;
+            new frmRecording(ctrl).SetActualValue();
+            Assert.Equal(60, ctrl.recordingSettingsConfig.RecordingSettings.PreRec.video);
+            Assert.Equal(60, ctrl.recordingSettingsConfig.RecordingSettings.PreRec.audio);
+        }
+
+        [Fact]
         public void Recording_ListsReloadedCFNRule()
         {
             // A rule list file whose Hash is the MD5 of its HashBlock, as the serializer checks it.
