@@ -15,6 +15,24 @@ namespace BWCConfig.Tests
     [Collection("WinForms")]
     public class NewPagesATests
     {
+        static NewPagesATests()
+        {
+            // The program gets its logger from App.config; this host has none, so the root
+            // FileAppender "LogAppender" that AppLogger looks for (when a write of an encrypted
+            // file fails) is set up here.
+            log4net.Repository.Hierarchy.Hierarchy hierarchy = (log4net.Repository.Hierarchy.Hierarchy)log4net.LogManager.GetRepository();
+            if (hierarchy.Root.GetAppender("LogAppender") == null)
+            {
+                log4net.Appender.FileAppender appender = new log4net.Appender.FileAppender();
+                appender.Name = "LogAppender";
+                appender.File = Path.Combine(Path.GetTempPath(), "NewPagesATests.log");
+                appender.Layout = new log4net.Layout.PatternLayout("%message%newline");
+                appender.ActivateOptions();
+                hierarchy.Root.AddAppender(appender);
+                hierarchy.Configured = true;
+            }
+        }
+
         static T FromXml<T>(string xml)
         {
             return (T)new XmlSerializer(typeof(T)).Deserialize(new StringReader("<WCAM>" + xml + "</WCAM>"));
