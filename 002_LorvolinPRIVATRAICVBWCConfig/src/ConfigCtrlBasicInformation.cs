@@ -63,19 +63,19 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                 basicInfo.LastCTB                 = basicInformationConfig.BasicInformation.Bluetooth.LastPairedCTB;
 
                 // Maps the device's numeric card state, 1 to 10, onto SDStatus. Zero, negative or
-                // unlisted codes become Unknown rather than failing.
+                // unlisted codes become Unspecified rather than failing.
                 switch (basicInformationConfig.BasicInformation.SDCard.SDStatus) {
-                    case 1 : basicInfo.SDStatus = SDStatus.Format  ; break;
+                    case 1 : basicInfo.SDStatus = SDStatus.Unformatted; break;
                     case 2 : basicInfo.SDStatus = SDStatus.Normal  ; break;
-                    case 3 : basicInfo.SDStatus = SDStatus.Error   ; break;
-                    case 4 : basicInfo.SDStatus = SDStatus.Read_Only; break;
-                    case 5 : basicInfo.SDStatus = SDStatus.Removed ; break;
+                    case 3 : basicInfo.SDStatus = SDStatus.CardError; break;
+                    case 4 : basicInfo.SDStatus = SDStatus.ReadOnly; break;
+                    case 5 : basicInfo.SDStatus = SDStatus.NoCard ; break;
                     case 6 : basicInfo.SDStatus = SDStatus.Upload  ; break;
                     case 7 : basicInfo.SDStatus = SDStatus.Upload_Pause  ; break;
-                    case 8 : basicInfo.SDStatus = SDStatus.Recover_xml   ; break;
-                    case 9 : basicInfo.SDStatus = SDStatus.Recover_mp4   ; break;
+                    case 8 : basicInfo.SDStatus = SDStatus.RESTORE       ; break;
+                    case 9 : basicInfo.SDStatus = SDStatus.RESTORE       ; break;
                     case 10: basicInfo.SDStatus = SDStatus.FW_Upgrade    ; break;
-                    default: basicInfo.SDStatus = SDStatus.Unknown       ; break;
+                    default: basicInfo.SDStatus = SDStatus.Unspecified   ; break;
                 }
             }
 

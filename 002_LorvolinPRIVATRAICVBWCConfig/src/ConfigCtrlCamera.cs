@@ -29,13 +29,13 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                     // An unrecognised or null AGC string matches no case and leaves camerainfo.AGC
                     // at its default value.
                     case AGCLevel.LOW:
-                        camerainfo.AGC = AGCLevelValue.LOW;
+                        camerainfo.AGC = AGCLevelValue.Low;
                         break;
                     case AGCLevel.MID:
-                        camerainfo.AGC = AGCLevelValue.MID;
+                        camerainfo.AGC = AGCLevelValue.Middle;
                         break;
                     case AGCLevel.HIGH:
-                        camerainfo.AGC = AGCLevelValue.HIGH;
+                        camerainfo.AGC = AGCLevelValue.High;
                         break;
                     case AGCLevel.OFF:
                         camerainfo.AGC = AGCLevelValue.Off;
@@ -54,13 +54,13 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                 // A null stabilisation value is written back as "ON" in the shared config, so
                 // reading also mutates it; any value other than "ON", including "META", reads as
                 // OFF.
-                camerainfo.ImageStabilizationOnCamera = cameraSettingsConfig.CameraSettings.CH[0].ImageStabilization == "ON" ? SwitchValue.ON : SwitchValue.OFF;
+                camerainfo.ImageStabilizationOnCamera = cameraSettingsConfig.CameraSettings.CH[0].ImageStabilization == "ON" ? SwitchValue.On : SwitchValue.Off;
 
                 // デジタル黒伸ばし
-                camerainfo.BlackStretch = cameraSettingsConfig.CameraSettings.CH[0].BlackStretch == "ON" ? SwitchValue.ON : SwitchValue.OFF;
+                camerainfo.BlackStretch = cameraSettingsConfig.CameraSettings.CH[0].BlackStretch == "ON" ? SwitchValue.On : SwitchValue.Off;
 
                 // デイ&ナイトモード
-                camerainfo.DayNightMode = cameraSettingsConfig.CameraSettings.CH[0].DayNight == "AUTO" ? SwitchValue.ON : SwitchValue.OFF;
+                camerainfo.DayNightMode = cameraSettingsConfig.CameraSettings.CH[0].DayNight == "AUTO" ? SwitchValue.On : SwitchValue.Off;
             }
             // Day/night mode "AUTO" maps to ON and any other string to OFF; writing ON stores
             // "AUTO", otherwise "OFF".
@@ -85,13 +85,13 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                     {
                         // An AGC value outside these four cases leaves the channel's existing AGC
                         // string unchanged.
-                        case AGCLevelValue.LOW:
+                        case AGCLevelValue.Low:
                             cameraSettingsConfig.CameraSettings.CH[i].AGC = AGCLevel.LOW;
                             break;
-                        case AGCLevelValue.MID:
+                        case AGCLevelValue.Middle:
                             cameraSettingsConfig.CameraSettings.CH[i].AGC = AGCLevel.MID;
                             break;
-                        case AGCLevelValue.HIGH:
+                        case AGCLevelValue.High:
                             cameraSettingsConfig.CameraSettings.CH[i].AGC = AGCLevel.HIGH;
                             break;
                         case AGCLevelValue.Off:
@@ -100,7 +100,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                     }
 
                     // デジタル黒伸ばし
-                    cameraSettingsConfig.CameraSettings.CH[i].BlackStretch = camerainfo.BlackStretch == SwitchValue.ON ? "ON" : "OFF";
+                    cameraSettingsConfig.CameraSettings.CH[i].BlackStretch = camerainfo.BlackStretch == SwitchValue.On ? "ON" : "OFF";
 
                     // 輪郭強調
                     cameraSettingsConfig.CameraSettings.CH[i].Sharpness = camerainfo.Sharpness;
@@ -110,10 +110,10 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 
                     // カメラの手ブレ補正
                     cameraSettingsConfig.CameraSettings.CH[i].ImageStabilization = 
-                        camerainfo.ImageStabilizationOnCamera == SwitchValue.ON ? "ON" : "META"; //カメラの手ぶれ補正は必ず設定
+                        camerainfo.ImageStabilizationOnCamera == SwitchValue.On ? "ON" : "META"; //カメラの手ぶれ補正は必ず設定
 
                     // デイ&ナイトモード
-                    cameraSettingsConfig.CameraSettings.CH[i].DayNight = camerainfo.DayNightMode == SwitchValue.ON ? "AUTO" : "OFF";
+                    cameraSettingsConfig.CameraSettings.CH[i].DayNight = camerainfo.DayNightMode == SwitchValue.On ? "AUTO" : "OFF";
                 }
             }
         }

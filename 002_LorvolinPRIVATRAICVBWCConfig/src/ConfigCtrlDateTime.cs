@@ -8,26 +8,26 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
     public class ConfigCtrlDateTime
     {
         /// <summary>
-        /// Indexed by (int)TimeZoneValue, so the entry order must follow the enum order. EMPTY must
+        /// Indexed by (int)TimeZoneValue, so the entry order must follow the enum order. OriginalTimeZone must
         /// be last, and its entry is overwritten with the operating system's zone on every GetInfo
         /// call. The last field is the rule string sent to the device.
         /// </summary>
         public TimeZone[] timeZoneList = {
-        new TimeZone(TimeZoneValue.HST, "Hawaii", @"Hawaii Standard Time", "STD+10:00:00"),
-        new TimeZone(TimeZoneValue.AKST, "Yukon", @"Yukon Standard Time", "STD+09:00:00"),
-        new TimeZone(TimeZoneValue.AKDT, "Yukon DST", @"Yukon Daylight Saving Time", "STD+09:00:00DST+08:00:00_M03.2.0/02:00:00_M11.1.0/02:00:00"),
-        new TimeZone(TimeZoneValue.PST, "Pacific",@"Pacific Standard Time", "STD+08:00:00"),
-        new TimeZone(TimeZoneValue.PDT, "Pacific DST", @"Pacific Daylight Saving Time", "STD+08:00:00DST+07:00:00_M03.2.0/02:00:00_M11.1.0/02:00:00"),
-        new TimeZone(TimeZoneValue.MST, "Mountain", @"Mountain Standard Time", "STD+07:00:00"),
-        new TimeZone(TimeZoneValue.MDT, "Mountain DST", @"Mountain Daylight Saving Time", "STD+07:00:00DST+06:00:00_M03.2.0/02:00:00_M11.1.0/02:00:00"),
-        new TimeZone(TimeZoneValue.CST, "Central", @"Central Standard Time", "STD+06:00:00"),
-        new TimeZone(TimeZoneValue.CDT, "Central DST", @"Central Daylight Saving Time", "STD+06:00:00DST+05:00:00_M03.2.0/02:00:00_M11.1.0/02:00:00"),
-        new TimeZone(TimeZoneValue.EST, "Eastern", @"Eastern Standard Time", "STD+05:00:00"),
-        new TimeZone(TimeZoneValue.EDT, "Eastern DST", @"Eastern Daylight Saving Time", "STD+05:00:00DST+04:00:00_M03.2.0/02:00:00_M11.1.0/02:00:00"),
-        new TimeZone(TimeZoneValue.AST, "Atlantic", @"Atlantic Standard Time", "STD+04:00:00"),
-        new TimeZone(TimeZoneValue.ADT, "Atlantic DST", @"Atlantic Daylight Saving Time", "STD+04:00:00DST+03:00:00_M03.2.0/02:00:00_M11.1.0/02:00:00"),
-        new TimeZone(TimeZoneValue.NST, "Asia Tokyo", @"Asia Tokyo", "STD-09:00:00"),
-        new TimeZone(TimeZoneValue.EMPTY,"", "","")
+        new TimeZone(TimeZoneValue.HawaiiStandardTime, "Hawaii", @"Hawaii Standard Time", "STD+10:00:00"),
+        new TimeZone(TimeZoneValue.YukonStandardTime, "Yukon", @"Yukon Standard Time", "STD+09:00:00"),
+        new TimeZone(TimeZoneValue.YukonDaylightSavingTime, "Yukon DST", @"Yukon Daylight Saving Time", "STD+09:00:00DST+08:00:00_M03.2.0/02:00:00_M11.1.0/02:00:00"),
+        new TimeZone(TimeZoneValue.PacificStandardTime, "Pacific",@"Pacific Standard Time", "STD+08:00:00"),
+        new TimeZone(TimeZoneValue.PacificDaylightSavingTime, "Pacific DST", @"Pacific Daylight Saving Time", "STD+08:00:00DST+07:00:00_M03.2.0/02:00:00_M11.1.0/02:00:00"),
+        new TimeZone(TimeZoneValue.MountainStandardTime, "Mountain", @"Mountain Standard Time", "STD+07:00:00"),
+        new TimeZone(TimeZoneValue.MountainDaylightSavingTime, "Mountain DST", @"Mountain Daylight Saving Time", "STD+07:00:00DST+06:00:00_M03.2.0/02:00:00_M11.1.0/02:00:00"),
+        new TimeZone(TimeZoneValue.CentralStandardTime, "Central", @"Central Standard Time", "STD+06:00:00"),
+        new TimeZone(TimeZoneValue.CentralDaylightSavingTime, "Central DST", @"Central Daylight Saving Time", "STD+06:00:00DST+05:00:00_M03.2.0/02:00:00_M11.1.0/02:00:00"),
+        new TimeZone(TimeZoneValue.EasternStandardTime, "Eastern", @"Eastern Standard Time", "STD+05:00:00"),
+        new TimeZone(TimeZoneValue.EasternDaylightSavingTime, "Eastern DST", @"Eastern Daylight Saving Time", "STD+05:00:00DST+04:00:00_M03.2.0/02:00:00_M11.1.0/02:00:00"),
+        new TimeZone(TimeZoneValue.AtlanticStandardTime, "Atlantic", @"Atlantic Standard Time", "STD+04:00:00"),
+        new TimeZone(TimeZoneValue.AtlanticDaylightSavingTime, "Atlantic DST", @"Atlantic Daylight Saving Time", "STD+04:00:00DST+03:00:00_M03.2.0/02:00:00_M11.1.0/02:00:00"),
+        new TimeZone(TimeZoneValue.AsiaTokyo, "Asia Tokyo", @"Asia Tokyo", "STD-09:00:00"),
+        new TimeZone(TimeZoneValue.OriginalTimeZone,"", "","")
         };
 
         /// <summary>
@@ -78,7 +78,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 
         /// <summary>
         /// Finds the device's zone by short name and falls back to Eastern DST when nothing
-        /// matches. Because the EMPTY slot is refreshed first, a device set to the PC's own zone
+        /// matches. Because the OriginalTimeZone slot is refreshed first, a device set to the PC's own zone
         /// can also match.
         /// </summary>
         public DateTimeInfo GetInfo(ref TimeSettingsConfig timeSettingConfig)
@@ -88,19 +88,19 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                 string localTimeZoneStdName;
                 string lovalTimeZoneDiff;
                 UtilFunc.SetOSTimeZoneInfo(out localTimeZoneTitle, out localTimeZoneStdName, out lovalTimeZoneDiff);
-                timeZoneList[(int)TimeZoneValue.EMPTY].ShortAreaName = localTimeZoneStdName;
-                timeZoneList[(int)TimeZoneValue.EMPTY].LongAreaName = localTimeZoneTitle;
-                timeZoneList[(int)TimeZoneValue.EMPTY].TimeDifference = lovalTimeZoneDiff;
+                timeZoneList[(int)TimeZoneValue.OriginalTimeZone].ShortAreaName = localTimeZoneStdName;
+                timeZoneList[(int)TimeZoneValue.OriginalTimeZone].LongAreaName = localTimeZoneTitle;
+                timeZoneList[(int)TimeZoneValue.OriginalTimeZone].TimeDifference = lovalTimeZoneDiff;
                 lock (timeSettingConfig)
                 {
-                    info.TZValue = timeZoneList[(int)TimeZoneValue.EDT].TimeZoneValue;
-                    info.ShortAreaName = timeZoneList[(int)TimeZoneValue.EDT].ShortAreaName;
-                    info.LongAreaName = timeZoneList[(int)TimeZoneValue.EDT].LongAreaName;
-                    info.TimeDifference = timeZoneList[(int)TimeZoneValue.EDT].TimeDifference;
+                    info.TZValue = timeZoneList[(int)TimeZoneValue.EasternDaylightSavingTime].TimeZoneValue;
+                    info.ShortAreaName = timeZoneList[(int)TimeZoneValue.EasternDaylightSavingTime].ShortAreaName;
+                    info.LongAreaName = timeZoneList[(int)TimeZoneValue.EasternDaylightSavingTime].LongAreaName;
+                    info.TimeDifference = timeZoneList[(int)TimeZoneValue.EasternDaylightSavingTime].TimeDifference;
                     foreach (TimeZone tz in timeZoneList)
                     {
                         // The first match wins. If the device's short name is empty and the
-                        // operating system gives an empty name, the EMPTY slot matches.
+                        // operating system gives an empty name, the OriginalTimeZone slot matches.
                         if (timeSettingConfig.TimeSettings.TimeZone.ShortName == tz.ShortAreaName)
                         {
                             info.TZValue = tz.TimeZoneValue;
@@ -115,10 +115,10 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                     switch (timeSettingConfig.TimeSettings.Style.value)
                     {
                         case @"YYYY-MM-DD hh:mm:ss":
-                            info.Style = Lorvolin.PRIVATRA.ICV.SDK3.DateTimeStyle.YYYYMMDD;
+                            info.Style = Lorvolin.PRIVATRA.ICV.SDK3.DateTimeStyle.ISO;
                             break;
                         case @"MM/DD/YYYY hh:mm:ss":
-                            info.Style = Lorvolin.PRIVATRA.ICV.SDK3.DateTimeStyle.MMDDYYYY;
+                            info.Style = Lorvolin.PRIVATRA.ICV.SDK3.DateTimeStyle.USA;
                             break;
                     }
                 }
@@ -135,10 +135,10 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             {
                 switch(info.Style)
                 {
-                    case Lorvolin.PRIVATRA.ICV.SDK3.DateTimeStyle.YYYYMMDD:
+                    case Lorvolin.PRIVATRA.ICV.SDK3.DateTimeStyle.ISO:
                         TimeSettingsConfig.TimeSettings.Style.value = DateTimeStyle.ISO_FORMAT;
                         break;
-                    case Lorvolin.PRIVATRA.ICV.SDK3.DateTimeStyle.MMDDYYYY:
+                    case Lorvolin.PRIVATRA.ICV.SDK3.DateTimeStyle.USA:
                         TimeSettingsConfig.TimeSettings.Style.value = DateTimeStyle.USA_FORMAT;
                         break;
                 }

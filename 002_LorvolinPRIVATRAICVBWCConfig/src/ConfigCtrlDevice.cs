@@ -18,21 +18,21 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
         /// </summary>
         public TimeZone[] timeZoneList = new TimeZone[]  
             {
-                        new TimeZone( TimeZoneValue.Hawaii         , "Hawaii"        , "Hawaii Standard Time"     , "STD+10:00:00")                                                                , 
-                        new TimeZone( TimeZoneValue.Yukon          , "Yukon"         , "Yukon Standard Time"      , "STD+09:00:00")                                                                ,
-                        new TimeZone( TimeZoneValue.YukonDST       , "Yukon DST"     , "Yukon Daylight Saving Time" , "STD+09:00:00DST+08:00:00_M03.2.0/02:00:00_M11.1.0/02:00:00")                 ,
-                        new TimeZone( TimeZoneValue.Pacific        , "Pacific"       , "Pacific Standard Time"    , "STD+08:00:00")                                                                ,
-                        new TimeZone( TimeZoneValue.PacificDST     , "Pacific DST"   , "Pacific Daylight Saving Time" , "STD+08:00:00DST+07:00:00_M03.2.0/02:00:00_M11.1.0/02:00:00")                 ,
-                        new TimeZone( TimeZoneValue.Mountain       , "Mountain"      , "Mountain Standard Time"   , "STD+07:00:00")                                                                ,
-                        new TimeZone( TimeZoneValue.MountainDST    , "Mountain DST"  , "Mountain Daylight Saving Time" , "STD+07:00:00DST+06:00:00_M03.2.0/02:00:00_M11.1.0/02:00:00")                 ,
-                        new TimeZone( TimeZoneValue.Central        , "Central"       , "Central Standard Time"    , "STD+06:00:00")                                                                ,
-                        new TimeZone( TimeZoneValue.CentralDST     , "Central DST"   , "Central Daylight Saving Time" , "STD+06:00:00DST+05:00:00_M03.2.0/02:00:00_M11.1.0/02:00:00")                 ,
-                        new TimeZone( TimeZoneValue.Eastern        , "Eastern"       , "Eastern Standard Time"    , "STD+05:00:00")                                                                ,
-                        new TimeZone( TimeZoneValue.EasternDST     , "Eastern DST"   , "Eastern Daylight Saving Time" , "STD+05:00:00DST+04:00:00_M03.2.0/02:00:00_M11.1.0/02:00:00")                 ,
-                        new TimeZone( TimeZoneValue.Atlantic       , "Atlantic"      , "Atlantic Standard Time"   , "STD+04:00:00")                                                                ,
-                        new TimeZone( TimeZoneValue.AtlanticDST    , "Atlantic DST"  , "Atlantic Daylight Saving Time" , "STD+04:00:00DST+03:00:00_M03.2.0/02:00:00_M11.1.0/02:00:00")                 ,
-                        new TimeZone( TimeZoneValue.AsiaTokyo      , "Asia Tokyo"    , "Asia Tokyo"               , "STD-09:00:00")                                                                ,
-                        new TimeZone( TimeZoneValue.Current        , "Current Setting", ""                        , "")
+                        new TimeZone( TimeZoneValue.HawaiiStandardTime         , "Hawaii"        , "Hawaii Standard Time"     , "STD+10:00:00")                                                                , 
+                        new TimeZone( TimeZoneValue.YukonStandardTime          , "Yukon"         , "Yukon Standard Time"      , "STD+09:00:00")                                                                ,
+                        new TimeZone( TimeZoneValue.YukonDaylightSavingTime    , "Yukon DST"     , "Yukon Daylight Saving Time" , "STD+09:00:00DST+08:00:00_M03.2.0/02:00:00_M11.1.0/02:00:00")                 ,
+                        new TimeZone( TimeZoneValue.PacificStandardTime        , "Pacific"       , "Pacific Standard Time"    , "STD+08:00:00")                                                                ,
+                        new TimeZone( TimeZoneValue.PacificDaylightSavingTime  , "Pacific DST"   , "Pacific Daylight Saving Time" , "STD+08:00:00DST+07:00:00_M03.2.0/02:00:00_M11.1.0/02:00:00")                 ,
+                        new TimeZone( TimeZoneValue.MountainStandardTime       , "Mountain"      , "Mountain Standard Time"   , "STD+07:00:00")                                                                ,
+                        new TimeZone( TimeZoneValue.MountainDaylightSavingTime , "Mountain DST"  , "Mountain Daylight Saving Time" , "STD+07:00:00DST+06:00:00_M03.2.0/02:00:00_M11.1.0/02:00:00")                 ,
+                        new TimeZone( TimeZoneValue.CentralStandardTime        , "Central"       , "Central Standard Time"    , "STD+06:00:00")                                                                ,
+                        new TimeZone( TimeZoneValue.CentralDaylightSavingTime  , "Central DST"   , "Central Daylight Saving Time" , "STD+06:00:00DST+05:00:00_M03.2.0/02:00:00_M11.1.0/02:00:00")                 ,
+                        new TimeZone( TimeZoneValue.EasternStandardTime        , "Eastern"       , "Eastern Standard Time"    , "STD+05:00:00")                                                                ,
+                        new TimeZone( TimeZoneValue.EasternDaylightSavingTime  , "Eastern DST"   , "Eastern Daylight Saving Time" , "STD+05:00:00DST+04:00:00_M03.2.0/02:00:00_M11.1.0/02:00:00")                 ,
+                        new TimeZone( TimeZoneValue.AtlanticStandardTime       , "Atlantic"      , "Atlantic Standard Time"   , "STD+04:00:00")                                                                ,
+                        new TimeZone( TimeZoneValue.AtlanticDaylightSavingTime , "Atlantic DST"  , "Atlantic Daylight Saving Time" , "STD+04:00:00DST+03:00:00_M03.2.0/02:00:00_M11.1.0/02:00:00")                 ,
+                        new TimeZone( TimeZoneValue.AsiaTokyo                  , "Asia Tokyo"    , "Asia Tokyo"               , "STD-09:00:00")                                                                ,
+                        new TimeZone( TimeZoneValue.OriginalTimeZone           , "Current Setting", ""                        , "")
                         // Source : http://www.iana.org/time-zones
             };
         /// <summary>
@@ -97,11 +97,11 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                 // inside ContainsKey.
                 info.TimeAdjust     = dicStringToMethod.ContainsKey(timeAdjust) ? dicStringToMethod[timeAdjust] : TimeAdjustMethod.NTP;
                 // Only an exact, case-sensitive "ON" counts as on. Any other text means off.
-                info.UseGPS         = systemSettingsConfig.DeviceSettings.GPS.sw.Equals("ON") ? SwitchValue.ON : SwitchValue.OFF;
+                info.UseGPS         = systemSettingsConfig.DeviceSettings.GPS.sw.Equals("ON") ? SwitchValue.On : SwitchValue.Off;
                 info.GPSInterval    = systemSettingsConfig.DeviceSettings.GPS.GPeriod;
                 // Only "KPH" selects kilometres. Every other value, including lowercase "kph", is
                 // shown as MPH.
-                info.GPSSpeedUnit   = systemSettingsConfig.DeviceInformation.SUnit.Equals("KPH") ? SpeedUnit.SPEED_KPH : SpeedUnit.SPEED_MPH;
+                info.GPSSpeedUnit   = systemSettingsConfig.DeviceInformation.SUnit.Equals("KPH") ? SpeedUnit.KPH : SpeedUnit.MPH;
             }
 
             // Refreshes the Current Setting entry from the PC's own time zone each call. This
@@ -109,17 +109,17 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             // stays in enum order.
             string tz, area, rule;
             UtilFunc.SetOSTimeZoneInfo(out tz, out area, out rule);
-            timeZoneList[(int)TimeZoneValue.Current].ShortAreaName = area;
-            timeZoneList[(int)TimeZoneValue.Current].LongAreaName  = tz;
-            timeZoneList[(int)TimeZoneValue.Current].TimeDifference = rule;
+            timeZoneList[(int)TimeZoneValue.OriginalTimeZone].ShortAreaName = area;
+            timeZoneList[(int)TimeZoneValue.OriginalTimeZone].LongAreaName  = tz;
+            timeZoneList[(int)TimeZoneValue.OriginalTimeZone].TimeDifference = rule;
 
             lock (timeSettingsConfig)
             {
                 // Xml's Time Zone value may different, So default TZ set to Eastern DST.
-                info.Clock.TZValue = timeZoneList[(int)TimeZoneValue.EasternDST].TimeZoneValue;
-                info.Clock.ShortAreaName = timeZoneList[(int)TimeZoneValue.EasternDST].ShortAreaName;
-                info.Clock.LongAreaName = timeZoneList[(int)TimeZoneValue.EasternDST].LongAreaName;
-                info.Clock.TimeDifference = timeZoneList[(int)TimeZoneValue.EasternDST].TimeDifference;
+                info.Clock.TZValue = timeZoneList[(int)TimeZoneValue.EasternDaylightSavingTime].TimeZoneValue;
+                info.Clock.ShortAreaName = timeZoneList[(int)TimeZoneValue.EasternDaylightSavingTime].ShortAreaName;
+                info.Clock.LongAreaName = timeZoneList[(int)TimeZoneValue.EasternDaylightSavingTime].LongAreaName;
+                info.Clock.TimeDifference = timeZoneList[(int)TimeZoneValue.EasternDaylightSavingTime].TimeDifference;
 
                 foreach (var tzData in timeZoneList)
                 {
@@ -199,9 +199,9 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 				var method                                                       = info.TimeAdjust;
                 // Any method without a table entry is written as "NTP".
                 systemSettingsConfig.SystemSettings.TimeAdjustMethod             = dicMethodToString.ContainsKey(method) ? dicMethodToString[method] : "NTP";
-                systemSettingsConfig.DeviceSettings.GPS.sw                       = (info.UseGPS.Equals(SwitchValue.ON) ? "ON" : "OFF");
+                systemSettingsConfig.DeviceSettings.GPS.sw                       = (info.UseGPS.Equals(SwitchValue.On) ? "ON" : "OFF");
                 systemSettingsConfig.DeviceSettings.GPS.GPeriod                  = (info.GPSInterval);
-                systemSettingsConfig.DeviceInformation.SUnit                     = (info.GPSSpeedUnit.Equals(SpeedUnit.SPEED_KPH) ? "KPH" : "MPH");
+                systemSettingsConfig.DeviceInformation.SUnit                     = (info.GPSSpeedUnit.Equals(SpeedUnit.KPH) ? "KPH" : "MPH");
             }
 
             lock (timeSettingsConfig) {

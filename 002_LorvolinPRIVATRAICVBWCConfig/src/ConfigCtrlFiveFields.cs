@@ -45,19 +45,19 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                     switch (node.FieldState)
                     {
                         case Attribute.UNSPECIFIED:
-                            fiveFileds.FieldState = FiveFieldsAttribute.UNSPECIFIED;
+                            fiveFileds.FieldState = FiveFieldsAttribute.Unspecified;
                             break;
                         case Attribute.MANDATORY:
-                            fiveFileds.FieldState = FiveFieldsAttribute.MANDATORY;
+                            fiveFileds.FieldState = FiveFieldsAttribute.Mandatory;
                             break;
                         case Attribute.PROTECTED:
-                            fiveFileds.FieldState = FiveFieldsAttribute.PROTECTED;
+                            fiveFileds.FieldState = FiveFieldsAttribute.Protected;
                             break;
                         case Attribute.INVISIBLE:
-                            fiveFileds.FieldState = FiveFieldsAttribute.INVISIBLE;
+                            fiveFileds.FieldState = FiveFieldsAttribute.Invisible;
                             break;
                         case Attribute.VALIDATED:
-                            fiveFileds.FieldState = FiveFieldsAttribute.VALIDATED;
+                            fiveFileds.FieldState = FiveFieldsAttribute.Validated;
                             break;
                     }
                     fiveFileds.FieldDefault = node.FieldDefault;
@@ -92,19 +92,19 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                             // previous text rather than clearing it.
                             switch (fiveFileds.FieldState)
                             {
-                                case FiveFieldsAttribute.UNSPECIFIED:
+                                case FiveFieldsAttribute.Unspecified:
                                     node.FieldState = Attribute.UNSPECIFIED;
                                     break;
-                                case FiveFieldsAttribute.MANDATORY:
+                                case FiveFieldsAttribute.Mandatory:
                                     node.FieldState = Attribute.MANDATORY;
                                     break;
-                                case FiveFieldsAttribute.PROTECTED:
+                                case FiveFieldsAttribute.Protected:
                                     node.FieldState = Attribute.PROTECTED;
                                     break;
-                                case FiveFieldsAttribute.INVISIBLE:
+                                case FiveFieldsAttribute.Invisible:
                                     node.FieldState = Attribute.INVISIBLE;
                                     break;
-                                case FiveFieldsAttribute.VALIDATED:
+                                case FiveFieldsAttribute.Validated:
                                     node.FieldState = Attribute.VALIDATED;
                                     break;
                             }

@@ -128,14 +128,14 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                         info.InitialWLANState = (WLANMode.ST1);
                     else if (networkSettings.NetworkSettings.WlanModeSwitch.defaultValue.Equals("ST2"))
                     {
-                        // ST2 and ST3 both map to the combined ST12 state. Which stations are
+                        // ST2 and ST3 both map to the combined ST23 state. Which stations are
                         // enabled is carried separately by IsUseStationMode2 and
                         // IsUseStationMode3.
-                        info.InitialWLANState = (WLANMode.ST12);
+                        info.InitialWLANState = (WLANMode.ST23);
                     }
                     else if (networkSettings.NetworkSettings.WlanModeSwitch.defaultValue.Equals("ST3"))
                     {
-                        info.InitialWLANState = (WLANMode.ST12);
+                        info.InitialWLANState = (WLANMode.ST23);
                     }
                     info.IsUseStationMode2 = (networkSettings.NetworkSettings.WlanModeSwitch.ST2 == "ENABLE");
                     info.IsUseStationMode3 = (networkSettings.NetworkSettings.WlanModeSwitch.ST3 == "ENABLE");
@@ -191,8 +191,8 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 
                 {
                     // Any priority other than "ORDER", including "HIGHEST", is shown as RANDOM.
-                    info.Apconf2.Priority = (wirelessSettings.WirelessSettings.Station2.priority == "ORDER" ? WLANConnectionOrder.ORDER : WLANConnectionOrder.RANDOM);
-                    info.Apconf3.Priority = (wirelessSettings.WirelessSettings.Station3.priority == "ORDER" ? WLANConnectionOrder.ORDER : WLANConnectionOrder.RANDOM);
+                    info.Apconf2.Priority = (wirelessSettings.WirelessSettings.Station2.priority == "ORDER" ? WLANConnectionOrder.Order : WLANConnectionOrder.Random);
+                    info.Apconf3.Priority = (wirelessSettings.WirelessSettings.Station3.priority == "ORDER" ? WLANConnectionOrder.Order : WLANConnectionOrder.Random);
                     // Clears any entries the new info already holds, so each station lists only
                     // the access points present in the configuration.
                     info.Apconf2.Apconf.Clear();
@@ -239,7 +239,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
           lock (serverSettings) {
                 bool isDNSEnable = (serverSettings.ServerSettings.DNS.sw == "ON");
                 bool isManual = (serverSettings.ServerSettings.DNS.mode == "MANUAL");
-                info.DNSMethod = (isDNSEnable ? (isManual ? (DNSType.STATIC) : (DNSType.AUTOMATIC)) : (DNSType.DISABLE));
+                info.DNSMethod = (isDNSEnable ? (isManual ? (DNSType.Specific) : (DNSType.Obtain)) : (DNSType.Off));
                 info.PreferredDNSServerIp = serverSettings.ServerSettings.DNS.Primary;
                 info.AlternateDNSServerIp = serverSettings.ServerSettings.DNS.Secondary;
                 info.BesNames = new List<NetworkBEInfo.BES>();
@@ -472,10 +472,10 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                 }
 
                 lock (wirelessSettings) {
-                    wirelessSettings.WirelessSettings.Station2.priority = info.Apconf2.Priority.Equals(WLANConnectionOrder.ORDER) ? "ORDER" : "RANDOM";
+                    wirelessSettings.WirelessSettings.Station2.priority = info.Apconf2.Priority.Equals(WLANConnectionOrder.Order) ? "ORDER" : "RANDOM";
                     // For Station 3, a non-ORDER priority is stored as "HIGHEST", while Station 2
                     // stores "RANDOM". GetInfo reads both back as RANDOM.
-                    wirelessSettings.WirelessSettings.Station3.priority = info.Apconf3.Priority.Equals(WLANConnectionOrder.ORDER) ? "ORDER" : "HIGHEST";
+                    wirelessSettings.WirelessSettings.Station3.priority = info.Apconf3.Priority.Equals(WLANConnectionOrder.Order) ? "ORDER" : "HIGHEST";
                     for (int i = 0; i < 2; i++)
                     {
                         List<APConf> net = null;
@@ -521,8 +521,8 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
               lock (serverSettings) {
                     // AUTOMATIC and DISABLE both store mode "DHCP". For DISABLE, the switch "OFF"
                     // is what marks it.
-                    serverSettings.ServerSettings.DNS.sw = info.DNSMethod.Equals(DNSType.DISABLE) ? "OFF" : "ON";
-                    serverSettings.ServerSettings.DNS.mode = info.DNSMethod.Equals(DNSType.STATIC) ? "MANUAL" : "DHCP";
+                    serverSettings.ServerSettings.DNS.sw = info.DNSMethod.Equals(DNSType.Off) ? "OFF" : "ON";
+                    serverSettings.ServerSettings.DNS.mode = info.DNSMethod.Equals(DNSType.Specific) ? "MANUAL" : "DHCP";
                     serverSettings.ServerSettings.DNS.Primary = info.PreferredDNSServerIp;
                     serverSettings.ServerSettings.DNS.Secondary = info.AlternateDNSServerIp;
 

@@ -57,7 +57,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                     info.VehicleID = basicConfig.BasicInformation.SerialNumber;
             }
             // set setting for AV sync
-            VPUIntegrationDevice vpu = VPUIntegrationDevice.NONE;
+            VPUIntegrationDevice vpu = VPUIntegrationDevice.OFF;
             lock (recordingSettings)
             {
                 // Maps the file value to a mode: "ON" gives VPU, "CTB" gives CTB and "CTB2" gives
@@ -118,7 +118,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                 info.Link2VPU.SSID = wirelessSettings.WirelessSettings.Station1.Link2VPU.SSID;
                 info.Link2VPU.Key = wirelessSettings.WirelessSettings.Station1.Link2VPU.Key;
                 // Any value other than exactly "ORDER" is read as RANDOM.
-                info.Apconf.Priority = (wirelessSettings.WirelessSettings.Station1.priority.Equals(AccessPointPriority.ORDER)) ? WLANConnectionOrder.ORDER : WLANConnectionOrder.RANDOM;
+                info.Apconf.Priority = (wirelessSettings.WirelessSettings.Station1.priority.Equals(AccessPointPriority.ORDER)) ? WLANConnectionOrder.Order : WLANConnectionOrder.Random;
                 foreach (var apconf in wirelessSettings.WirelessSettings.Station1.APConf)
                 {
                     APConf conf = new APConf();
@@ -170,25 +170,25 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             {
                 info.IsBluetoothOn = (deviceSettings.DeviceSettings.Bluetooth.sw == "ON");
 
-                if (vpu == VPUIntegrationDevice.NONE)
+                if (vpu == VPUIntegrationDevice.OFF)
                 {
-                    info.MethodCommToVPU = CommMethod.NONE;
+                    info.MethodCommToVPU = CommMethod.OFF;
                 }
                 else if (vpu == VPUIntegrationDevice.VPU)
                 {
-                    info.MethodCommToVPU = CommMethod.VPU;
+                    info.MethodCommToVPU = CommMethod.VPULAN;
 
                 }
                 else
                 {
                     // CTB and CTB2 both become a communication method chosen by the ST1 switch:
-                    // ST1 when it is enabled, otherwise ST3.
+                    // CTBLAN when it is enabled, otherwise CTBBLE.
                     if (info.IsST1Enabled)
                     {
-                        info.MethodCommToVPU = CommMethod.ST1;
+                        info.MethodCommToVPU = CommMethod.CTBLAN;
                     }
                     else
-                        info.MethodCommToVPU = CommMethod.ST3;
+                        info.MethodCommToVPU = CommMethod.CTBBLE;
                 }
             }
             
@@ -214,26 +214,26 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 
             switch (info.MethodCommToVPU)
             {
-                case CommMethod.VPU:
-                    // bST3 is always true, so this sets bST1. VPU, CTB and ST1 therefore write ST1
-                    // "ENABLE", while ST3 writes "DISABLE".
+                case CommMethod.VPULAN:
+                    // bST3 is always true, so this sets bST1. VPULAN, CTBALL and CTBLAN therefore write ST1
+                    // "ENABLE", while CTBBLE writes "DISABLE".
                     bST1 |= bST3;
                     strSyncRecord = "ON";
                     nSimulRec = 1;
 
                     break;
-                case CommMethod.CTB:
+                case CommMethod.CTBALL:
                     bST1 |= bST3;
                     // CTB2 is written only when simultaneous recording between cameras is off.
                     // This makes the value round-trip with GetInfo.
                     strSyncRecord = (info.IsSimulRecBtwBWCs) ? "CTB" : "CTB2";
                     nSimulRec = 1;
                     break;
-                case CommMethod.ST3:
+                case CommMethod.CTBBLE:
                     strSyncRecord = (info.IsSimulRecBtwBWCs) ? "CTB" : "CTB2";
                     nSimulRec = 1;
                     break;
-                case CommMethod.ST1:
+                case CommMethod.CTBLAN:
                     bST1 |= bST3;
                     strSyncRecord = (info.IsSimulRecBtwBWCs) ? "CTB" : "CTB2";
                     nSimulRec = 1;
@@ -286,7 +286,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 
                 wirelessSettings.WirelessSettings.Station1.Link2VPU.SSID = info.Link2VPU.SSID;
                 wirelessSettings.WirelessSettings.Station1.Link2VPU.Key = info.Link2VPU.Key;
-                wirelessSettings.WirelessSettings.Station1.priority = (info.Apconf.Priority.Equals(WLANConnectionOrder.ORDER)) ? "ORDER" : "RANDOM";
+                wirelessSettings.WirelessSettings.Station1.priority = (info.Apconf.Priority.Equals(WLANConnectionOrder.Order)) ? "ORDER" : "RANDOM";
                 var accessPointConf = wirelessSettings.WirelessSettings.Station1.APConf;
                 foreach (var conf in info.Apconf.Apconf)
                 {

@@ -58,7 +58,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
         // that ID, so this entry must always be present.
         WirelessLAN fixedLAN = new WirelessLAN();
         fixedLAN.ID = 0;
-        fixedLAN.Mode = SDK3.DHCPType.STATIC;
+        fixedLAN.Mode = SDK3.DHCPType.Off;
         fixedLAN.IP = networkSettings.NetworkSettings.APLAN.Static.Addr.IP;
         fixedLAN.Mask = networkSettings.NetworkSettings.APLAN.Static.Addr.Mask;
         fixedLAN.GW = networkSettings.NetworkSettings.APLAN.Static.Addr.GW;
@@ -70,7 +70,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
         foreach (NetworkSettingsConfig.NetworkSettingsElement.APLANElement.DHCPElement.DHCPAddrElement addr in networkSettings.NetworkSettings.APLAN.DHCP.Addr) {
           WirelessLAN lan = new WirelessLAN();
           lan.ID = addr.id;
-          lan.Mode = SDK3.DHCPType.DHCP;
+          lan.Mode = SDK3.DHCPType.Server;
           lan.IP = addr.IP;
           lan.Mask = addr.Mask;
           lan.GW = addr.GW;
@@ -85,7 +85,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
         // back as WPA2.
         switch (wirelessSettings.WirelessSettings.AP.Protocol) {
           case Security.NONE:
-            info.apconf.Security = SDK3.BWCWLANEncryptionType.AUTO_NOSECURITY;
+            info.apconf.Security = SDK3.BWCWLANEncryptionType.NONE;
             break;
           default:
             info.apconf.Security = SDK3.BWCWLANEncryptionType.WPA2;
@@ -161,7 +161,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
         // The AP switch follows UseAPMode here, not apconf.Sw. GetInfo fills apconf.Sw, but this
         // method never writes it back.
         wirelessSettings.WirelessSettings.AP.sw = info.UseAPMode ? "ON" : "OFF";
-        if (info.apconf.Security == SDK3.BWCWLANEncryptionType.AUTO_NOSECURITY) {
+        if (info.apconf.Security == SDK3.BWCWLANEncryptionType.NONE) {
           wirelessSettings.WirelessSettings.AP.Protocol = Security.NONE;
         }
         else {

@@ -14,7 +14,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
       RecordingInfo info = new RecordingInfo();
 
       lock (recordingSettingsConfig) {
-        info.rec.RecordingMode = (recordingSettingsConfig.RecordingSettings.RecordingMode == RecMode.CONTSTOP) ? BWCRecMode.ContStop : BWCRecMode.Event;
+        info.rec.RecordingMode = (recordingSettingsConfig.RecordingSettings.RecordingMode == RecMode.CONTSTOP) ? BWCRecMode.Continuous : BWCRecMode.Event;
 
         // Any value other than 10, 15, 30 or 60 is shown as CONTINUE.
         switch (recordingSettingsConfig.RecordingSettings.RecContinueTime) {
@@ -31,7 +31,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             info.rec.RecContinueTime = RecContinueTime._60;
             break;
           default:
-            info.rec.RecContinueTime = RecContinueTime.CONTINUE;
+            info.rec.RecContinueTime = RecContinueTime.Continue;
             break;
         }
 
@@ -49,13 +49,13 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
           recordingSettingsConfig.RecordingSettings.AudioGain = "MID";
         }
         if (recordingSettingsConfig.RecordingSettings.AudioGain.ToUpper() == "LOW") {
-          info.rec.AudioGain = AudioGainType.LOW;
+          info.rec.AudioGain = AudioGainType.Low;
         }
         else if (recordingSettingsConfig.RecordingSettings.AudioGain.ToUpper() == "MID") {
-          info.rec.AudioGain = AudioGainType.MID;
+          info.rec.AudioGain = AudioGainType.Mid;
         }
         else if (recordingSettingsConfig.RecordingSettings.AudioGain.ToUpper() == "HIGH") {
-          info.rec.AudioGain = AudioGainType.HIGH;
+          info.rec.AudioGain = AudioGainType.High;
         }
         // A NoiseCutFrequency of 0 means the wind filter is off. SetInfo relies on the same rule,
         // so a real cutoff value must never be 0.
@@ -90,7 +90,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
     /// </summary>
     public void SetInfo(ref RecordingSettingsConfig recordingSettingsConfig, RecordingInfo info) {
       lock (recordingSettingsConfig) {
-        if (info.rec.RecordingMode == BWCRecMode.ContStop) {
+        if (info.rec.RecordingMode == BWCRecMode.Continuous) {
           recordingSettingsConfig.RecordingSettings.RecordingMode = RecMode.CONTSTOP;
         }
         else {
@@ -125,13 +125,13 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
         recordingSettingsConfig.RecordingSettings.StartRecording.PowerDisconnection = info.startRecording.IsPowerDisconnection ? "ON" : "OFF";
 
         switch (info.rec.AudioGain) {
-          case AudioGainType.LOW:
+          case AudioGainType.Low:
             recordingSettingsConfig.RecordingSettings.AudioGain = "LOW";
             break;
-          case AudioGainType.MID:
+          case AudioGainType.Mid:
             recordingSettingsConfig.RecordingSettings.AudioGain = "MID";
             break;
-          case AudioGainType.HIGH:
+          case AudioGainType.High:
             recordingSettingsConfig.RecordingSettings.AudioGain = "HIGH";
             break;
           // An unrecognised gain is saved as "LOW". GetInfo, by contrast, uses "MID" when the

@@ -63,12 +63,12 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                 lock (streamSettingsConfig)
                 {
                     //Get Aspect Ratio
-                    AspectRatio[] aspect = new AspectRatio[ConfigCtrl.numberOfStreamType] { AspectRatio.ASPECT_16_9, AspectRatio.ASPECT_16_9 };
+                    AspectRatio[] aspect = new AspectRatio[ConfigCtrl.numberOfStreamType] { AspectRatio.Aspect16to9, AspectRatio.Aspect16to9 };
                     try
                     {
                         // Device value 0 means 16:9; any other value is read as 4:3.
-                        aspect[0] = streamSettingsConfig.StreamSettings.Aspect.First(v => v.id == 1).value == 0 ? AspectRatio.ASPECT_16_9 : AspectRatio.ASPECT_4_3;
-                        aspect[1] = streamSettingsConfig.StreamSettings.Aspect.First(v => v.id == 2).value == 0 ? AspectRatio.ASPECT_16_9 : AspectRatio.ASPECT_4_3;
+                        aspect[0] = streamSettingsConfig.StreamSettings.Aspect.First(v => v.id == 1).value == 0 ? AspectRatio.Aspect16to9 : AspectRatio.Aspect4to3;
+                        aspect[1] = streamSettingsConfig.StreamSettings.Aspect.First(v => v.id == 2).value == 0 ? AspectRatio.Aspect16to9 : AspectRatio.Aspect4to3;
                     }
                     catch (Exception e)
                     {
@@ -91,7 +91,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                         for (int i = 0; i < _OSD.Length; i++)
                         {
                             // Anything other than exactly "ON", including lowercase, reads as OFF.
-                            info.stream[i].osdInfo.dateTimeOSD = _OSD[i].date.Equals("ON") ? SwitchValue.ON : SwitchValue.OFF;
+                            info.stream[i].osdInfo.dateTimeOSD = _OSD[i].date.Equals("ON") ? SwitchValue.On : SwitchValue.Off;
 
                             string option = _OSD[i].OptionOSD;
                             string item1 = _OSD[i].OptionOSDs.First(v => v.id == 1).item;
@@ -102,7 +102,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                             int len1 = _OSD[i].OptionOSDs.First(v => v.id == 2).len;
                             // k is 1 only when a second option item is selected. It decides
                             // whether the second length and its separator count toward the total.
-                            int k = OSDOptionConverter.GetOptionOSDItem2(info.stream[i].osdInfo.OptionOSDIndex) == OptionOSDItem.NONE ? 0 : 1;
+                            int k = OSDOptionConverter.GetOptionOSDItem2(info.stream[i].osdInfo.OptionOSDIndex) == OptionOSDItem.OFF ? 0 : 1;
                             // Combined length counts both item lengths plus one separator
                             // character when a second item exists. Example: len0 = 8 and len1 = 5
                             // give 8 + (1 + 5) = 14, while a single item with len0 = 8 gives 8.
@@ -163,22 +163,22 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                             info.stream[i].stream169.audioRate = recording[i].audiobps;
                             info.stream[i].stream169.bitrate_rec = recording[i].bps;
                             // File format 1 maps to MP4. Every other value, including unknown
-                            // codes, maps to MOV.
-                            info.stream[i].stream169.fileFormat_rec = recording[i].fileformat == 1 ? FileFormatType.MP4 : FileFormatType.MOV;
+                            // codes, maps to AV3.
+                            info.stream[i].stream169.fileFormat_rec = recording[i].fileformat == 1 ? FileFormatType.MP4 : FileFormatType.AV3;
                             info.stream[i].stream169.frameRate_rec = recording[i].fps;
                             info.stream[i].stream169.resolution_rec = recording[i].resolution;
-                            // Video encoding 0 maps to h264 and any other value to mjpeg. SetInfo
+                            // Video encoding 0 maps to H264 and any other value to H265. SetInfo
                             // writes back only 0 or 1, so other device codes are not preserved.
-                            info.stream[i].stream169.videoEncoding_rec = recording[i].videoencoding == 0 ? EncodingType.h264 : EncodingType.mjpeg;
+                            info.stream[i].stream169.videoEncoding_rec = recording[i].videoencoding == 0 ? EncodingType.H264 : EncodingType.H265;
                         }
                         for (int i = 0; i < recording_aspect.Length; i++)
                         {
                             info.stream[i].stream43.audioRate = recording_aspect[i].audiobps;
                             info.stream[i].stream43.bitrate_rec = recording_aspect[i].bps;
-                            info.stream[i].stream43.fileFormat_rec = recording_aspect[i].fileformat == 1 ? FileFormatType.MP4 : FileFormatType.MOV;
+                            info.stream[i].stream43.fileFormat_rec = recording_aspect[i].fileformat == 1 ? FileFormatType.MP4 : FileFormatType.AV3;
                             info.stream[i].stream43.frameRate_rec = recording_aspect[i].fps;
                             info.stream[i].stream43.resolution_rec = recording_aspect[i].resolution;
-                            info.stream[i].stream43.videoEncoding_rec = recording_aspect[i].videoencoding == 0 ? EncodingType.h264 : EncodingType.mjpeg;
+                            info.stream[i].stream43.videoEncoding_rec = recording_aspect[i].videoencoding == 0 ? EncodingType.H264 : EncodingType.H265;
                         }
                         for (int i = 0; i < proxy.Length; i++)
                         {
@@ -189,20 +189,20 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                             // as off, and SetInfo writes back 0 or 1.
                             info.stream[i].stream169.audioDistribution_proxy = proxy[i].audiobps == 1;
                             info.stream[i].stream169.bitrate_proxy = proxy[i].bps;
-                            info.stream[i].stream169.fileFormat_proxy = proxy[i].fileformat == 1 ? FileFormatType.MP4 : FileFormatType.MOV;
+                            info.stream[i].stream169.fileFormat_proxy = proxy[i].fileformat == 1 ? FileFormatType.MP4 : FileFormatType.AV3;
                             info.stream[i].stream169.frameRate_proxy = proxy[i].fps;
                             info.stream[i].stream169.resolution_proxy = proxy[i].resolution;
-                            info.stream[i].stream169.videoEncoding_proxy = proxy[i].videoencoding == 0 ? EncodingType.h264 : EncodingType.mjpeg;
+                            info.stream[i].stream169.videoEncoding_proxy = proxy[i].videoencoding == 0 ? EncodingType.H264 : EncodingType.H265;
                         }
                         for (int i = 0; i < proxy_aspect.Length; i++)
                         {
                             info.stream[i].stream43.use_proxy = proxy_aspect[i].sw.Equals("ON");
                             info.stream[i].stream43.audioDistribution_proxy = proxy_aspect[i].audiobps == 1;
                             info.stream[i].stream43.bitrate_proxy = proxy_aspect[i].bps;
-                            info.stream[i].stream43.fileFormat_proxy = proxy_aspect[i].fileformat == 1 ? FileFormatType.MP4 : FileFormatType.MOV;
+                            info.stream[i].stream43.fileFormat_proxy = proxy_aspect[i].fileformat == 1 ? FileFormatType.MP4 : FileFormatType.AV3;
                             info.stream[i].stream43.frameRate_proxy = proxy_aspect[i].fps;
                             info.stream[i].stream43.resolution_proxy = proxy_aspect[i].resolution;
-                            info.stream[i].stream43.videoEncoding_proxy = proxy_aspect[i].videoencoding == 0 ? EncodingType.h264 : EncodingType.mjpeg;
+                            info.stream[i].stream43.videoEncoding_proxy = proxy_aspect[i].videoencoding == 0 ? EncodingType.H264 : EncodingType.H265;
                         }
                         // Live streaming has no file format, so none is read.
                         for (int i = 0; i < streaming.Length; i++)
@@ -212,7 +212,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                             info.stream[i].stream169.bitrate_live = streaming[i].bps;
                             info.stream[i].stream169.frameRate_live = streaming[i].fps;
                             info.stream[i].stream169.resolution_live = streaming[i].resolution;
-                            info.stream[i].stream169.videoEncoding_live = streaming[i].videoencoding == 0 ? EncodingType.h264 : EncodingType.mjpeg;
+                            info.stream[i].stream169.videoEncoding_live = streaming[i].videoencoding == 0 ? EncodingType.H264 : EncodingType.H265;
                         }
                         for (int i = 0; i < streaming_aspect.Length; i++)
                         {
@@ -221,7 +221,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                             info.stream[i].stream43.bitrate_live = streaming_aspect[i].bps;
                             info.stream[i].stream43.frameRate_live = streaming_aspect[i].fps;
                             info.stream[i].stream43.resolution_live = streaming_aspect[i].resolution;
-                            info.stream[i].stream43.videoEncoding_live = streaming_aspect[i].videoencoding == 0 ? EncodingType.h264 : EncodingType.mjpeg;
+                            info.stream[i].stream43.videoEncoding_live = streaming_aspect[i].videoencoding == 0 ? EncodingType.H264 : EncodingType.H265;
                         }
                     }
                     catch (Exception e)
@@ -300,19 +300,19 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 
                         for (int i = 0; i < _OSD.Length; i++)
                         {
-                            _OSD[i].date = info.stream[i].osdInfo.dateTimeOSD.Equals(SwitchValue.ON) ? "ON" : "OFF";
+                            _OSD[i].date = info.stream[i].osdInfo.dateTimeOSD.Equals(SwitchValue.On) ? "ON" : "OFF";
                             // OptionOSD is "ON" or "OFF" exactly, matching the strings the device
                             // uses.
-                            _OSD[i].OptionOSD = OSDOptionConverter.GetOptionOSD(info.stream[i].osdInfo.OptionOSDIndex).Equals(SwitchValue.ON) ? "ON" : "OFF";
+                            _OSD[i].OptionOSD = OSDOptionConverter.GetOptionOSD(info.stream[i].osdInfo.OptionOSDIndex).Equals(SwitchValue.On) ? "ON" : "OFF";
                             // Items, lengths and separator are written only when the option OSD is
                             // on. When it is off, the device keeps whatever item and length values
                             // it already held.
-                            if (OSDOptionConverter.GetOptionOSD(info.stream[i].osdInfo.OptionOSDIndex).Equals(SwitchValue.ON))
+                            if (OSDOptionConverter.GetOptionOSD(info.stream[i].osdInfo.OptionOSDIndex).Equals(SwitchValue.On))
                             {
                                 _OSD[i].OptionOSDs.First(v => v.id == 1).item = OSDOptionConverter.OptionOSDItemToSetting(OSDOptionConverter.GetOptionOSDItem1(info.stream[i].osdInfo.OptionOSDIndex));
                                 _OSD[i].OptionOSDs.First(v => v.id == 2).item = OSDOptionConverter.OptionOSDItemToSetting(OSDOptionConverter.GetOptionOSDItem2(info.stream[i].osdInfo.OptionOSDIndex));
 
-                                int totalItem = OSDOptionConverter.GetOptionOSDItem2(info.stream[i].osdInfo.OptionOSDIndex) == OptionOSDItem.NONE ? 1 : 2;
+                                int totalItem = OSDOptionConverter.GetOptionOSDItem2(info.stream[i].osdInfo.OptionOSDIndex) == OptionOSDItem.OFF ? 1 : 2;
                                 // Reverses the combined length from GetInfo by an even split. With
                                 // two items, 14 / 2 = 7 for the first and (14 - 1) / 2 = 6 for the
                                 // second, so the device's original 8 and 5 are not restored and
@@ -375,11 +375,11 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                         {
                             recording[i].audiobps = info.stream[i].stream169.audioRate;
                             recording[i].bps = info.stream[i].stream169.bitrate_rec;
-                            // MOV is written as 0. GetInfo maps every non-1 value to MOV.
+                            // AV3 is written as 0. GetInfo maps every non-1 value to AV3.
                             recording[i].fileformat = info.stream[i].stream169.fileFormat_rec.Equals(FileFormatType.MP4) ? 1 : 0;
                             recording[i].fps = info.stream[i].stream169.frameRate_rec;
                             recording[i].resolution = info.stream[i].stream169.resolution_rec;
-                            recording[i].videoencoding = info.stream[i].stream169.videoEncoding_rec.Equals(EncodingType.h264) ? 0 : 1;
+                            recording[i].videoencoding = info.stream[i].stream169.videoEncoding_rec.Equals(EncodingType.H264) ? 0 : 1;
                         }
                         for (int i = 0; i < recording_aspect.Length; i++)
                         {
@@ -388,7 +388,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                             recording_aspect[i].fileformat = info.stream[i].stream43.fileFormat_rec.Equals(FileFormatType.MP4) ? 1 : 0;
                             recording_aspect[i].fps = info.stream[i].stream43.frameRate_rec;
                             recording_aspect[i].resolution = info.stream[i].stream43.resolution_rec;
-                            recording_aspect[i].videoencoding = info.stream[i].stream43.videoEncoding_rec.Equals(EncodingType.h264) ? 0 : 1;
+                            recording_aspect[i].videoencoding = info.stream[i].stream43.videoEncoding_rec.Equals(EncodingType.H264) ? 0 : 1;
                         }
                         for (int i = 0; i < proxy.Length; i++)
                         {
@@ -398,7 +398,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                             proxy[i].fileformat = info.stream[i].stream169.fileFormat_proxy.Equals(FileFormatType.MP4) ? 1 : 0;
                             proxy[i].fps = info.stream[i].stream169.frameRate_proxy;
                             proxy[i].resolution = info.stream[i].stream169.resolution_proxy;
-                            proxy[i].videoencoding = info.stream[i].stream169.videoEncoding_proxy.Equals(EncodingType.h264) ? 0 : 1;
+                            proxy[i].videoencoding = info.stream[i].stream169.videoEncoding_proxy.Equals(EncodingType.H264) ? 0 : 1;
                         }
                         for (int i = 0; i < proxy_aspect.Length; i++)
                         {
@@ -408,7 +408,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                             proxy_aspect[i].fileformat = info.stream[i].stream43.fileFormat_proxy.Equals(FileFormatType.MP4) ? 1 : 0;
                             proxy_aspect[i].fps = info.stream[i].stream43.frameRate_proxy;
                             proxy_aspect[i].resolution = info.stream[i].stream43.resolution_proxy;
-                            proxy_aspect[i].videoencoding = info.stream[i].stream43.videoEncoding_proxy.Equals(EncodingType.h264) ? 0 : 1;
+                            proxy_aspect[i].videoencoding = info.stream[i].stream43.videoEncoding_proxy.Equals(EncodingType.H264) ? 0 : 1;
                         }
                         for (int i = 0; i < streaming.Length; i++)
                         {
@@ -417,7 +417,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                             streaming[i].bps = info.stream[i].stream169.bitrate_live;
                             streaming[i].fps = info.stream[i].stream169.frameRate_live;
                             streaming[i].resolution = info.stream[i].stream169.resolution_live;
-                            streaming[i].videoencoding = info.stream[i].stream169.videoEncoding_live.Equals(EncodingType.h264) ? 0 : 1;
+                            streaming[i].videoencoding = info.stream[i].stream169.videoEncoding_live.Equals(EncodingType.H264) ? 0 : 1;
                         }
                         for (int i = 0; i < streaming_aspect.Length; i++)
                         {
@@ -426,7 +426,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                             streaming_aspect[i].bps = info.stream[i].stream43.bitrate_live;
                             streaming_aspect[i].fps = info.stream[i].stream43.frameRate_live;
                             streaming_aspect[i].resolution = info.stream[i].stream43.resolution_live;
-                            streaming_aspect[i].videoencoding = info.stream[i].stream43.videoEncoding_live.Equals(EncodingType.h264) ? 0 : 1;
+                            streaming_aspect[i].videoencoding = info.stream[i].stream43.videoEncoding_live.Equals(EncodingType.H264) ? 0 : 1;
                         }
                     }
                     catch (Exception e)

@@ -35,11 +35,11 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                 if (systemSettingsConfig.SystemSettings.Indicator.defaultVal == null) systemSettingsConfig.SystemSettings.Indicator.defaultVal = "LAST";
                 // A value that matches none of these codes leaves InitialState at its default and
                 // does not throw.
-                if (systemSettingsConfig.SystemSettings.Indicator.defaultVal.Equals("LAST")) result.Indicator.InitialState = IndicatorType.LAST;
-                else if (systemSettingsConfig.SystemSettings.Indicator.defaultVal.Equals("NONE")) result.Indicator.InitialState = IndicatorType.NONE;
-                else if (systemSettingsConfig.SystemSettings.Indicator.defaultVal.Equals("VIB")) result.Indicator.InitialState = IndicatorType.VIB;
+                if (systemSettingsConfig.SystemSettings.Indicator.defaultVal.Equals("LAST")) result.Indicator.InitialState = IndicatorType.Last;
+                else if (systemSettingsConfig.SystemSettings.Indicator.defaultVal.Equals("NONE")) result.Indicator.InitialState = IndicatorType.None;
+                else if (systemSettingsConfig.SystemSettings.Indicator.defaultVal.Equals("VIB")) result.Indicator.InitialState = IndicatorType.Vib;
                 else if (systemSettingsConfig.SystemSettings.Indicator.defaultVal.Equals("LED")) result.Indicator.InitialState = IndicatorType.LED;
-                else if (systemSettingsConfig.SystemSettings.Indicator.defaultVal.Equals("V+L")) result.Indicator.InitialState = IndicatorType.V_L;
+                else if (systemSettingsConfig.SystemSettings.Indicator.defaultVal.Equals("V+L")) result.Indicator.InitialState = IndicatorType.LEDVib;
                 result.Indicator.VibratorIntervalWhileRec = systemSettingsConfig.SystemSettings.Indicator.VibIntWhileRec;
                 result.Indicator.InitialLEDBrightnessLevel = LEDBrightnessConverter.GetTypeEnumFromSetting(systemSettingsConfig.SystemSettings.Indicator.IndicatorBrightness);
             }
@@ -155,11 +155,11 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                 systemSettingsConfig.SystemSettings.Indicator.vibrator = info.Indicator.UseVibrator ? "ON" : "OFF";
                 // Each state writes its own code. A state outside these five leaves defaultVal
                 // unchanged.
-                if (info.Indicator.InitialState.Equals(IndicatorType.LAST)) systemSettingsConfig.SystemSettings.Indicator.defaultVal = "LAST";
-                if (info.Indicator.InitialState.Equals(IndicatorType.NONE)) systemSettingsConfig.SystemSettings.Indicator.defaultVal = "NONE";
-                if (info.Indicator.InitialState.Equals(IndicatorType.VIB)) systemSettingsConfig.SystemSettings.Indicator.defaultVal = "VIB";
+                if (info.Indicator.InitialState.Equals(IndicatorType.Last)) systemSettingsConfig.SystemSettings.Indicator.defaultVal = "LAST";
+                if (info.Indicator.InitialState.Equals(IndicatorType.None)) systemSettingsConfig.SystemSettings.Indicator.defaultVal = "NONE";
+                if (info.Indicator.InitialState.Equals(IndicatorType.Vib)) systemSettingsConfig.SystemSettings.Indicator.defaultVal = "VIB";
                 if (info.Indicator.InitialState.Equals(IndicatorType.LED)) systemSettingsConfig.SystemSettings.Indicator.defaultVal = "LED";
-                if (info.Indicator.InitialState.Equals(IndicatorType.V_L)) systemSettingsConfig.SystemSettings.Indicator.defaultVal = "V+L";
+                if (info.Indicator.InitialState.Equals(IndicatorType.LEDVib)) systemSettingsConfig.SystemSettings.Indicator.defaultVal = "V+L";
                 systemSettingsConfig.SystemSettings.Indicator.VibIntWhileRec = info.Indicator.VibratorIntervalWhileRec;
                 systemSettingsConfig.SystemSettings.Indicator.IndicatorBrightness = LEDBrightnessConverter.GetSetting(info.Indicator.InitialLEDBrightnessLevel);
             }

@@ -241,9 +241,9 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             tbxSN.Text = apConnect.Nwconf.SubnetMask;
             tbxGW.Text = apConnect.Nwconf.DefaultGW;
 
-            // Combo index 1 stands for APSTA and any other value shows as 0. GetFromAPNetwork
+            // Combo index 1 stands for Random and any other value shows as 0. GetFromAPNetwork
             // reads it back the same way.
-            if (apConnect.Priority == WLANConnectionOrder.APSTA)
+            if (apConnect.Priority == WLANConnectionOrder.Random)
             {
                 cb.SelectedIndex = 1;
             }
@@ -266,7 +266,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                 tmp.ID = i + 1;
                 tmp.Sw = false;
                 tmp.SSID = "";
-                tmp.Security = BWCWLANEncryptionType.Open;
+                tmp.Security = BWCWLANEncryptionType.NONE;
                 tmp.Key = "";
                 tmp.Index = 1;
 
@@ -353,8 +353,8 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             // The connection order is taken from the combo whether or not the IP fields were
             // valid.
             apConnect.Priority = (cb.SelectedIndex == 1
-                                 ? WLANConnectionOrder.APSTA
-                                 : WLANConnectionOrder.STAAP);
+                                 ? WLANConnectionOrder.Random
+                                 : WLANConnectionOrder.Order);
         }
 
         /// <summary>

@@ -863,7 +863,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             // Initialize runs first so SetInfo edits freshly loaded objects, unless
             // InitializeCounter has stopped reloading.
             Initialize();
-            if (systemSettingsConfig == null) return WAPErrorID.CannotWrite;
+            if (systemSettingsConfig == null) return WAPErrorID.Error_SetConfigFile_WriteError;
 
             serializer.BufferReference(systemSettingsConfig, false);
             configCtrlFiveFields.SetInfo(ref systemSettingsConfig, info);
@@ -911,7 +911,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
         public WAPErrorID SetCameraInfo(CameraInfo info)
         {
             Initialize();
-            if (cameraSettingsConfig == null || recordingSettingsConfig == null) return WAPErrorID.CannotWrite;
+            if (cameraSettingsConfig == null || recordingSettingsConfig == null) return WAPErrorID.Error_SetConfigFile_WriteError;
 
             serializer.BufferReference(cameraSettingsConfig, false);
             serializer.BufferReference(recordingSettingsConfig, false);
@@ -959,11 +959,11 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
         /// <param name="info"></param>
         public WAPErrorID SetDeviceSettingInfo(DeviceSettingInfo info)
         {
-            // Returns CannotWrite without changing anything when any of these six objects failed
+            // Returns Error_SetConfigFile_WriteError without changing anything when any of these six objects failed
             // to load.
             Initialize();
             if (systemSettingsConfig == null || timeSettingsConfig == null || serverSettingsConfig == null || deviceSettingsConfig == null || loginInfoConfig == null || uems2SettingsConfig == null)
-                return WAPErrorID.CannotWrite;
+                return WAPErrorID.Error_SetConfigFile_WriteError;
 
             // Every setter calls BufferReference on each object it is about to change, before
             // SetInfo changes it. Keep that order when adding a settings object to a setter.
@@ -1052,7 +1052,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             Initialize();
             if (systemSettingsConfig == null || wirelessSettingsConfig == null || networkSettingsConfig == null || 
                 serverSettingsConfig == null || protocolSettingsConfig == null || uems2SettingsConfig == null)
-                return WAPErrorID.CannotWrite;
+                return WAPErrorID.Error_SetConfigFile_WriteError;
 
             serializer.BufferReference(systemSettingsConfig, false);
             serializer.BufferReference(wirelessSettingsConfig, false);
@@ -1125,7 +1125,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
         {
             Initialize();
             if (systemSettingsConfig == null || recordingSettingsConfig == null || wirelessSettingsConfig == null || 
-                networkSettingsConfig == null || deviceSettingsConfig == null) return WAPErrorID.CannotWrite;
+                networkSettingsConfig == null || deviceSettingsConfig == null) return WAPErrorID.Error_SetConfigFile_WriteError;
 
             serializer.BufferReference(systemSettingsConfig, false);
             serializer.BufferReference(recordingSettingsConfig, false);
@@ -1190,7 +1190,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
         public WAPErrorID SetNetworkSPInfo(NetworkSPInfo info)
         {
             Initialize();
-            if (networkSettingsConfig == null || wirelessSettingsConfig == null) return WAPErrorID.CannotWrite;
+            if (networkSettingsConfig == null || wirelessSettingsConfig == null) return WAPErrorID.Error_SetConfigFile_WriteError;
 
             serializer.BufferReference(wirelessSettingsConfig, false);
             serializer.BufferReference(networkSettingsConfig, false);
@@ -1231,7 +1231,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
         public WAPErrorID SetRecordingInfo(RecordingInfo info)
         {
             Initialize();
-            if (recordingSettingsConfig == null) return WAPErrorID.CannotWrite;
+            if (recordingSettingsConfig == null) return WAPErrorID.Error_SetConfigFile_WriteError;
 
             serializer.BufferReference(recordingSettingsConfig, false);
             configCtrlRecording.SetInfo(ref recordingSettingsConfig, info);
@@ -1267,7 +1267,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
         public WAPErrorID SetStreamInfo(StreamInfo info)
         {
             Initialize();
-            if (streamSettingsConfig == null || cameraSettingsConfig == null || recordingSettingsConfig == null) return WAPErrorID.CannotWrite;
+            if (streamSettingsConfig == null || cameraSettingsConfig == null || recordingSettingsConfig == null) return WAPErrorID.Error_SetConfigFile_WriteError;
 
             serializer.BufferReference(streamSettingsConfig, false);
             serializer.BufferReference(cameraSettingsConfig, false);
@@ -1313,17 +1313,17 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
         {
             Initialize();
             if (systemSettingsConfig == null || recordingSettingsConfig == null || networkSettingsConfig == null || 
-                deviceSettingsConfig == null) return WAPErrorID.CannotWrite;
+                deviceSettingsConfig == null) return WAPErrorID.Error_SetConfigFile_WriteError;
 
-            // Dynamic is turned into a concrete mode from the current network settings before
-            // saving. ST2 enabled gives Ext_Antenna, otherwise ST3 enabled gives Bridge, otherwise
-            // Normal. ST2 is checked first, so when both are enabled the result is Ext_Antenna.
+            // ST23 is turned into a concrete mode from the current network settings before
+            // saving. ST2 enabled gives ST2, otherwise ST3 enabled gives ST3, otherwise
+            // Normal. ST2 is checked first, so when both are enabled the result is ST2.
             // The caller's info object is changed. The comparison ignores case through ToUpper,
             // and a null ST2, or a null ST3 when ST2 is not enabled, throws here.
-            if (info.WiFiInitialState == WLANMode.Dynamic)
+            if (info.WiFiInitialState == WLANMode.ST23)
             {
-                if (networkSettingsConfig.NetworkSettings.WlanModeSwitch.ST2.ToUpper() == "ENABLE") info.WiFiInitialState = WLANMode.Ext_Antenna;
-                else if (networkSettingsConfig.NetworkSettings.WlanModeSwitch.ST3.ToUpper() == "ENABLE") info.WiFiInitialState = WLANMode.Bridge;
+                if (networkSettingsConfig.NetworkSettings.WlanModeSwitch.ST2.ToUpper() == "ENABLE") info.WiFiInitialState = WLANMode.ST2;
+                else if (networkSettingsConfig.NetworkSettings.WlanModeSwitch.ST3.ToUpper() == "ENABLE") info.WiFiInitialState = WLANMode.ST3;
                 else info.WiFiInitialState = WLANMode.Normal;
             }
 
@@ -1381,7 +1381,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
         public WAPErrorID SetAdministratorInfo(AdministratorInfo info)
         {
             Initialize();
-            if (loginInfoAdminConfig == null) return WAPErrorID.CannotWrite;
+            if (loginInfoAdminConfig == null) return WAPErrorID.Error_SetConfigFile_WriteError;
 
             serializer.BufferReference(loginInfoAdminConfig, false);
             configCtrlAdministrator.SetInfo(ref loginInfoAdminConfig, info);
@@ -1413,7 +1413,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
         public WAPErrorID SetOfficerInfo(OfficerInfo info)
         {
             Initialize();
-            if (loginInfoConfig == null || wirelessSettingsConfig == null) return WAPErrorID.CannotWrite;
+            if (loginInfoConfig == null || wirelessSettingsConfig == null) return WAPErrorID.Error_SetConfigFile_WriteError;
 
             serializer.BufferReference(loginInfoConfig, false);
             serializer.BufferReference(wirelessSettingsConfig, false);

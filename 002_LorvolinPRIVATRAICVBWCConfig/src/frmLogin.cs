@@ -48,7 +48,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 
         private void bgwLogin_DoWork(object sender, DoWorkEventArgs e)
         {
-            execUsbAuthentication(BWCAuthType.AUTH_BY_PASSWORD);
+            execUsbAuthentication(BWCAuthType.Admin);
         }
 
         private void bgwLogin_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -56,7 +56,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             this.Text = "Login";
             // resultLogin was written on the worker thread; the completed event reads it back on
             // the UI thread.
-            if (resultLogin == BWCErrorId.COM_SUCCESS)
+            if (resultLogin == BWCErrorId.Success)
             {
                 //USB authentication succeeded.
                 isAuthenticated = true;

@@ -68,7 +68,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
         #endregion
 
         #region "Attributes"
-        private BWCErrorId resultLogin = BWCErrorId.COM_SUCCESS;
+        private BWCErrorId resultLogin = BWCErrorId.Success;
         /// <summary>
         /// Keyed by the TextBox instance; holds only text that passed ReplaceTextBoxString.
         /// </summary>
@@ -145,14 +145,14 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
         /// </summary>
         private void execUsbAuthentication(BWCAuthType authtype)
         {
-            // Only password authentication is handled; any other type records a general error.
-            if (authtype != BWCAuthType.AUTH_BY_PASSWORD)
+            // Only admin authentication (ID and password) is handled; any other type records a general error.
+            if (authtype != BWCAuthType.Admin)
             {
-                resultLogin = BWCErrorId.ERR_GENERAL_ERROR;
+                resultLogin = BWCErrorId.Error;
                 return;
             }
 
-            // An unlocked device skips Login, so resultLogin keeps its previous value (COM_SUCCESS
+            // An unlocked device skips Login, so resultLogin keeps its previous value (Success
             // at first).
             if(isAuthenticated)
                 return;
@@ -168,7 +168,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                 api.Executor = StealthApplication.GetDataContainer().Executor;
                 // This runs on the background worker thread. Returned folders replace the stored
                 // ones only when non-empty.
-                resultLogin = api.Login(BWCAuthType.AUTH_BY_PASSWORD,
+                resultLogin = api.Login(BWCAuthType.Admin,
                     StealthApplication.GetDataContainer().RamFolder, this.tbxAdminID.Text, this.tbxAdminPassword.Text, 
                     out ramPath, out sdPath, false, 1000);
 
@@ -189,7 +189,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                 System.Threading.Thread.Sleep(1000);
                 StealthApplication.GetDataContainer().RamFolder = "C:\\WAPdebug\\ram";
                 StealthApplication.GetDataContainer().SdFolder = "C:\\WAPdebug\\sd";
-                resultLogin = BWCErrorId.COM_SUCCESS;
+                resultLogin = BWCErrorId.Success;
             }
 
         }
@@ -259,7 +259,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                 {
                     admInfo.administrator.OID = tbxid;
                     admInfo.administrator.AdminPassword = tbxpw;
-                    if (wapCtrl.SetAdministratorInfo(admInfo) == WAPErrorID.COM_SUCCESS)
+                    if (wapCtrl.SetAdministratorInfo(admInfo) == WAPErrorID.Success)
                     {
                         AppLogger.Error("Successfully set administrator information.");
                         return true;

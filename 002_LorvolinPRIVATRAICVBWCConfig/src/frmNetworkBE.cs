@@ -126,13 +126,13 @@
 
               // Both DNS boxes are empty on the first display. They are also empty after any
               // earlier updateControlStatus run with the option not at index 2, because that run
-              // clears them. In either case a DHCP interface forces Automatic, overriding the
+              // clears them. In either case a DHCP interface forces Obtain, overriding the
               // device's value. This needs the DHCP radios to be set first, which happens just
               // above.
               if (tbxPreferredDNS.Text.Length == 0 && tbxAlternateDNS.Text.Length == 0) {
                   // if the value from the device has not been obtained, set the initial value to the page.
                   if (rbtUseDHCPST2.Checked || rbtUseDHCPLAN.Checked) {
-                      _info.DNSMethod = DNSType.Automatic;
+                      _info.DNSMethod = DNSType.Obtain;
                   }
               }
 
@@ -140,9 +140,9 @@
               // specified. Setting SelectedIndex fires SettingValue_Changed, and
               // updateControlStatus then clears the DNS boxes unless the index is 2. So the texts
               // below must be assigned after this, and they survive only for index 2.
-              if (_info.DNSMethod == DNSType.BlankAddress) {
+              if (_info.DNSMethod == DNSType.Off) {
                   cmbDNSOption.SelectedIndex = 0;
-              } else if (_info.DNSMethod == DNSType.Automatic) {
+              } else if (_info.DNSMethod == DNSType.Obtain) {
                   cmbDNSOption.SelectedIndex = 1;
               } else {
                   cmbDNSOption.SelectedIndex = 2;
@@ -262,10 +262,10 @@
 
           override protected SDK3.WAPErrorID ApplySettingItems()
           {
-              // Without loaded data nothing is written and ParameterError is returned.
+              // Without loaded data nothing is written and Error is returned.
               if (this._info == null)
               {
-                  return WAPErrorID.ParameterError;
+                  return WAPErrorID.Error;
               }
 
               // Station mode 2 is written true only when version index 1 is not chosen and the
@@ -297,38 +297,38 @@
                   if (rbtUseDHCPST2.Checked || rbtUseDHCPLAN.Checked) {
                       _info.PreferredDNSServerIp = "";
                       _info.AlternateDNSServerIp = "";
-                      _info.DNSMethod = DNSType.Automatic;
+                      _info.DNSMethod = DNSType.Obtain;
                       this.cmbDNSOption.SelectedIndex = 1;
                   } else {
                       _info.PreferredDNSServerIp = "";
                       _info.AlternateDNSServerIp = "";
-                      _info.DNSMethod = DNSType.BlankAddress;
+                      _info.DNSMethod = DNSType.Off;
                   }
               } else if (this.cmbDNSOption.SelectedIndex == 1) {
                   _info.PreferredDNSServerIp = "";
                   _info.AlternateDNSServerIp = "";
-                  _info.DNSMethod = DNSType.Automatic;
+                  _info.DNSMethod = DNSType.Obtain;
               } else if (this.cmbDNSOption.SelectedIndex == 2) {
                   IPAddressTextBox.IPAddressCheckResult chk1 = this.tbxPreferredDNS.Verify();
                   IPAddressTextBox.IPAddressCheckResult chk2 = this.tbxAlternateDNS.Verify();
 
                   // The preferred server must be complete. The alternate may be complete or empty.
-                  // Any other entry falls back to Automatic or BlankAddress, like index 0, and
+                  // Any other entry falls back to Obtain or Off, like index 0, and
                   // moves the combo to match.
-                  if (chk1 == IPAddressTextBox.IPAddressCheckResult.Complete && (chk2 == IPAddressTextBox.IPAddressCheckResult.Complete || chk2 == IPAddressTextBox.IPAddressCheckResult.Empty)) {
+                  if (chk1 == IPAddressTextBox.IPAddressCheckResult.OK && (chk2 == IPAddressTextBox.IPAddressCheckResult.OK || chk2 == IPAddressTextBox.IPAddressCheckResult.Empty)) {
                       _info.PreferredDNSServerIp = this.tbxPreferredDNS.Text;
                       _info.AlternateDNSServerIp = this.tbxAlternateDNS.Text;
-                      _info.DNSMethod = DNSType.Ip;
+                      _info.DNSMethod = DNSType.Specific;
                   } else {
                       if (rbtUseDHCPST2.Checked || rbtUseDHCPLAN.Checked) {
                           _info.PreferredDNSServerIp = "";
                           _info.AlternateDNSServerIp = "";
-                          _info.DNSMethod = DNSType.Automatic;
+                          _info.DNSMethod = DNSType.Obtain;
                           this.cmbDNSOption.SelectedIndex = 1;
                       } else {
                           _info.PreferredDNSServerIp = "";
                           _info.AlternateDNSServerIp = "";
-                          _info.DNSMethod = DNSType.BlankAddress;
+                          _info.DNSMethod = DNSType.Off;
                           this.cmbDNSOption.SelectedIndex = 0;
                       }
                   }
@@ -402,11 +402,11 @@
           {
               grpMTUSize.Enabled = _version > 2025;
 
-              // The adapter radios are locked when the initial WLAN mode is two or version index 0
+              // The adapter radios are locked when the initial WLAN mode is ST23 or version index 0
               // is not chosen. A locked adapter is forced to Enabled. That change fires
               // SettingValue_Changed, which re-enters this method once; the second pass finds it
               // already checked and does not recurse further.
-              pnlUseST2.Enabled = !_info.InitialWLANState.Equals(WLANMode.two) && _mainForm.GetControlForUEMSVersion().SelectedIndex == 0; // 1.15.12 no.ab
+              pnlUseST2.Enabled = !_info.InitialWLANState.Equals(WLANMode.ST23) && _mainForm.GetControlForUEMSVersion().SelectedIndex == 0; // 1.15.12 no.ab
               if (!pnlUseST2.Enabled) { rbtST2Enable.Checked = true; }
 
               //ST2設定

@@ -172,7 +172,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 
         protected override WAPErrorID ApplySettingItems()
         {
-            return WAPErrorID.OK;
+            return WAPErrorID.Success;
         }
 
         protected override bool ConfirmBeforeApplyChanges()
@@ -203,8 +203,8 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                 // A failed count query counts as "cannot control", the same as a non-empty card.
                 // Both checks apply only while a conflicting service is running; otherwise the
                 // result is always true.
-                result &= (WAPCtrl.CurrentNumberOfContents(sdFolder, out cnt, out gCnt).Equals(WAPErrorID.OK) ? cnt == 0 : false);
-                result &= (WAPCtrl.CommandFileExists(ramFolder).Equals(WAPErrorID.OK));
+                result &= (WAPCtrl.CurrentNumberOfContents(sdFolder, out cnt, out gCnt).Equals(WAPErrorID.Success) ? cnt == 0 : false);
+                result &= (WAPCtrl.CommandFileExists(ramFolder).Equals(WAPErrorID.Success));
             }
 
             return result;
@@ -222,8 +222,8 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             {
                 int cnt;
                 long gCnt;
-                result &= (ctrl.CurrentNumberOfContents(out cnt, out gCnt).Equals(WAPErrorID.OK) ? cnt == 0 : false);
-                result &= (ctrl.CommandFileExists().Equals(WAPErrorID.OK));
+                result &= (ctrl.CurrentNumberOfContents(out cnt, out gCnt).Equals(WAPErrorID.Success) ? cnt == 0 : false);
+                result &= (ctrl.CommandFileExists().Equals(WAPErrorID.Success));
             }
 
             return result;
@@ -583,14 +583,14 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                 if (dlgResult != DialogResult.OK)
                 {
                     AppLogger.Debug("Operation is canceled by user");
-                    return WAPErrorID.NG_NEED_CANCEL;
+                    return WAPErrorID.Error_VersionUp_CanceledByUser;
                 }
                 else if ((string.IsNullOrEmpty(filename) == true) 
                     || (checkFirmwareFilename(Path.GetFileNameWithoutExtension(filename), false) == false))
                 {
                     AppLogger.Debug(string.Format("Firmware filename is invalid: {0}", filename));
                     MessageBox.Show("Failed to get the version information of the application.", "Error");
-                    return WAPErrorID.NG_NEED_CANCEL;
+                    return WAPErrorID.Error_VersionUp_CanceledByUser;
                 }
 
                 AppLogger.Debug(string.Format("Selected firmware file: {0}", filename));
@@ -612,7 +612,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                 if (dlgResult != DialogResult.Yes)
                 {
                     AppLogger.Debug("Operation is canceled by user");
-                    return WAPErrorID.NG_NEED_CANCEL;
+                    return WAPErrorID.Error_VersionUp_CanceledByUser;
                 }
 
                 cpDialog = new frmCopyFirmwareDialog(this.ctrl, filename);
@@ -643,10 +643,10 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                 }
 
                 AppLogger.Error("Failed to update firmware", exp);
-                // Any exception, including one from a dialog, is reported as NG_SERVER_SIDE. The
-                // caller shows this as a transfer failure, while NG_NEED_CANCEL is passed back
+                // Any exception, including one from a dialog, is reported as Error_VersionUp_WriteError. The
+                // caller shows this as a transfer failure, while Error_VersionUp_CanceledByUser is passed back
                 // silently.
-                result = WAPErrorID.NG_SERVER_SIDE;
+                result = WAPErrorID.Error_VersionUp_WriteError;
             }
 
             return result;
@@ -775,7 +775,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             }
 
             // path is set here, because every other branch of the block above returned.
-            if (ctrl.ExportAuditLog(path, false) != WAPErrorID.OK)
+            if (ctrl.ExportAuditLog(path, false) != WAPErrorID.Success)
             {
                 MessageBox.Show("Exporting logs failed.");
                 return;
@@ -958,7 +958,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             WAPErrorID result = updateFirmware();
 
             // バージョンアップファイルのコピーに成功した
-            if (result == WAPErrorID.OK)
+            if (result == WAPErrorID.Success)
             {
                 MessageBox.Show("Unplug the unit to initiate firmware update."
                     + "\nIf battery level is less than 30%, update will not occur."
@@ -975,7 +975,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                 }
             }
             // バージョンアップファイルのコピーに失敗した
-            else if (result == WAPErrorID.NG_SERVER_SIDE)
+            else if (result == WAPErrorID.Error_VersionUp_WriteError)
             {
                 MessageBox.Show("Failed to transfer firmware to BWC."
                     , "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -999,7 +999,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 
             int contentNum;
             long contentByteSize;
-            if (ctrl.CurrentNumberOfContents(out contentNum, out contentByteSize) != WAPErrorID.OK)
+            if (ctrl.CurrentNumberOfContents(out contentNum, out contentByteSize) != WAPErrorID.Success)
             {
                 if (MessageBox.Show("Could not check number of contents. Continue formatting the SD card?", "Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != DialogResult.Yes)
                 {
@@ -1069,11 +1069,11 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             }
 
             // A timeout gets its own message because the unit has to be replugged.
-            if (result == WAPErrorID.NG_COMMAND_RESPONSE_TIMEOUT)
+            if (result == WAPErrorID.Error_Timeout)
             {
                 MessageBox.Show("Response timed out. Unplug and plug the unit.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
-            else if (result != WAPErrorID.OK)
+            else if (result != WAPErrorID.Success)
             {
                 MessageBox.Show("Failed to format SD card.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
@@ -1109,7 +1109,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                 result = resetSettings();
             }
 
-            if (result != WAPErrorID.OK)
+            if (result != WAPErrorID.Success)
             {
                 MessageBox.Show("Failed to factory default.\nReconnect the unit."
                     , "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -1174,12 +1174,12 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             }
 
             // その結果を表示する
-            if (result == WAPErrorID.NG_COMMAND_RESPONSE_TIMEOUT)
+            if (result == WAPErrorID.Error_Timeout)
             {
                 MessageBox.Show("Response timed out."
                     , "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
-            else if (result != WAPErrorID.OK)
+            else if (result != WAPErrorID.Success)
             {
                 MessageBox.Show("Failed to set clock."
                     , "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);

@@ -18,7 +18,10 @@ namespace Lorvolin.PRIVATRA.ICV.SDK3
         Rundown,
         Reformat,
         ReadOnly,
-        Unspecified
+        Unspecified,
+        Upload,
+        Upload_Pause,
+        FW_Upgrade
     }
 
     /// <summary>
@@ -122,6 +125,7 @@ namespace Lorvolin.PRIVATRA.ICV.SDK3
         ST1,
         ST2,
         ST3,
-        ST23
+        ST23,
+        Normal
     }
 }
