@@ -19,6 +19,9 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
         [STAThread]
         private static void Main()
         {
+            // AppLogger needs the log4net section of BWCConfig.exe.config (root FileAppender "LogAppender").
+            log4net.Config.XmlConfigurator.Configure();
+
             // Perform uninstillation
             if (Environment.CommandLine.Contains("/Uninst"))
             {
