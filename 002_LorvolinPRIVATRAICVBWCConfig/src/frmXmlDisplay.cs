@@ -21,7 +21,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 
         /// <summary>
         /// This writes the config objects for the chosen panel index to a temporary XML file and
-        /// shows that file in the browser. It returns false when the index has no case, such as 9,
+        /// shows that file in the browser. It returns false when the index has no case, such as 10,
         /// or when every selected object is null. It also returns false after showing an error if
         /// writing fails.
         /// </summary>
@@ -39,28 +39,32 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                 switch (selectedIndex)
                 {
                     // Several indexes share one config object, and some write more than one
-                    // section. Case 5 writes config2, config7 and config6.
-                    case 0: //LANG
+                    // section. Case 6 writes config2, config7 and config6. Indexes follow frmMain.MenuList.
+                    case 0: //5 Fields
                         info = ctrl.systemSettingsConfig;
                         info_configName = "config2.xml";
                         break;
-                    case 1: //Administrator
+                    case 3: //Administrator
                         info = ctrl.loginInfoAdminConfig;
                         info_configName = "config0a.xml";
                         break;
-                    case 2: //I-PORT
+                    case 12: //Service (basic information)
                         info = ctrl.basicInformationConfig;
                         info_configName = "config1.xml";
                         break;
-                    case 3:  //CAMERA
+                    case 2:  //Allocation(Video/Audio)
+                        info = ctrl.streamSettingsConfig;
+                        info_configName = "config3.xml";
+                        break;
+                    case 4:  //CAMERA
                         info = ctrl.cameraSettingsConfig;
                         info_configName = "config10.xml";
                         break;
-                    case 4:  //Date/ Time / DST
+                    case 5:  //Device (date / time / DST)
                         info = ctrl.timeSettingsConfig;
                         info_configName = "config5.xml";
                         break;
-                    case 5:  //Network
+                    case 6:  //Network (BE)
                         info = ctrl.systemSettingsConfig;
                         info_configName = "config2.xml";
                         info2 = ctrl.wirelessSettingsConfig;
@@ -68,27 +72,27 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                         info3 = ctrl.networkSettingsConfig;
                         info3_configName = "config6.xml";
                         break;
-                    case 6:  //Wireless.
+                    case 7:  //Network (Recorder)
                         info = ctrl.wirelessSettingsConfig;
                         info_configName = "config7.xml";
                         info2 = ctrl.networkSettingsConfig;
                         info2_configName = "config6.xml";
                         break;
-                    case 7:  //Server.
+                    case 8:  //Network (Smartphone)
                         info = ctrl.wirelessSettingsConfig;
                         info_configName = "config7.xml";
                         info2 = ctrl.networkSettingsConfig;
                         info2_configName = "config6.xml";
                         break;
-                    case 8:  //Image Transmission(Login Setting.)
+                    case 9:  //Officer (Login Setting.)
                         info = ctrl.loginInfoConfig;
                         info_configName = "config2.xml";
                         break;
-                    case 10:  //RECORDING
+                    case 11:  //RECORDING
                         info = ctrl.recordingSettingsConfig;
                         info_configName = "config4.xml";
                         break;
-                    case 11:  //DDNS
+                    case 1:  //Allocation(Main Unit)
                         info = ctrl.systemSettingsConfig;
                         info_configName = "config2.xml";
                         break;
