@@ -14,6 +14,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
     {
         private WAPCtrl ctrl;
         private AdministratorInfo info;
+        private frmMain mainForm;
 
         #region コンストラクタ、デストラクタ
 
@@ -25,12 +26,13 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
         /// <summary>
         /// The panel is bound to ctrl, and isChanged stays false until the user edits a field.
         /// </summary>
-        public frmAdministrator(WAPCtrl ctrl)
-            : base("Administrator")
+        public frmAdministrator(WAPCtrl ctrl, frmMain frm)
+            : base("Authentication")
         {
             InitializeComponent();
 
             this.ctrl = ctrl;
+            this.mainForm = frm;
             this.isChanged = false;
         }
 
@@ -44,7 +46,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
         public override void DisplayInfo()
         {
             // If info comes back null, the boxes keep their current text. ApplySettingItems then
-            // returns CANT_ACCESS_CONFIG_FILE.
+            // returns Error_GetConfigFile_ReadError.
             ctrl.GetAdministratorInfo(out info);
             if (info == null)
             {
@@ -55,6 +57,11 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             // The retype box gets the stored password so that an unchanged panel passes
             // ConfirmBeforeApplyChanges.
             tbxRetypeAdminPassword.Text = info.administrator.AdminPassword;
+            cbxBEAuthMode.Checked = info.BEAuthMode;
+            tbxNetworkID.Text = info.NetworkAccessor.UID;
+            tbxNetworkPassword.Text = info.NetworkAccessor.Password;
+            tbxRetypeNetworkPassword.Text = info.NetworkAccessor.Password;
+            updateControlStatus();
         }
 
         /// <summary>
@@ -65,12 +72,15 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
         {
             if (info == null)
             {
-                return WAPErrorID.CANT_ACCESS_CONFIG_FILE;
+                return WAPErrorID.Error_GetConfigFile_ReadError;
             }
             // This writes into the object DisplayInfo read, so its other members keep their loaded
             // values. The retype box is only compared, never stored.
             info.administrator.OID = tbxAdminID.Text;
             info.administrator.AdminPassword = tbxAdminPassword.Text;
+            info.BEAuthMode = cbxBEAuthMode.Checked;
+            info.NetworkAccessor.UID = tbxNetworkID.Text;
+            info.NetworkAccessor.Password = tbxNetworkPassword.Text;
             return ctrl.SetAdministratorInfo(info);
         }
 
@@ -84,6 +94,14 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             if (tbxAdminPassword.Text != tbxRetypeAdminPassword.Text)
             {
                 MessageBox.Show("Retyped password is different. Please input again.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
+            // The network accessor is checked only while its authentication is on, by the common
+            // credential rule, which also compares its retype box.
+            string msg;
+            if (cbxBEAuthMode.Checked && !UtilFunc.IsCredentialsQualified(tbxNetworkID.Text, tbxNetworkPassword.Text, tbxRetypeNetworkPassword.Text, "Network connection", true, false, out msg))
+            {
+                MessageBox.Show(msg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
 
@@ -101,7 +119,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
         {
             // Backspace is always let through. Any accepted key marks the panel changed, even if
             // the text ends up the same.
-            if ((!UtilFunc.IsValidCharacter(e.KeyChar)) && (e.KeyChar != '\b'))
+            if ((!UtilFunc.IsValidCharacter(e.KeyChar, false)) && (e.KeyChar != '\b'))
             {
                 e.Handled = true;
             }
@@ -116,7 +134,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
         /// </summary>
         private void updateControlStatus()
         {
-
+            pnlNetworkAccessor.Enabled = cbxBEAuthMode.Checked;
         }
 
         #endregion
@@ -156,6 +174,11 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             ignoreProhibitedCharacter(e);
         }
 
+        private void tbxNetworkAccessor_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            ignoreProhibitedCharacter(e);
+        }
+
         #endregion
 
         protected override void Dispose(bool disposing)
@@ -182,7 +205,18 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             this.label8 = new System.Windows.Forms.Label();
             this.tbxAdminID = new System.Windows.Forms.TextBox();
             this.label13 = new System.Windows.Forms.Label();
+            this.groupBox3 = new System.Windows.Forms.GroupBox();
+            this.cbxBEAuthMode = new System.Windows.Forms.CheckBox();
+            this.pnlNetworkAccessor = new System.Windows.Forms.Panel();
+            this.label14 = new System.Windows.Forms.Label();
+            this.tbxNetworkID = new System.Windows.Forms.TextBox();
+            this.label15 = new System.Windows.Forms.Label();
+            this.tbxNetworkPassword = new System.Windows.Forms.TextBox();
+            this.label16 = new System.Windows.Forms.Label();
+            this.tbxRetypeNetworkPassword = new System.Windows.Forms.TextBox();
             this.groupBox2.SuspendLayout();
+            this.groupBox3.SuspendLayout();
+            this.pnlNetworkAccessor.SuspendLayout();
             this.SuspendLayout();
             // 
             // groupBox2
@@ -269,13 +303,119 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             this.label13.TabIndex = 0;
             this.label13.Text = "Administrator ID:";
             // 
+            // groupBox3
+            // 
+            this.groupBox3.Controls.Add(this.cbxBEAuthMode);
+            this.groupBox3.Controls.Add(this.pnlNetworkAccessor);
+            this.groupBox3.Font = new System.Drawing.Font("Arial", 9F);
+            this.groupBox3.Location = new System.Drawing.Point(12, 188);
+            this.groupBox3.Name = "groupBox3";
+            this.groupBox3.Size = new System.Drawing.Size(316, 196);
+            this.groupBox3.TabIndex = 2;
+            this.groupBox3.TabStop = false;
+            this.groupBox3.Text = "Network Accessor";
+            // 
+            // cbxBEAuthMode
+            // 
+            this.cbxBEAuthMode.AutoSize = true;
+            this.cbxBEAuthMode.Font = new System.Drawing.Font("Arial", 9F);
+            this.cbxBEAuthMode.Location = new System.Drawing.Point(9, 20);
+            this.cbxBEAuthMode.Name = "cbxBEAuthMode";
+            this.cbxBEAuthMode.Size = new System.Drawing.Size(180, 19);
+            this.cbxBEAuthMode.TabIndex = 16;
+            this.cbxBEAuthMode.Text = "Use Network Authentication";
+            this.cbxBEAuthMode.UseVisualStyleBackColor = true;
+            this.cbxBEAuthMode.CheckedChanged += new System.EventHandler(this.SettingValue_Changed);
+            // 
+            // pnlNetworkAccessor
+            // 
+            this.pnlNetworkAccessor.Controls.Add(this.label14);
+            this.pnlNetworkAccessor.Controls.Add(this.tbxNetworkID);
+            this.pnlNetworkAccessor.Controls.Add(this.label15);
+            this.pnlNetworkAccessor.Controls.Add(this.tbxNetworkPassword);
+            this.pnlNetworkAccessor.Controls.Add(this.label16);
+            this.pnlNetworkAccessor.Controls.Add(this.tbxRetypeNetworkPassword);
+            this.pnlNetworkAccessor.Location = new System.Drawing.Point(0, 42);
+            this.pnlNetworkAccessor.Name = "pnlNetworkAccessor";
+            this.pnlNetworkAccessor.Size = new System.Drawing.Size(314, 148);
+            this.pnlNetworkAccessor.TabIndex = 0;
+            // 
+            // label14
+            // 
+            this.label14.AutoSize = true;
+            this.label14.Font = new System.Drawing.Font("Arial", 9F);
+            this.label14.Location = new System.Drawing.Point(6, 0);
+            this.label14.Name = "label14";
+            this.label14.Size = new System.Drawing.Size(140, 15);
+            this.label14.TabIndex = 0;
+            this.label14.Text = "Network Connection ID:";
+            // 
+            // tbxNetworkID
+            // 
+            this.tbxNetworkID.Font = new System.Drawing.Font("Arial", 9F);
+            this.tbxNetworkID.Location = new System.Drawing.Point(44, 20);
+            this.tbxNetworkID.MaxLength = 32;
+            this.tbxNetworkID.Name = "tbxNetworkID";
+            this.tbxNetworkID.ShortcutsEnabled = false;
+            this.tbxNetworkID.Size = new System.Drawing.Size(263, 21);
+            this.tbxNetworkID.TabIndex = 17;
+            this.tbxNetworkID.TextChanged += new System.EventHandler(this.SettingValue_Changed);
+            this.tbxNetworkID.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbxNetworkAccessor_KeyPress);
+            // 
+            // label15
+            // 
+            this.label15.AutoSize = true;
+            this.label15.Font = new System.Drawing.Font("Arial", 9F);
+            this.label15.Location = new System.Drawing.Point(6, 47);
+            this.label15.Name = "label15";
+            this.label15.Size = new System.Drawing.Size(66, 15);
+            this.label15.TabIndex = 0;
+            this.label15.Text = "Password:";
+            // 
+            // tbxNetworkPassword
+            // 
+            this.tbxNetworkPassword.Font = new System.Drawing.Font("Arial", 9F);
+            this.tbxNetworkPassword.Location = new System.Drawing.Point(44, 67);
+            this.tbxNetworkPassword.MaxLength = 32;
+            this.tbxNetworkPassword.Name = "tbxNetworkPassword";
+            this.tbxNetworkPassword.PasswordChar = '*';
+            this.tbxNetworkPassword.ShortcutsEnabled = false;
+            this.tbxNetworkPassword.Size = new System.Drawing.Size(263, 21);
+            this.tbxNetworkPassword.TabIndex = 18;
+            this.tbxNetworkPassword.TextChanged += new System.EventHandler(this.SettingValue_Changed);
+            this.tbxNetworkPassword.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbxNetworkAccessor_KeyPress);
+            // 
+            // label16
+            // 
+            this.label16.AutoSize = true;
+            this.label16.Font = new System.Drawing.Font("Arial", 9F);
+            this.label16.Location = new System.Drawing.Point(6, 94);
+            this.label16.Name = "label16";
+            this.label16.Size = new System.Drawing.Size(107, 15);
+            this.label16.TabIndex = 0;
+            this.label16.Text = "Retype Password:";
+            // 
+            // tbxRetypeNetworkPassword
+            // 
+            this.tbxRetypeNetworkPassword.Font = new System.Drawing.Font("Arial", 9F);
+            this.tbxRetypeNetworkPassword.Location = new System.Drawing.Point(44, 116);
+            this.tbxRetypeNetworkPassword.MaxLength = 32;
+            this.tbxRetypeNetworkPassword.Name = "tbxRetypeNetworkPassword";
+            this.tbxRetypeNetworkPassword.PasswordChar = '*';
+            this.tbxRetypeNetworkPassword.ShortcutsEnabled = false;
+            this.tbxRetypeNetworkPassword.Size = new System.Drawing.Size(263, 21);
+            this.tbxRetypeNetworkPassword.TabIndex = 19;
+            this.tbxRetypeNetworkPassword.TextChanged += new System.EventHandler(this.SettingValue_Changed);
+            this.tbxRetypeNetworkPassword.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbxNetworkAccessor_KeyPress);
+            // 
             // frmAdministrator
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(377, 212);
+            this.ClientSize = new System.Drawing.Size(377, 396);
             this.ControlBox = false;
             this.Controls.Add(this.groupBox2);
+            this.Controls.Add(this.groupBox3);
             this.Font = new System.Drawing.Font("Arial", 9F);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
@@ -283,6 +423,10 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             this.Load += new System.EventHandler(this.frmAdministrator_Load);
             this.groupBox2.ResumeLayout(false);
             this.groupBox2.PerformLayout();
+            this.groupBox3.ResumeLayout(false);
+            this.groupBox3.PerformLayout();
+            this.pnlNetworkAccessor.ResumeLayout(false);
+            this.pnlNetworkAccessor.PerformLayout();
             this.ResumeLayout(false);
 
         }
@@ -297,5 +441,14 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
         private System.Windows.Forms.Label label8;
         private System.Windows.Forms.TextBox tbxAdminID;
         private System.Windows.Forms.Label label13;
+        private System.Windows.Forms.GroupBox groupBox3;
+        private System.Windows.Forms.CheckBox cbxBEAuthMode;
+        private System.Windows.Forms.Panel pnlNetworkAccessor;
+        private System.Windows.Forms.Label label14;
+        private System.Windows.Forms.TextBox tbxNetworkID;
+        private System.Windows.Forms.Label label15;
+        private System.Windows.Forms.TextBox tbxNetworkPassword;
+        private System.Windows.Forms.Label label16;
+        private System.Windows.Forms.TextBox tbxRetypeNetworkPassword;
     }
 }

@@ -66,7 +66,17 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 			this.label10 = new System.Windows.Forms.Label();
 			this.label11 = new System.Windows.Forms.Label();
 			this.trkbrAudioWindFilterCoeff = new System.Windows.Forms.TrackBar();
+			this.label17 = new System.Windows.Forms.Label();
+			this.pnlBlackStretch = new System.Windows.Forms.Panel();
+			this.rbtBlackStretchOff = new System.Windows.Forms.RadioButton();
+			this.rbtBlackStretchOn = new System.Windows.Forms.RadioButton();
+			this.label18 = new System.Windows.Forms.Label();
+			this.pnlDayNight = new System.Windows.Forms.Panel();
+			this.rbtDayNightOff = new System.Windows.Forms.RadioButton();
+			this.rbtDayNightAuto = new System.Windows.Forms.RadioButton();
 			this.gbxCameraSettings.SuspendLayout();
+			this.pnlBlackStretch.SuspendLayout();
+			this.pnlDayNight.SuspendLayout();
 			this.pnlSensorMode.SuspendLayout();
 			this.pnlStabilize.SuspendLayout();
 			this.pnlAudioWindFilter.SuspendLayout();
@@ -93,10 +103,14 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 			this.gbxCameraSettings.Controls.Add(this.pnlAGCLevel);
 			this.gbxCameraSettings.Controls.Add(this.label1);
 			this.gbxCameraSettings.Controls.Add(this.pnlAudioWindFilterCoeff);
+			this.gbxCameraSettings.Controls.Add(this.label17);
+			this.gbxCameraSettings.Controls.Add(this.pnlBlackStretch);
+			this.gbxCameraSettings.Controls.Add(this.label18);
+			this.gbxCameraSettings.Controls.Add(this.pnlDayNight);
 			this.gbxCameraSettings.Font = new System.Drawing.Font("Arial", 9F);
 			this.gbxCameraSettings.Location = new System.Drawing.Point(12, 6);
 			this.gbxCameraSettings.Name = "gbxCameraSettings";
-			this.gbxCameraSettings.Size = new System.Drawing.Size(287, 391);
+			this.gbxCameraSettings.Size = new System.Drawing.Size(287, 264);
 			this.gbxCameraSettings.TabIndex = 0;
 			this.gbxCameraSettings.TabStop = false;
 			this.gbxCameraSettings.Text = "Camera Settings";
@@ -109,6 +123,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 			this.label7.Name = "label7";
 			this.label7.Size = new System.Drawing.Size(99, 15);
 			this.label7.TabIndex = 10;
+			this.label7.Visible = false;
 			this.label7.Text = "Audio Wind Filter";
 			// 
 			// pnlSensorMode
@@ -120,6 +135,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 			this.pnlSensorMode.Name = "pnlSensorMode";
 			this.pnlSensorMode.Size = new System.Drawing.Size(262, 27);
 			this.pnlSensorMode.TabIndex = 0;
+			this.pnlSensorMode.Visible = false;
 			// 
 			// rbtSensorModeOFF
 			// 
@@ -155,6 +171,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 			this.label6.Name = "label6";
 			this.label6.Size = new System.Drawing.Size(112, 15);
 			this.label6.TabIndex = 9;
+			this.label6.Visible = false;
 			this.label6.Text = "ImageSensorMode";
 			// 
 			// pnlStabilize
@@ -202,6 +219,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 			this.pnlAudioWindFilter.Name = "pnlAudioWindFilter";
 			this.pnlAudioWindFilter.Size = new System.Drawing.Size(262, 27);
 			this.pnlAudioWindFilter.TabIndex = 13;
+			this.pnlAudioWindFilter.Visible = false;
 			// 
 			// rbtAudioWindFilterOFF
 			// 
@@ -312,6 +330,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 			this.panel1.Name = "panel1";
 			this.panel1.Size = new System.Drawing.Size(262, 27);
 			this.panel1.TabIndex = 0;
+			this.panel1.Visible = false;
 			// 
 			// rbtWDROff
 			// 
@@ -350,6 +369,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 			this.label2.Name = "label2";
 			this.label2.Size = new System.Drawing.Size(126, 15);
 			this.label2.TabIndex = 0;
+			this.label2.Visible = false;
 			this.label2.Text = "Wide Dynamic Range";
 			// 
 			// pnlAGCLevel
@@ -443,6 +463,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 			this.pnlAudioWindFilterCoeff.Name = "pnlAudioWindFilterCoeff";
 			this.pnlAudioWindFilterCoeff.Size = new System.Drawing.Size(278, 74);
 			this.pnlAudioWindFilterCoeff.TabIndex = 23;
+			this.pnlAudioWindFilterCoeff.Visible = false;
 			// 
 			// label16
 			// 
@@ -541,11 +562,103 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 			this.trkbrAudioWindFilterCoeff.Value = 7;
 			this.trkbrAudioWindFilterCoeff.ValueChanged += new System.EventHandler(this.SettingValue_Changed);
 			// 
+			// label17
+			// 
+			this.label17.AutoSize = true;
+			this.label17.Font = new System.Drawing.Font("Arial", 9F);
+			this.label17.Location = new System.Drawing.Point(6, 65);
+			this.label17.Name = "label17";
+			this.label17.Size = new System.Drawing.Size(82, 15);
+			this.label17.TabIndex = 0;
+			this.label17.Text = "Black Stretch";
+			// 
+			// pnlBlackStretch
+			// 
+			this.pnlBlackStretch.Controls.Add(this.rbtBlackStretchOff);
+			this.pnlBlackStretch.Controls.Add(this.rbtBlackStretchOn);
+			this.pnlBlackStretch.Font = new System.Drawing.Font("Arial", 9F);
+			this.pnlBlackStretch.Location = new System.Drawing.Point(19, 83);
+			this.pnlBlackStretch.Name = "pnlBlackStretch";
+			this.pnlBlackStretch.Size = new System.Drawing.Size(262, 27);
+			this.pnlBlackStretch.TabIndex = 0;
+			// 
+			// rbtBlackStretchOff
+			// 
+			this.rbtBlackStretchOff.AutoSize = true;
+			this.rbtBlackStretchOff.Font = new System.Drawing.Font("Arial", 9F);
+			this.rbtBlackStretchOff.Location = new System.Drawing.Point(70, 3);
+			this.rbtBlackStretchOff.Name = "rbtBlackStretchOff";
+			this.rbtBlackStretchOff.Size = new System.Drawing.Size(48, 19);
+			this.rbtBlackStretchOff.TabIndex = 6;
+			this.rbtBlackStretchOff.TabStop = true;
+			this.rbtBlackStretchOff.Text = "OFF";
+			this.rbtBlackStretchOff.UseVisualStyleBackColor = true;
+			this.rbtBlackStretchOff.CheckedChanged += new System.EventHandler(this.SettingValue_Changed);
+			// 
+			// rbtBlackStretchOn
+			// 
+			this.rbtBlackStretchOn.AutoSize = true;
+			this.rbtBlackStretchOn.Font = new System.Drawing.Font("Arial", 9F);
+			this.rbtBlackStretchOn.Location = new System.Drawing.Point(3, 3);
+			this.rbtBlackStretchOn.Name = "rbtBlackStretchOn";
+			this.rbtBlackStretchOn.Size = new System.Drawing.Size(43, 19);
+			this.rbtBlackStretchOn.TabIndex = 5;
+			this.rbtBlackStretchOn.TabStop = true;
+			this.rbtBlackStretchOn.Text = "ON";
+			this.rbtBlackStretchOn.UseVisualStyleBackColor = true;
+			this.rbtBlackStretchOn.CheckedChanged += new System.EventHandler(this.SettingValue_Changed);
+			// 
+			// label18
+			// 
+			this.label18.AutoSize = true;
+			this.label18.Font = new System.Drawing.Font("Arial", 9F);
+			this.label18.Location = new System.Drawing.Point(6, 210);
+			this.label18.Name = "label18";
+			this.label18.Size = new System.Drawing.Size(95, 15);
+			this.label18.TabIndex = 9;
+			this.label18.Text = "Day/Night Mode";
+			// 
+			// pnlDayNight
+			// 
+			this.pnlDayNight.Controls.Add(this.rbtDayNightOff);
+			this.pnlDayNight.Controls.Add(this.rbtDayNightAuto);
+			this.pnlDayNight.Font = new System.Drawing.Font("Arial", 9F);
+			this.pnlDayNight.Location = new System.Drawing.Point(19, 229);
+			this.pnlDayNight.Name = "pnlDayNight";
+			this.pnlDayNight.Size = new System.Drawing.Size(262, 27);
+			this.pnlDayNight.TabIndex = 0;
+			// 
+			// rbtDayNightOff
+			// 
+			this.rbtDayNightOff.AutoSize = true;
+			this.rbtDayNightOff.Font = new System.Drawing.Font("Arial", 9F);
+			this.rbtDayNightOff.Location = new System.Drawing.Point(70, 3);
+			this.rbtDayNightOff.Name = "rbtDayNightOff";
+			this.rbtDayNightOff.Size = new System.Drawing.Size(48, 19);
+			this.rbtDayNightOff.TabIndex = 12;
+			this.rbtDayNightOff.TabStop = true;
+			this.rbtDayNightOff.Text = "OFF";
+			this.rbtDayNightOff.UseVisualStyleBackColor = true;
+			this.rbtDayNightOff.CheckedChanged += new System.EventHandler(this.SettingValue_Changed);
+			// 
+			// rbtDayNightAuto
+			// 
+			this.rbtDayNightAuto.AutoSize = true;
+			this.rbtDayNightAuto.Font = new System.Drawing.Font("Arial", 9F);
+			this.rbtDayNightAuto.Location = new System.Drawing.Point(3, 3);
+			this.rbtDayNightAuto.Name = "rbtDayNightAuto";
+			this.rbtDayNightAuto.Size = new System.Drawing.Size(55, 19);
+			this.rbtDayNightAuto.TabIndex = 11;
+			this.rbtDayNightAuto.TabStop = true;
+			this.rbtDayNightAuto.Text = "AUTO";
+			this.rbtDayNightAuto.UseVisualStyleBackColor = true;
+			this.rbtDayNightAuto.CheckedChanged += new System.EventHandler(this.SettingValue_Changed);
+			// 
 			// frmCamera
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-			this.ClientSize = new System.Drawing.Size(308, 407);
+			this.ClientSize = new System.Drawing.Size(308, 280);
 			this.ControlBox = false;
 			this.Controls.Add(this.gbxCameraSettings);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
@@ -566,6 +679,10 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 			this.pnlAGCLevel.PerformLayout();
 			this.pnlAudioWindFilterCoeff.ResumeLayout(false);
 			this.pnlAudioWindFilterCoeff.PerformLayout();
+			this.pnlBlackStretch.ResumeLayout(false);
+			this.pnlBlackStretch.PerformLayout();
+			this.pnlDayNight.ResumeLayout(false);
+			this.pnlDayNight.PerformLayout();
 			((System.ComponentModel.ISupportInitialize)(this.trkbrAudioWindFilterCoeff)).EndInit();
 			this.ResumeLayout(false);
 
@@ -611,5 +728,13 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 		private System.Windows.Forms.Label label10;
 		private System.Windows.Forms.Label label9;
 		private System.Windows.Forms.Panel pnlAudioWindFilterCoeff;
+		private System.Windows.Forms.Label label17;
+		private System.Windows.Forms.Panel pnlBlackStretch;
+		private System.Windows.Forms.RadioButton rbtBlackStretchOff;
+		private System.Windows.Forms.RadioButton rbtBlackStretchOn;
+		private System.Windows.Forms.Label label18;
+		private System.Windows.Forms.Panel pnlDayNight;
+		private System.Windows.Forms.RadioButton rbtDayNightOff;
+		private System.Windows.Forms.RadioButton rbtDayNightAuto;
 	}
 }

@@ -34,7 +34,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 				case AGCLevelValue.Low:
 					rbtAGCLow.Select();
 					break;
-				case AGCLevelValue.Mid:
+				case AGCLevelValue.Middle:
 					rbtAGCMid.Select();
 					break;
 				case AGCLevelValue.High:
@@ -45,13 +45,15 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 					break;
 			}
 
-			if (info.WideDynamicRange == SwitchValue.On)
+			// Wide Dynamic Range has no member in CameraInfo, so its switch stays hidden; the
+			// Black Stretch switch that CameraInfo does hold is shown here instead.
+			if (info.BlackStretch == SwitchValue.On)
 			{
-				rbtWDROn.Select();
+				rbtBlackStretchOn.Select();
 			}
 			else
 			{
-				rbtWDROff.Select();
+				rbtBlackStretchOff.Select();
 			}
 
 			int tempSelectIndex = 0;
@@ -64,60 +66,21 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 			tempSelectIndex = (info.Brightness > 0 && info.Brightness <= 10) ? info.Brightness - 1 : 0;
 			cbxBrightness.SelectedIndex = tempSelectIndex;
 
-			if (info.ImageStabilization == null)
+			if (info.ImageStabilizationOnCamera == null)
 			{
 				pnlStabilize.Enabled = false;
 			}
 			else
 			{
-				rbtStabilizeON.Checked = info.ImageStabilization == SwitchValue.On;
+				rbtStabilizeON.Checked = info.ImageStabilizationOnCamera == SwitchValue.On;
 				rbtStabilizeOFF.Checked = !rbtStabilizeON.Checked;
 			}
 
-			if (info.ImageSensorMode == null)
-			{
-				pnlSensorMode.Enabled = false;
-			}
-			else
-			{
-				rbtSensorModeON.Checked = info.ImageSensorMode == SwitchValue.On;
-				rbtSensorModeOFF.Checked = !rbtSensorModeON.Checked;
-			}
-
-			// A missing value shows OFF with the switch still usable, so applying writes Off.
-			if (info.AudioWindFilter == null)
-			{
-				pnlAudioWindFilter.Enabled = true;
-				rbtAudioWindFilterON.Checked = false;
-				rbtAudioWindFilterOFF.Checked = true;
-				pnlAudioWindFilterCoeff.Enabled = false;
-			}
-			else
-			{
-				rbtAudioWindFilterON.Checked = info.AudioWindFilter == SwitchValue.On;
-				rbtAudioWindFilterOFF.Checked = !rbtAudioWindFilterON.Checked;
-
-				if (rbtAudioWindFilterON.Checked)
-				{
-					pnlAudioWindFilterCoeff.Enabled = true;
-				}
-
-			}
-
-			// For out of range setting
-			if (info.AudioWindFilterCoeff < 7)
-			{
-				info.AudioWindFilterCoeff = 7;
-			}
-
-			if (info.AudioWindFilterCoeff > 63)
-			{
-				info.AudioWindFilterCoeff = 63;
-			}
-
-			// TrackBar.Value throws outside Minimum..Maximum (7..63), hence the clamp above; the
-			// clamped value stays in info and is written back on apply.
-			trkbrAudioWindFilterCoeff.Value = info.AudioWindFilterCoeff;
+			// ImageSensorMode and the audio wind filter have no member in CameraInfo (the wind
+			// filter lives in the recording settings), so their controls stay hidden. Day/Night
+			// mode takes the sensor mode's place: On is the camera's "AUTO".
+			rbtDayNightAuto.Checked = info.DayNightMode == SwitchValue.On;
+			rbtDayNightOff.Checked = !rbtDayNightAuto.Checked;
 		}
 
 		protected override WAPErrorID ApplySettingItems()
@@ -125,7 +88,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 			if (this.info == null)
 			{
 				// No camera info has been read, so nothing is sent.
-				return WAPErrorID.NOT_INITIALIZE;
+				return WAPErrorID.Error_GetConfigFile_ReadError;
 			}
 
 			if (rbtAGCLow.Checked)
@@ -134,7 +97,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 			}
 			else if (rbtAGCMid.Checked)
 			{
-				this.info.AGC = AGCLevelValue.Mid;
+				this.info.AGC = AGCLevelValue.Middle;
 			}
 			else if (rbtAGCHigh.Checked)
 			{
@@ -142,20 +105,16 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 			}
 			else
 			{
-				this.info.AGC = AGCLevelValue.OFF;
+				this.info.AGC = AGCLevelValue.Off;
 			}
 
-			this.info.WideDynamicRange = rbtWDROn.Checked ? SwitchValue.On : SwitchValue.Off;
+			this.info.BlackStretch = rbtBlackStretchOn.Checked ? SwitchValue.On : SwitchValue.Off;
 
 			this.info.Sharpness = cbxSharpness.SelectedIndex + 1;
 			this.info.Brightness = cbxBrightness.SelectedIndex + 1;
 
-			this.info.ImageStabilization = rbtStabilizeON.Checked ? SwitchValue.On : SwitchValue.Off;
-			this.info.ImageSensorMode = rbtSensorModeON.Checked ? SwitchValue.On : SwitchValue.Off;
-
-			this.info.AudioWindFilter = rbtAudioWindFilterON.Checked ? SwitchValue.On : SwitchValue.Off;
-			this.info.AudioWindFilterCoeff = trkbrAudioWindFilterCoeff.Value;
-			this.info.AudioWindFilterOrder = 2;
+			this.info.ImageStabilizationOnCamera = rbtStabilizeON.Checked ? SwitchValue.On : SwitchValue.Off;
+			this.info.DayNightMode = rbtDayNightAuto.Checked ? SwitchValue.On : SwitchValue.Off;
 
 
 			return ctrl.SetCameraInfo(this.info);

@@ -40,6 +40,11 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             this.label3 = new System.Windows.Forms.Label();
             this.cmbAPDHCP = new System.Windows.Forms.ComboBox();
             this.label2 = new System.Windows.Forms.Label();
+            this.cbxUse5GHz = new System.Windows.Forms.CheckBox();
+            this.label10 = new System.Windows.Forms.Label();
+            this.clbChannels24 = new System.Windows.Forms.CheckedListBox();
+            this.label11 = new System.Windows.Forms.Label();
+            this.clbChannels50 = new System.Windows.Forms.CheckedListBox();
             this.pnlUseST2.SuspendLayout();
             this.grpAP.SuspendLayout();
             this.SuspendLayout();
@@ -110,14 +115,19 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             this.grpAP.Controls.Add(this.label3);
             this.grpAP.Controls.Add(this.cmbAPDHCP);
             this.grpAP.Controls.Add(this.label2);
+            this.grpAP.Controls.Add(this.cbxUse5GHz);
+            this.grpAP.Controls.Add(this.label10);
+            this.grpAP.Controls.Add(this.clbChannels24);
+            this.grpAP.Controls.Add(this.label11);
+            this.grpAP.Controls.Add(this.clbChannels50);
             this.grpAP.Font = new System.Drawing.Font("Arial", 9F);
             this.grpAP.Location = new System.Drawing.Point(12, 45);
             this.grpAP.Name = "grpAP";
-            this.grpAP.Size = new System.Drawing.Size(577, 224);
+            this.grpAP.Size = new System.Drawing.Size(577, 264);
             this.grpAP.TabIndex = 2;
             this.grpAP.TabStop = false;
             this.grpAP.Text = "AP Mode: Smartphone connects to BWC";
-            this.grpAP.Visible = false;
+            this.grpAP.Visible = true;
             // 
             // cbxBroadcastSSID
             // 
@@ -148,6 +158,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             this.tbxAPGateway.Name = "tbxAPGateway";
             this.tbxAPGateway.ReadOnly = false;
             this.tbxAPGateway.Size = new System.Drawing.Size(141, 28);
+            this.tbxAPGateway.TextChanged += new System.EventHandler(this.SettingValue_Changed);
             this.tbxAPGateway.TabIndex = 6;
             // 
             // label9
@@ -189,7 +200,8 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             this.cmbAPSecurity.FormattingEnabled = true;
             this.cmbAPSecurity.Items.AddRange(new object[] {
             "WPA-PSK",
-            "WPA2-PSK"});
+            "WPA2-PSK",
+            "NONE"});
             this.cmbAPSecurity.Location = new System.Drawing.Point(23, 139);
             this.cmbAPSecurity.Name = "cmbAPSecurity";
             this.cmbAPSecurity.Size = new System.Drawing.Size(252, 23);
@@ -256,6 +268,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             this.tbxAPSubnet.Name = "tbxAPSubnet";
             this.tbxAPSubnet.ReadOnly = false;
             this.tbxAPSubnet.Size = new System.Drawing.Size(141, 28);
+            this.tbxAPSubnet.TextChanged += new System.EventHandler(this.SettingValue_Changed);
             this.tbxAPSubnet.TabIndex = 5;
             // 
             // tbxAPIPAddress
@@ -276,6 +289,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             this.tbxAPIPAddress.Name = "tbxAPIPAddress";
             this.tbxAPIPAddress.ReadOnly = false;
             this.tbxAPIPAddress.Size = new System.Drawing.Size(141, 28);
+            this.tbxAPIPAddress.TextChanged += new System.EventHandler(this.SettingValue_Changed);
             this.tbxAPIPAddress.TabIndex = 4;
             // 
             // label3
@@ -315,11 +329,89 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             this.label2.TabIndex = 0;
             this.label2.Text = "DHCP";
             // 
+            // cbxUse5GHz
+            // 
+            this.cbxUse5GHz.AutoSize = true;
+            this.cbxUse5GHz.Location = new System.Drawing.Point(293, 124);
+            this.cbxUse5GHz.Name = "cbxUse5GHz";
+            this.cbxUse5GHz.Size = new System.Drawing.Size(113, 19);
+            this.cbxUse5GHz.TabIndex = 12;
+            this.cbxUse5GHz.Text = "Use 5GHz Band";
+            this.cbxUse5GHz.UseVisualStyleBackColor = true;
+            this.cbxUse5GHz.CheckedChanged += new System.EventHandler(this.SettingValue_Changed);
+            // 
+            // label10
+            // 
+            this.label10.AutoSize = true;
+            this.label10.Font = new System.Drawing.Font("Arial", 9F);
+            this.label10.Location = new System.Drawing.Point(290, 148);
+            this.label10.Name = "label10";
+            this.label10.Size = new System.Drawing.Size(98, 15);
+            this.label10.TabIndex = 0;
+            this.label10.Text = "2.4GHz Channels";
+            // 
+            // clbChannels24
+            // 
+            this.clbChannels24.CheckOnClick = true;
+            this.clbChannels24.ColumnWidth = 50;
+            this.clbChannels24.Font = new System.Drawing.Font("Arial", 9F);
+            this.clbChannels24.FormattingEnabled = true;
+            this.clbChannels24.Items.AddRange(new object[] {
+            "ch1",
+            "ch2",
+            "ch3",
+            "ch4",
+            "ch5",
+            "ch6",
+            "ch7",
+            "ch8",
+            "ch9",
+            "ch10",
+            "ch11"});
+            this.clbChannels24.Location = new System.Drawing.Point(293, 166);
+            this.clbChannels24.MultiColumn = true;
+            this.clbChannels24.Name = "clbChannels24";
+            this.clbChannels24.Size = new System.Drawing.Size(152, 90);
+            this.clbChannels24.TabIndex = 13;
+            this.clbChannels24.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.clbChannels_ItemCheck);
+            // 
+            // label11
+            // 
+            this.label11.AutoSize = true;
+            this.label11.Font = new System.Drawing.Font("Arial", 9F);
+            this.label11.Location = new System.Drawing.Point(448, 148);
+            this.label11.Name = "label11";
+            this.label11.Size = new System.Drawing.Size(89, 15);
+            this.label11.TabIndex = 0;
+            this.label11.Text = "5GHz Channels";
+            // 
+            // clbChannels50
+            // 
+            this.clbChannels50.CheckOnClick = true;
+            this.clbChannels50.ColumnWidth = 58;
+            this.clbChannels50.Font = new System.Drawing.Font("Arial", 9F);
+            this.clbChannels50.FormattingEnabled = true;
+            this.clbChannels50.Items.AddRange(new object[] {
+            "ch149",
+            "ch151",
+            "ch153",
+            "ch155",
+            "ch157",
+            "ch159",
+            "ch161",
+            "ch165"});
+            this.clbChannels50.Location = new System.Drawing.Point(451, 166);
+            this.clbChannels50.MultiColumn = true;
+            this.clbChannels50.Name = "clbChannels50";
+            this.clbChannels50.Size = new System.Drawing.Size(119, 90);
+            this.clbChannels50.TabIndex = 14;
+            this.clbChannels50.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.clbChannels_ItemCheck);
+            // 
             // frmNetworkSP
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 17F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(598, 278);
+            this.ClientSize = new System.Drawing.Size(598, 318);
             this.ControlBox = false;
             this.Controls.Add(this.grpAP);
             this.Controls.Add(this.pnlUseST2);
@@ -361,5 +453,10 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
         private System.Windows.Forms.ComboBox cmbAPDHCP;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.CheckBox cbxBroadcastSSID;
+        private System.Windows.Forms.CheckBox cbxUse5GHz;
+        private System.Windows.Forms.Label label10;
+        private System.Windows.Forms.CheckedListBox clbChannels24;
+        private System.Windows.Forms.Label label11;
+        private System.Windows.Forms.CheckedListBox clbChannels50;
     }
 }
