@@ -123,7 +123,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             this.grpAP.Font = new System.Drawing.Font("Arial", 9F);
             this.grpAP.Location = new System.Drawing.Point(12, 45);
             this.grpAP.Name = "grpAP";
-            this.grpAP.Size = new System.Drawing.Size(577, 264);
+            this.grpAP.Size = new System.Drawing.Size(577, 272);
             this.grpAP.TabIndex = 2;
             this.grpAP.TabStop = false;
             this.grpAP.Text = "AP Mode: Smartphone connects to BWC";
@@ -353,7 +353,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             // clbChannels24
             // 
             this.clbChannels24.CheckOnClick = true;
-            this.clbChannels24.ColumnWidth = 50;
+            this.clbChannels24.ColumnWidth = 48;
             this.clbChannels24.Font = new System.Drawing.Font("Arial", 9F);
             this.clbChannels24.FormattingEnabled = true;
             this.clbChannels24.Items.AddRange(new object[] {
@@ -371,7 +371,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             this.clbChannels24.Location = new System.Drawing.Point(293, 166);
             this.clbChannels24.MultiColumn = true;
             this.clbChannels24.Name = "clbChannels24";
-            this.clbChannels24.Size = new System.Drawing.Size(152, 90);
+            this.clbChannels24.Size = new System.Drawing.Size(150, 96);
             this.clbChannels24.TabIndex = 13;
             this.clbChannels24.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.clbChannels_ItemCheck);
             // 
@@ -379,7 +379,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             // 
             this.label11.AutoSize = true;
             this.label11.Font = new System.Drawing.Font("Arial", 9F);
-            this.label11.Location = new System.Drawing.Point(448, 148);
+            this.label11.Location = new System.Drawing.Point(446, 148);
             this.label11.Name = "label11";
             this.label11.Size = new System.Drawing.Size(89, 15);
             this.label11.TabIndex = 0;
@@ -388,7 +388,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             // clbChannels50
             // 
             this.clbChannels50.CheckOnClick = true;
-            this.clbChannels50.ColumnWidth = 58;
+            this.clbChannels50.ColumnWidth = 56;
             this.clbChannels50.Font = new System.Drawing.Font("Arial", 9F);
             this.clbChannels50.FormattingEnabled = true;
             this.clbChannels50.Items.AddRange(new object[] {
@@ -400,10 +400,10 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             "ch159",
             "ch161",
             "ch165"});
-            this.clbChannels50.Location = new System.Drawing.Point(451, 166);
+            this.clbChannels50.Location = new System.Drawing.Point(449, 166);
             this.clbChannels50.MultiColumn = true;
             this.clbChannels50.Name = "clbChannels50";
-            this.clbChannels50.Size = new System.Drawing.Size(119, 90);
+            this.clbChannels50.Size = new System.Drawing.Size(118, 96);
             this.clbChannels50.TabIndex = 14;
             this.clbChannels50.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.clbChannels_ItemCheck);
             // 
@@ -411,7 +411,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 17F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(598, 318);
+            this.ClientSize = new System.Drawing.Size(598, 330);
             this.ControlBox = false;
             this.Controls.Add(this.grpAP);
             this.Controls.Add(this.pnlUseST2);
