@@ -1,0 +1,138 @@
+using System;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Lorvolin.PRIVATRA.ICV.BWCConfig;
+using Lorvolin.PRIVATRA.ICV.BWCSDK3;
+using Xunit;
+
+namespace BWCConfig.Tests
+{
+    /// <summary>
+    /// The first window (frmListMountPosition) over a stand-in BWC: a folder
+    /// Debug/&lt;camera&gt;/BWR&lt;serial&gt;/{CMD,EXPORT,IMPORT} under the working folder of the
+    /// development-mode DriveDetector.
+    /// </summary>
+    [Collection("WinForms")]
+    public class ListMountPositionTests : IDisposable
+    {
+        private readonly string root = Path.Combine(Path.GetTempPath(), "listwin_" + Guid.NewGuid().ToString("N"));
+        private readonly string cameraFolder;
+        private readonly string ramFolder;
+
+        public ListMountPositionTests()
+        {
+            cameraFolder = Path.Combine(root, "Debug", "CAM01");
+            ramFolder = Path.Combine(cameraFolder, "BWR12345678");
+            Directory.CreateDirectory(Path.Combine(root, "Debug"));
+
+            // DriveDetector fixes its watch folder (".\Debug" of the working folder) when it is built.
+            string cwd = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = root;
+            try
+            {
+                WAPDataContainer container = StealthApplication.GetDataContainer(true);
+                container.isDevelopMode = true;
+                container.detector = new DriveDetector(true);
+            }
+            finally
+            {
+                Environment.CurrentDirectory = cwd;
+            }
+        }
+
+        public void Dispose()
+        {
+            try { Directory.Delete(root, true); } catch (Exception) { }
+        }
+
+        private void plugCamera()
+        {
+            foreach (string sub in new[] { "CMD", "EXPORT", "IMPORT" })
+            {
+                Directory.CreateDirectory(Path.Combine(ramFolder, sub));
+            }
+        }
+
+        private static bool waitFor(Func<bool> condition)
+        {
+            DateTime limit = DateTime.Now.AddSeconds(10);
+            while (!condition() && DateTime.Now < limit)
+            {
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+            return condition();
+        }
+
+        [Fact]
+        public void FirstWindowIsBuiltAsProgramDoes()
+        {
+            frmSplash v_frmSplash = null;
+            frmLogin v_frmLogin = null;
+
+            using (Form form = new frmListMountPosition(v_frmSplash, v_frmLogin, null))
+            {
+                Assert.NotNull(form.Controls["lvwDevices"]);
+            }
+        }
+
+        [Fact]
+        public void PluggedCameraIsListedAndRemovedWhenItVanishes()
+        {
+            using (frmListMountPosition form = new frmListMountPosition(null, null, null))
+            {
+                form.Show();
+                ListView list = (ListView)form.Controls["lvwDevices"];
+
+                plugCamera();
+                Assert.True(waitFor(() => list.Items.Count == 1));
+                Assert.Equal("12345678", list.Items[0].Text);
+                Assert.Equal(ramFolder, ((DeviceStatus)list.Items[0].Tag).RamFolder);
+
+                Directory.Delete(cameraFolder, true);
+                Assert.True(waitFor(() => list.Items.Count == 0));
+
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void ConfigurationFileAppliedToListedCameraLandsInItsImport()
+        {
+            string cfgPath = Path.Combine(root, "settings.zip");
+            using (ZipArchive zip = new ZipArchive(File.Create(cfgPath), ZipArchiveMode.Create))
+            using (StreamWriter writer = new StreamWriter(zip.CreateEntry("config5.xml").Open()))
+            {
+                writer.Write("<?xml version=\"1.0\" encoding=\"utf-8\"?><WCAM />");
+            }
+
+            using (frmListMountPosition form = new frmListMountPosition(null, null, null))
+            {
+                form.Show();
+                ListView list = (ListView)form.Controls["lvwDevices"];
+                plugCamera();
+                Assert.True(waitFor(() => list.Items.Count == 1));
+
+                // Behind the login: what a successful USB authentication records for the BWC.
+                DeviceStatus device = (DeviceStatus)list.Items[0].Tag;
+                device.DataFolder = Path.Combine(cameraFolder, "BWS12345678");
+                Directory.CreateDirectory(Path.Combine(device.DataFolder, "MISC"));
+                device.IsUSBAuthRunning = false;
+                list.Items[0].Selected = true;
+
+                // btnApplyConfiguration_Click passes the file chosen in its OpenFileDialog here.
+                MethodInfo apply = typeof(frmListMountPosition).GetMethod("applyConfiguration", BindingFlags.Instance | BindingFlags.NonPublic);
+                Assert.Equal(0, (int)apply.Invoke(form, new object[] { cfgPath }));
+
+                string[] imported = Directory.GetFiles(Path.Combine(ramFolder, "IMPORT"), "config5_*.xml");
+                Assert.Single(imported);
+
+                form.Close();
+            }
+        }
+    }
+}
