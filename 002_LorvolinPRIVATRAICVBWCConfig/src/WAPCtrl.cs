@@ -1796,6 +1796,8 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             string tempFolder = getPathForTemporary(ramFolder);
             string workFolder = WAPConfigSerializer.getWorkFolderForImport();
             string sdFolder = getPathForSave(ramFolder);
+            // The import copies into the BWC's temporary folder, which frmMain's start-up cleanup removes.
+            Directory.CreateDirectory(tempFolder);
           
             if (WAPConfigSerializer.ImportSettings(workFolder, tempFolder, cfgFile, getPathForLoad(ramFolder)))
             {
