@@ -1,0 +1,115 @@
+// The camera stand-in: the camera's 15 settings files. Not part of the program.
+using System;
+using System.Collections;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Xml.Serialization;
+using Lorvolin.PRIVATRA.ICV.SDK3;
+
+namespace CameraStub
+{
+    /// <summary>
+    /// Writes EXPORT/configN_&lt;serial&gt;.xml in the shapes of SDK3's settings classes (root
+    /// &lt;WCAM&gt;), every element present and the identifying ones filled in. The camera encrypts
+    /// config0, 0a, 2, 3, 6, 7, 8, 9, 30, 31 and 40; the stand-in cannot (the key is hidden), so it
+    /// writes them as plain XML, which the program then cannot read.
+    /// </summary>
+    public static class Settings
+    {
+        public static void Write(string exportFolder, string serial, string adminID, string adminPassword)
+        {
+            LoginInfoConfig login = New<LoginInfoConfig>();
+            var officer = login.LoginInfo.Login.Officers.Officer;
+            officer.id = 1;
+            officer.First = "Alex";
+            officer.Last = "Morgan";
+            officer.OID = "1001";
+            login.LoginInfo.Login.Fields = Enumerable.Range(1, 5)
+                .Select(i => new LoginInfoConfig.LoginInfoElement.LoginElement.FieldElement { id = i, value = "Field" + i }).ToArray();
+            login.LoginInfo.Login.OfficerPassword = "1234";
+
+            LoginInfoAdminConfig admin = New<LoginInfoAdminConfig>();
+            admin.LoginInfo.Login.Administrator.Admin.id = "1";
+            admin.LoginInfo.Login.Administrator.Admin.First = "Sam";
+            admin.LoginInfo.Login.Administrator.Admin.Last = "Admin";
+            admin.LoginInfo.Login.Administrator.Admin.OID = adminID;
+            admin.LoginInfo.Login.AdminPassword = adminPassword;
+
+            BasicInformationConfig basic = New<BasicInformationConfig>();
+            basic.BasicInformation.ModelName = "WV-TW370";
+            basic.BasicInformation.SerialNumber = serial;
+            basic.BasicInformation.Version = "2040E0123";
+            basic.BasicInformation.WirelessLAN.MAC = "00:80:45:12:34:56";
+            basic.BasicInformation.WiredLAN.MAC = "00:80:45:12:34:57";
+
+            SystemSettingsConfig system = New<SystemSettingsConfig>();
+            system.SystemSettings.CameraID = serial;
+
+            object[] configs =
+            {
+                login, admin, basic, system, New<StreamSettingsConfig>(), New<RecordingSettingsConfig>(),
+                New<TimeSettingsConfig>(), New<NetworkSettingsConfig>(), New<WirelessSettingsConfig>(),
+                New<ServerSettingsConfig>(), New<ProtocolSettingsConfig>(), New<CameraSettingsConfig>(),
+                New<DeviceSettingsConfig>(), New<OperatingInformationReader>(), New<UEMS2Config>()
+            };
+            string[] names = { "0", "0a", "1", "2", "3", "4", "5", "6", "7", "8", "9", "10", "30", "31", "40" };
+            for (int i = 0; i < configs.Length; i++)
+            {
+                using (StreamWriter writer = new StreamWriter(Path.Combine(exportFolder, "config" + names[i] + "_" + serial + ".xml")))
+                {
+                    new XmlSerializer(configs[i].GetType()).Serialize(writer, configs[i]);
+                }
+            }
+        }
+
+        static T New<T>()
+        {
+            return (T)Fill(typeof(T), 0);
+        }
+
+        /// <summary>
+        /// An instance with every element present: nested elements created, texts empty, one item
+        /// in each list.
+        /// </summary>
+        static object Fill(Type type, int depth)
+        {
+            if (type == typeof(string))
+            {
+                return "";
+            }
+            if (type.IsArray)
+            {
+                Array array = Array.CreateInstance(type.GetElementType(), 1);
+                array.SetValue(Fill(type.GetElementType(), depth + 1), 0);
+                return array;
+            }
+            if (!type.IsClass || depth > 10 || type.GetConstructor(Type.EmptyTypes) == null)
+            {
+                return type.IsValueType ? Activator.CreateInstance(type) : null;
+            }
+            object value = Activator.CreateInstance(type);
+            if (value is IList list && type.IsGenericType)
+            {
+                list.Add(Fill(type.GetGenericArguments()[0], depth + 1));
+                return value;
+            }
+            foreach (FieldInfo field in type.GetFields(BindingFlags.Public | BindingFlags.Instance))
+            {
+                if (!field.IsInitOnly && field.GetValue(value) == null && !field.IsDefined(typeof(XmlIgnoreAttribute)))
+                {
+                    field.SetValue(value, Fill(field.FieldType, depth + 1));
+                }
+            }
+            foreach (PropertyInfo property in type.GetProperties(BindingFlags.Public | BindingFlags.Instance))
+            {
+                if (property.CanWrite && property.CanRead && property.GetIndexParameters().Length == 0
+                    && property.GetValue(value) == null && !property.IsDefined(typeof(XmlIgnoreAttribute)))
+                {
+                    property.SetValue(value, Fill(property.PropertyType, depth + 1));
+                }
+            }
+            return value;
+        }
+    }
+}
