@@ -262,7 +262,10 @@ namespace CameraStub
             Mount(RamVolume);
         }
 
-        void Mount(string volume)
+        /// <summary>
+        /// Mounts a volume kept aside, such as the SD volume after a login.
+        /// </summary>
+        public void Mount(string volume)
         {
             Directory.Move(Offline(volume), volume);
             Log("mounted " + Path.GetFileName(volume));

@@ -1,0 +1,108 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CameraStub;
+using Lorvolin.PRIVATRA.ICV.BWCConfig;
+using Lorvolin.PRIVATRA.ICV.BWCSDK3;
+using Lorvolin.PRIVATRA.ICV.SDK3;
+using Xunit;
+
+namespace BWCConfig.Tests
+{
+    /// <summary>
+    /// BWCAPI through WAPCtrl and frmLogin, against the camera stand-in laid out in
+    /// Debug/&lt;camera&gt; under the working folder, where the developer-mode DriveDetector looks.
+    /// </summary>
+    [Collection("WinForms")]
+    public class BWCAPITests : IDisposable
+    {
+        Camera camera;
+        WAPDataContainer container = StealthApplication.GetDataContainer();
+        DriveDetector previousDetector;
+        string previousRamFolder;
+        string previousSdFolder;
+
+        public BWCAPITests()
+        {
+            string name = "T" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            camera = new Camera(Path.GetFullPath("Debug"), name, "BC000123");
+            camera.LayOut();
+
+            previousDetector = container.detector;
+            previousRamFolder = container.RamFolder;
+            previousSdFolder = container.SdFolder;
+            container.detector = new DriveDetector(true);
+            List<BWCMountInfo> infos;
+            container.detector.GetMountedBwcFolders(out infos);
+            container.RamFolder = infos.Single(v => Path.GetFileName(v.RootFolder) == name).RamFolder;
+            container.SdFolder = null;
+        }
+
+        public void Dispose()
+        {
+            camera.Stop();
+            container.detector = previousDetector;
+            container.RamFolder = previousRamFolder;
+            container.SdFolder = previousSdFolder;
+            foreach (string dir in new[] { Path.GetDirectoryName(camera.RamVolume), Path.Combine("CameraStub", Path.GetFileName(Path.GetDirectoryName(camera.RamVolume))) })
+            {
+                if (Directory.Exists(dir))
+                {
+                    Directory.Delete(dir, true);
+                }
+            }
+        }
+
+        [Fact]
+        public void FormatSDCardLeavesTheCardEmptyAndMounted()
+        {
+            camera.Start();
+            camera.Mount(camera.SdVolume);
+            container.SdFolder = camera.SdVolume;
+            WAPCtrl ctrl = new WAPCtrl();
+            int number;
+            long size;
+            Assert.Equal(WAPErrorID.Success, ctrl.CurrentNumberOfContents(out number, out size));
+            Assert.Equal(3, number);
+
+            Assert.Equal(WAPErrorID.Success, ctrl.FormatSDCard());
+
+            Assert.True(Directory.Exists(Path.Combine(container.SdFolder, "MISC")));
+            Assert.Equal(WAPErrorID.Success, ctrl.CurrentNumberOfContents(out number, out size));
+            Assert.Equal(0, number);
+        }
+
+        [Fact]
+        public void FactoryDefaultTimesOutWhenTheCameraDoesNotAnswer()
+        {
+            Assert.Equal(WAPErrorID.Error_Timeout, new WAPCtrl().ResetToFactoryDefault());
+        }
+
+        [Fact]
+        public void LoginIsRefusedForAWrongPassword()
+        {
+            camera.Start();
+            using (frmLogin form = new frmLogin(false, true, false, false, false))
+            {
+                form.Show();
+                ((TextBox)Private(form, "tbxAdminID").GetValue(form)).Text = camera.AdminID;
+                ((TextBox)Private(form, "tbxAdminPassword").GetValue(form)).Text = camera.AdminPassword + "x";
+
+                typeof(frmLogin).GetMethod("execUsbAuthentication", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { BWCAuthType.Admin });
+
+                Assert.NotEqual(BWCErrorId.Success, (BWCErrorId)Private(form, "resultLogin").GetValue(form));
+                Assert.Null(container.SdFolder);
+                Assert.False(Directory.Exists(camera.SdVolume));
+                form.Close();
+            }
+        }
+
+        static FieldInfo Private(object form, string name)
+        {
+            return form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
+        }
+    }
+}
