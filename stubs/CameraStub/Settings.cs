@@ -42,6 +42,11 @@ namespace CameraStub
             basic.BasicInformation.Version = "2040E0123";
             basic.BasicInformation.WirelessLAN.MAC = "00:80:45:12:34:56";
             basic.BasicInformation.WiredLAN.MAC = "00:80:45:12:34:57";
+            basic.BasicInformation.BatteryStatus = "80";
+            basic.BasicInformation.NumberOfItem = "3";
+            basic.BasicInformation.SDCard.ProductName = "SD32G";
+            basic.BasicInformation.SDCard.TotalCapacity = 30436;
+            basic.BasicInformation.SDCard.FreeSpace = 30435;
 
             SystemSettingsConfig system = New<SystemSettingsConfig>();
             system.SystemSettings.CameraID = serial;
