@@ -228,7 +228,10 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 
             currentDevice = device;
             // The serial number read from the BWC replaces the one taken from the volume name.
-            device.SerialNumber = main.SerialNumber;
+            if (!string.IsNullOrEmpty(main.SerialNumber))
+            {
+                device.SerialNumber = main.SerialNumber;
+            }
             main.MainPanelEnabled = true;
             main.InvalidateInfo();
             main.Show();

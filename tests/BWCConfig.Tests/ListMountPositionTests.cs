@@ -86,6 +86,16 @@ namespace BWCConfig.Tests
             return condition();
         }
 
+        /// <summary>
+        /// Behind the login: what a successful USB authentication records for the BWC.
+        /// </summary>
+        private void authenticate(DeviceStatus device)
+        {
+            device.DataFolder = Path.Combine(cameraFolder, "BWS12345678");
+            Directory.CreateDirectory(Path.Combine(device.DataFolder, "MISC"));
+            device.IsUSBAuthRunning = false;
+        }
+
         [Fact]
         public void FirstWindowIsBuiltAsProgramDoes()
         {
@@ -135,11 +145,7 @@ namespace BWCConfig.Tests
                 plugCamera();
                 Assert.True(waitFor(() => list.Items.Count == 1));
 
-                // Behind the login: what a successful USB authentication records for the BWC.
-                DeviceStatus device = (DeviceStatus)list.Items[0].Tag;
-                device.DataFolder = Path.Combine(cameraFolder, "BWS12345678");
-                Directory.CreateDirectory(Path.Combine(device.DataFolder, "MISC"));
-                device.IsUSBAuthRunning = false;
+                authenticate((DeviceStatus)list.Items[0].Tag);
                 list.Items[0].Selected = true;
 
                 // btnApplyConfiguration_Click passes the file chosen in its OpenFileDialog here.
@@ -149,6 +155,34 @@ namespace BWCConfig.Tests
                 string[] imported = Directory.GetFiles(Path.Combine(ramFolder, "IMPORT"), "config5_*.xml");
                 Assert.Single(imported);
 
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void CameraOpenInFrmMainThatVanishesDisconnectsIt()
+        {
+            using (frmListMountPosition form = new frmListMountPosition(null, null, null))
+            {
+                form.Show();
+                ListView list = (ListView)form.Controls["lvwDevices"];
+                plugCamera();
+                Assert.True(waitFor(() => list.Items.Count == 1));
+                DeviceStatus device = (DeviceStatus)list.Items[0].Tag;
+                authenticate(device);
+
+                // lvwDevices_ItemActivate opens the BWC here once the login is through.
+                typeof(frmListMountPosition).GetMethod("openDevice", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { device });
+                frmMain main = Application.OpenForms.OfType<frmMain>().Single();
+                Assert.True(main.MainPanelEnabled);
+
+                Directory.Delete(cameraFolder, true);
+                Assert.True(waitFor(() => !main.MainPanelEnabled));
+                Assert.Equal("Disconnected", main.Text);
+                Assert.Empty(list.Items);
+
+                main.Close();
+                main.Dispose();
                 form.Close();
             }
         }
