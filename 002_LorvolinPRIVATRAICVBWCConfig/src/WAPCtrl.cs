@@ -1870,7 +1870,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             try
             {
                 totalEvent = CheckContentAnomaly(SerialNumber, 
-                    Path.Combine(StealthApplication.GetDataContainer().SdFolder, "data"),
+                    Path.Combine(StealthApplication.GetDataContainer().SdFolder, "Data"),
                     out dcContentsVsAnomaly);
             }
             catch (Exception exp)

@@ -893,7 +893,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                 path = sfDlg.FileName;
                 // The folder of this save becomes the starting folder for the next export in this
                 // panel.
-                menuExportFolder = path.Substring(0, path.LastIndexOf("\\"));
+                menuExportFolder = path.Substring(0, path.LastIndexOfAny(new char[] { '\\', '/' }));
                 bool result = ctrl.ExportMenu(path, false, ignoreList);
 
                 if (result)

@@ -70,11 +70,6 @@ namespace CameraStub
             string sd = Offline(SdVolume);
             Directory.CreateDirectory(Path.Combine(sd, "MISC"));
             Directory.CreateDirectory(Path.Combine(sd, "Data"));
-            if (Environment.OSVersion.Platform == PlatformID.Unix)
-            {
-                // WAPCtrl.CheckContentAnomaly reads "data"; Linux does not fold case.
-                Process.Start("ln", "-s Data " + Path.Combine(sd, "data")).WaitForExit();
-            }
             Recordings.Write(Path.Combine(sd, "Data"), Serial);
             Log("laid out");
         }

@@ -492,10 +492,10 @@ namespace Lorvolin.PRIVATRA.ICV.COMMON
         /// </summary>
         private static bool IsInsideFolder(string path, string rootFullPath)
         {
-            // A trailing backslash on both sides stops "C:\out2" counting as inside "C:\out". The
+            // A trailing separator on both sides stops "C:\out2" counting as inside "C:\out". The
             // compare ignores case.
-            string full = Path.GetFullPath(path).TrimEnd(new char[] { '\\' }) + "\\";
-            string root = rootFullPath.TrimEnd(new char[] { '\\' }) + "\\";
+            string full = Path.GetFullPath(path).TrimEnd(new char[] { '\\', '/' }) + Path.DirectorySeparatorChar;
+            string root = rootFullPath.TrimEnd(new char[] { '\\', '/' }) + Path.DirectorySeparatorChar;
             return full.StartsWith(root, StringComparison.OrdinalIgnoreCase);
         }
 

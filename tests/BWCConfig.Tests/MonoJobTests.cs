@@ -1,0 +1,195 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using CameraStub;
+using Lorvolin.PRIVATRA.ICV.BWCConfig;
+using Lorvolin.PRIVATRA.ICV.BWCSDK3;
+using Lorvolin.PRIVATRA.ICV.SDK3;
+using Xunit;
+
+namespace BWCConfig.Tests
+{
+    /// <summary>
+    /// The jobs behind the login run under Mono on the camera stand-in's folders: frmMain is built
+    /// for its BWC (RAM volume and, as after a USB login, SD volume) and the jobs run through their
+    /// buttons. The modal dialogs they open are answered with their default button.
+    /// </summary>
+    [Collection("WinForms")]
+    public class MonoJobTests : IDisposable
+    {
+        private readonly string root = Path.Combine(Path.GetTempPath(), "monojob_" + Guid.NewGuid().ToString("N"));
+        private readonly Camera camera;
+        private readonly frmMain main;
+        private readonly WAPCtrl ctrl;
+        private readonly System.Windows.Forms.Timer answerer = new System.Windows.Forms.Timer();
+
+        static MonoJobTests()
+        {
+            // AppLogger needs the root FileAppender "LogAppender" of the program's App.config.
+            log4net.Repository.Hierarchy.Hierarchy hierarchy = (log4net.Repository.Hierarchy.Hierarchy)log4net.LogManager.GetRepository(typeof(WAPCtrl).Assembly);
+            if (hierarchy.Root.GetAppender("LogAppender") == null)
+            {
+                log4net.Appender.FileAppender appender = new log4net.Appender.FileAppender();
+                appender.Name = "LogAppender";
+                appender.File = Path.Combine(Path.GetTempPath(), "MonoJobTests.log");
+                appender.Layout = new log4net.Layout.PatternLayout("%message%newline");
+                appender.ActivateOptions();
+                hierarchy.Root.AddAppender(appender);
+                hierarchy.Configured = true;
+            }
+        }
+
+        public MonoJobTests()
+        {
+            camera = new Camera(Path.Combine(root, "Debug"), "CAM01", "BC000123");
+            camera.LayOut();
+            camera.Mount(camera.SdVolume);
+
+            string cwd = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = root;
+            try
+            {
+                WAPDataContainer container = StealthApplication.GetDataContainer(true);
+                container.isDevelopMode = true;
+                container.detector = new DriveDetector(true);
+                container.RamFolder = camera.RamVolume;
+                container.SdFolder = camera.SdVolume;
+            }
+            finally
+            {
+                Environment.CurrentDirectory = cwd;
+            }
+
+            main = new frmMain("admin", true, false, false);
+            // The stand-in's camera settings hold one channel; the Camera page sets both.
+            ctrl = (WAPCtrl)typeof(frmMain).GetField("ctrl", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+            // One more load gives the serializer back its temporary folder, which frmMain's
+            // start-up cleanup removed; then the objects are kept.
+            ctrl.InitializeCounter = 1;
+            WAPConfig.CameraInfo loaded;
+            ctrl.GetCameraInfo(out loaded);
+            ctrl.cameraSettingsConfig = (CameraSettingsConfig)new XmlSerializer(typeof(CameraSettingsConfig)).Deserialize(
+                new StringReader("<WCAM><CameraSettings><CH id=\"1\" /><CH id=\"2\" /></CameraSettings></WCAM>"));
+            ctrl.InitializeCounter = 0;
+            // frmMain reads the serial from the basic information, which it gives out only with
+            // the (encrypted) network settings.
+            main.SerialNumber = camera.Serial;
+            main.Show();
+
+            answerer.Interval = 100;
+            answerer.Tick += delegate
+            {
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                {
+                    if (dialog.AcceptButton != null)
+                    {
+                        dialog.AcceptButton.PerformClick();
+                    }
+                    else
+                    {
+                        dialog.DialogResult = DialogResult.OK;
+                    }
+                }
+            };
+            answerer.Start();
+            ShowPage(frmMain.MenuList.MENU_5FIELDS);
+        }
+
+        public void Dispose()
+        {
+            // Closing asks whether to apply what is left; the answerer is still there to say so.
+            main.Close();
+            main.Dispose();
+            answerer.Dispose();
+            try { Directory.Delete(root, true); } catch (Exception) { }
+        }
+
+        private T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>Selects a page in the list on the left and waits until it is shown.</summary>
+        private Form ShowPage(frmMain.MenuList page)
+        {
+            Find<ListBox>(main, "lstSettingGroup").SelectedIndex = (int)page;
+            Form shown = null;
+            Form wanted = (Form)((System.Collections.IDictionary)typeof(frmMain).GetField("dictForm", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main))[page];
+            DateTime limit = DateTime.Now.AddSeconds(10);
+            while (shown == null && DateTime.Now < limit)
+            {
+                Application.DoEvents();
+                Thread.Sleep(50);
+                shown = Find<Panel>(main, "pnlSettingItems").Controls.Contains(wanted) ? wanted : null;
+            }
+            return shown;
+        }
+
+        private string[] Imported()
+        {
+            return Directory.GetFiles(Path.Combine(camera.RamVolume, "IMPORT"));
+        }
+
+        /// <summary>An edit on the Camera page, applied: the camera's IMPORT gets the changed settings files.</summary>
+        private void ApplyCameraEdit()
+        {
+            Form page = ShowPage(frmMain.MenuList.MENU_CAMERA);
+            Find<RadioButton>(page, "rbtBlackStretchOn").Checked = !Find<RadioButton>(page, "rbtBlackStretchOn").Checked;
+            Find<RadioButton>(page, "rbtBlackStretchOff").Checked = !Find<RadioButton>(page, "rbtBlackStretchOn").Checked;
+            ((SettingPanelBase)page).IsChanged = true;
+            Find<Button>(main, "btnApply").PerformClick();
+        }
+
+        [Fact]
+        public void ApplyChanges_WritesImport()
+        {
+            ApplyCameraEdit();
+            Assert.Contains(Imported(), f => Path.GetFileName(f).StartsWith("config10_"));
+        }
+
+        [Fact]
+        public void StartOver_EmptiesImport()
+        {
+            ApplyCameraEdit();
+            Assert.NotEmpty(Imported());
+            Find<Button>(main, "btnStartOver").PerformClick();
+            Assert.Empty(Imported());
+        }
+
+        [Fact]
+        public void ExportSettings_WritesArchiveIntoChosenFolder()
+        {
+            string folder = Path.Combine(root, "exports");
+            Directory.CreateDirectory(folder);
+            Form page = ShowPage(frmMain.MenuList.MENU_OPERATION);
+            // The save dialog opens in the folder of the previous export of this page.
+            typeof(frmOperation).GetField("menuExportFolder", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(page, folder);
+            Find<Button>(page, "btnSettingCopyFrom").PerformClick();
+            Assert.True(File.Exists(Path.Combine(folder, "BC000123.zip")));
+        }
+
+        [Fact]
+        public void LegacyCgz_ExportedThenAppliedLandsInImport()
+        {
+            // Export with System Mode UEMS writes the .cgz format; the list window's Apply File
+            // expands it into the BWC's IMPORT.
+            string cgz = Path.Combine(root, "settings.cgz");
+            ctrl.ExportMenu(cgz, false, new List<string>());
+            Assert.True(frmMain.DoApplyConfiguration(cgz, camera.RamVolume, null));
+            Assert.Contains(Imported(), f => Path.GetFileName(f).StartsWith("config10_"));
+        }
+
+        [Fact]
+        public void ContentCheck_FindsRecordingWithoutStill()
+        {
+            Dictionary<string, string> anomalies;
+            Assert.Equal(3, main.CheckContentAnomaly(out anomalies));
+            Assert.Single(anomalies.Values, v => !string.IsNullOrEmpty(v));
+        }
+    }
+}
