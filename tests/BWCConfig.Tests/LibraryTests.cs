@@ -1,0 +1,72 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Security.Cryptography;
+using System.Text;
+using System.Xml.Serialization;
+using Lorvolin.PRIVATRA.ICV.BWCSDK3;
+using Lorvolin.PRIVATRA.ICV.SDK3;
+using Xunit;
+
+namespace BWCConfig.Tests
+{
+    public class LibraryTests
+    {
+        private static string NewFolder()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "names_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(path);
+            return path;
+        }
+
+        [Fact]
+        public void CfnRuleListIsAcceptedOnlyWhenItsHashMatches()
+        {
+            var rule = new CFNRule { HashBlock = new[] { new Info { clsname = "DUI", CFN = new CFN { req = "y", Format = "[0-9]{4}", Example = "1234" } } } };
+            var serializer = new XmlSerializer(typeof(CFNRule));
+            var ns = new XmlSerializerNamespaces();
+            ns.Add("", "");
+            var sw = new Utf8Writer();
+            serializer.Serialize(sw, rule, ns);
+            string text = sw.ToString();
+            // The list's hash is the MD5 of its serialized HashBlock, from "<HashBlock>" to the
+            // closing tag.
+            int start = text.IndexOf("<HashBlock>"), end = text.IndexOf("</HashBlock>") + "<HashBlock>".Length;
+            byte[] md5 = MD5.Create().ComputeHash(Encoding.UTF8.GetBytes(text.Substring(start, end - start)));
+            rule.Hash = string.Concat(md5.Select(b => b.ToString("x2")));
+
+            string file = Path.Combine(NewFolder(), "CFNRuleList.xml");
+            using (var w = new StreamWriter(file, false, new UTF8Encoding(false)))
+            {
+                serializer.Serialize(w, rule, ns);
+            }
+            var cfn = new CFNRuleListSerializer();
+            Assert.True(cfn.IsNormalCFNRuleList(file));
+
+            File.WriteAllText(file, File.ReadAllText(file).Replace("\"DUI\"", "\"DWI\""));
+            Assert.False(cfn.IsNormalCFNRuleList(file));
+        }
+
+        [Fact]
+        public void CommandFilesAreNumberedAndTheResponseStatusIsParsed()
+        {
+            string ram = NewFolder(), cmd = Path.Combine(ram, "CMD");
+            Directory.CreateDirectory(cmd);
+            var executor = new BWCCommandExecutor(ram);
+
+            // An empty CMD folder starts the sequence at 000.
+            Assert.Equal(BWCErrorId.Success, executor.InvokeRequestAsync(BWCCommandType.SDFORMAT, new[] { "a", "b" }));
+            Assert.Equal("a\rb", File.ReadAllText(Path.Combine(cmd, "Req02000")));
+
+            File.WriteAllText(Path.Combine(cmd, "Res02000"), "401:timeout");
+            string[] outParam;
+            Assert.Equal(BWCErrorId.Timeout, executor.GetResponseAsync(BWCCommandType.SDFORMAT, out outParam, 0));
+            Assert.False(File.Exists(Path.Combine(cmd, "Req02000")));
+        }
+
+        private class Utf8Writer : StringWriter
+        {
+            public override Encoding Encoding { get { return Encoding.UTF8; } }
+        }
+    }
+}
