@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
@@ -17,6 +19,33 @@ namespace BWCConfig.Tests
             string path = Path.Combine(Path.GetTempPath(), "names_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(path);
             return path;
+        }
+
+        [Fact]
+        public void CgzExportExpandsBackToTheSameSettings()
+        {
+            string dir = NewFolder(), load = Path.Combine(dir, "load"), save = Path.Combine(dir, "save");
+            Directory.CreateDirectory(load);
+            Directory.CreateDirectory(save);
+            string cgz = Path.Combine(dir, "settings.cgz");
+            var rec = new RecordingSettingsConfig { RecordingSettings = new RecordingSettingsConfig.RecordingSettingsElement { RecordingMode = "ContStop", RecContinueTime = "30" } };
+
+            new WAPConfigSerializer(load, save, false, "BWR0001").ExportSettings(cgz, new List<object> { rec }, true, null);
+
+            using (var gz = new GZipStream(File.OpenRead(cgz), CompressionMode.Decompress))
+            {
+                var id = new byte[4];
+                gz.Read(id, 0, 4);
+                Assert.Equal(0xF8920943u, BitConverter.ToUInt32(id, 0));
+            }
+            Assert.True(WAPConfigSerializer.ImportSettings(Path.Combine(dir, "work"), save, cgz, load));
+            string staged = Directory.GetFiles(save, "config4_*.xml").Single();
+            using (var s = File.OpenRead(staged))
+            {
+                var back = (RecordingSettingsConfig)new XmlSerializer(typeof(RecordingSettingsConfig)).Deserialize(s);
+                Assert.Equal("ContStop", back.RecordingSettings.RecordingMode);
+                Assert.Equal("30", back.RecordingSettings.RecContinueTime);
+            }
         }
 
         [Fact]
