@@ -206,6 +206,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 			this.rbtGPSOn.Font = new System.Drawing.Font("Arial", 9F);
 			this.rbtGPSOn.Location = new System.Drawing.Point(3, 3);
 			this.rbtGPSOn.Name = "rbtGPSOn";
+			this.rbtGPSOn.Size = new System.Drawing.Size(38, 19);
 			this.rbtGPSOn.TabIndex = 8;
 			this.rbtGPSOn.TabStop = true;
 			this.rbtGPSOn.Text = "ON";
@@ -218,6 +219,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 			this.rbtGPSOff.Font = new System.Drawing.Font("Arial", 9F);
 			this.rbtGPSOff.Location = new System.Drawing.Point(85, 3);
 			this.rbtGPSOff.Name = "rbtGPSOff";
+			this.rbtGPSOff.Size = new System.Drawing.Size(45, 19);
 			this.rbtGPSOff.TabIndex = 9;
 			this.rbtGPSOff.TabStop = true;
 			this.rbtGPSOff.Text = "OFF";
@@ -283,6 +285,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 			this.rbtSpeedUnitMPH.Font = new System.Drawing.Font("Arial", 9F);
 			this.rbtSpeedUnitMPH.Location = new System.Drawing.Point(180, 3);
 			this.rbtSpeedUnitMPH.Name = "rbtSpeedUnitMPH";
+			this.rbtSpeedUnitMPH.Size = new System.Drawing.Size(45, 19);
 			this.rbtSpeedUnitMPH.TabIndex = 13;
 			this.rbtSpeedUnitMPH.TabStop = true;
 			this.rbtSpeedUnitMPH.Text = "MPH";
@@ -295,6 +298,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 			this.rbtSpeedUnitKPH.Font = new System.Drawing.Font("Arial", 9F);
 			this.rbtSpeedUnitKPH.Location = new System.Drawing.Point(260, 3);
 			this.rbtSpeedUnitKPH.Name = "rbtSpeedUnitKPH";
+			this.rbtSpeedUnitKPH.Size = new System.Drawing.Size(52, 19);
 			this.rbtSpeedUnitKPH.TabIndex = 14;
 			this.rbtSpeedUnitKPH.TabStop = true;
 			this.rbtSpeedUnitKPH.Text = "km/h";
@@ -358,6 +362,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 			this.rbtStyleISO.Font = new System.Drawing.Font("Arial", 9F);
 			this.rbtStyleISO.Location = new System.Drawing.Point(3, 3);
 			this.rbtStyleISO.Name = "rbtStyleISO";
+			this.rbtStyleISO.Size = new System.Drawing.Size(94, 19);
 			this.rbtStyleISO.TabIndex = 18;
 			this.rbtStyleISO.TabStop = true;
 			this.rbtStyleISO.Text = "YYYY-MM-DD";
@@ -370,6 +375,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 			this.rbtStyleUSA.Font = new System.Drawing.Font("Arial", 9F);
 			this.rbtStyleUSA.Location = new System.Drawing.Point(105, 3);
 			this.rbtStyleUSA.Name = "rbtStyleUSA";
+			this.rbtStyleUSA.Size = new System.Drawing.Size(94, 19);
 			this.rbtStyleUSA.TabIndex = 19;
 			this.rbtStyleUSA.TabStop = true;
 			this.rbtStyleUSA.Text = "MM/DD/YYYY";
@@ -414,6 +420,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 			this.rbtBluetoothOn.Font = new System.Drawing.Font("Arial", 9F);
 			this.rbtBluetoothOn.Location = new System.Drawing.Point(3, 3);
 			this.rbtBluetoothOn.Name = "rbtBluetoothOn";
+			this.rbtBluetoothOn.Size = new System.Drawing.Size(38, 19);
 			this.rbtBluetoothOn.TabIndex = 22;
 			this.rbtBluetoothOn.TabStop = true;
 			this.rbtBluetoothOn.Text = "ON";
@@ -426,6 +433,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 			this.rbtBluetoothOff.Font = new System.Drawing.Font("Arial", 9F);
 			this.rbtBluetoothOff.Location = new System.Drawing.Point(85, 3);
 			this.rbtBluetoothOff.Name = "rbtBluetoothOff";
+			this.rbtBluetoothOff.Size = new System.Drawing.Size(45, 19);
 			this.rbtBluetoothOff.TabIndex = 23;
 			this.rbtBluetoothOff.TabStop = true;
 			this.rbtBluetoothOff.Text = "OFF";
@@ -467,6 +475,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 			this.cbxClearPairedSmartphone.Font = new System.Drawing.Font("Arial", 9F);
 			this.cbxClearPairedSmartphone.Location = new System.Drawing.Point(10, 88);
 			this.cbxClearPairedSmartphone.Name = "cbxClearPairedSmartphone";
+			this.cbxClearPairedSmartphone.Size = new System.Drawing.Size(185, 19);
 			this.cbxClearPairedSmartphone.TabIndex = 26;
 			this.cbxClearPairedSmartphone.Text = "Clear paired smartphone";
 			this.cbxClearPairedSmartphone.UseVisualStyleBackColor = true;
@@ -490,6 +499,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 			this.cbxAutoFirmwareUpdate.Font = new System.Drawing.Font("Arial", 9F);
 			this.cbxAutoFirmwareUpdate.Location = new System.Drawing.Point(10, 22);
 			this.cbxAutoFirmwareUpdate.Name = "cbxAutoFirmwareUpdate";
+			this.cbxAutoFirmwareUpdate.Size = new System.Drawing.Size(80, 19);
 			this.cbxAutoFirmwareUpdate.TabIndex = 28;
 			this.cbxAutoFirmwareUpdate.Text = "Firmware";
 			this.cbxAutoFirmwareUpdate.UseVisualStyleBackColor = true;
@@ -501,6 +511,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 			this.cbxAutoConfigUpdate.Font = new System.Drawing.Font("Arial", 9F);
 			this.cbxAutoConfigUpdate.Location = new System.Drawing.Point(150, 22);
 			this.cbxAutoConfigUpdate.Name = "cbxAutoConfigUpdate";
+			this.cbxAutoConfigUpdate.Size = new System.Drawing.Size(115, 19);
 			this.cbxAutoConfigUpdate.TabIndex = 29;
 			this.cbxAutoConfigUpdate.Text = "Configuration";
 			this.cbxAutoConfigUpdate.UseVisualStyleBackColor = true;

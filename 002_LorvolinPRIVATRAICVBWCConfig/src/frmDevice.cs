@@ -21,6 +21,12 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 		/// </summary>
 		private ConfigCtrlDevice.TimeZone[] timeZoneList;
 
+		/// <summary>
+		/// True while the controls are being filled from info, so that their change handlers do
+		/// not mark the page changed.
+		/// </summary>
+		private bool displaying = false;
+
 		public frmDevice(WAPCtrl ctrl, frmMain frm)
 			: base("Device")
 		{
@@ -79,6 +85,8 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 			{
 				return;
 			}
+
+			displaying = true;
 
 			// Camera ID
 			tbxCameraID.Text = info.CameraID == null ? "" : info.CameraID;
@@ -144,6 +152,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 			cbxAutoFirmwareUpdate.Checked = info.AutomaticFirmwareUpdate;
 			cbxAutoConfigUpdate.Checked = info.AutomaticConfigUpdate;
 
+			displaying = false;
 			updateControlStatus();
 		}
 
@@ -230,14 +239,18 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 
 		private void frmDevice_Load(object sender, EventArgs e)
 		{
-			// Filling the controls raises their change handlers, which set isChanged, so the
-			// flag is cleared afterwards.
+			// A freshly shown page holds the camera's values, not edits.
 			DisplayInfo();
 			isChanged = false;
 		}
 
 		private void SettingValue_Changed(object sender, EventArgs e)
 		{
+			if (displaying)
+			{
+				return;
+			}
+
 			updateControlStatus();
 			isChanged = true;
 		}

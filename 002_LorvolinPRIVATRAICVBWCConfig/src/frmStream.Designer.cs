@@ -172,6 +172,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 			this.cbxAudio1.Font = new System.Drawing.Font("Arial", 9F);
 			this.cbxAudio1.Location = new System.Drawing.Point(315, 26);
 			this.cbxAudio1.Name = "cbxAudio1";
+			this.cbxAudio1.Size = new System.Drawing.Size(59, 19);
 			this.cbxAudio1.TabIndex = 3;
 			this.cbxAudio1.Text = "Audio";
 			this.cbxAudio1.UseVisualStyleBackColor = true;
@@ -183,6 +184,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 			this.cbxDateTimeOSD1.Font = new System.Drawing.Font("Arial", 9F);
 			this.cbxDateTimeOSD1.Location = new System.Drawing.Point(400, 26);
 			this.cbxDateTimeOSD1.Name = "cbxDateTimeOSD1";
+			this.cbxDateTimeOSD1.Size = new System.Drawing.Size(115, 19);
 			this.cbxDateTimeOSD1.TabIndex = 4;
 			this.cbxDateTimeOSD1.Text = "Date/Time OSD";
 			this.cbxDateTimeOSD1.UseVisualStyleBackColor = true;
@@ -356,6 +358,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 			this.cbxUseProxy1.Font = new System.Drawing.Font("Arial", 9F);
 			this.cbxUseProxy1.Location = new System.Drawing.Point(10, 120);
 			this.cbxUseProxy1.Name = "cbxUseProxy1";
+			this.cbxUseProxy1.Size = new System.Drawing.Size(59, 19);
 			this.cbxUseProxy1.TabIndex = 12;
 			this.cbxUseProxy1.Text = "Proxy";
 			this.cbxUseProxy1.UseVisualStyleBackColor = true;
@@ -417,6 +420,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 			this.cbxAudioProxy1.Font = new System.Drawing.Font("Arial", 9F);
 			this.cbxAudioProxy1.Location = new System.Drawing.Point(390, 6);
 			this.cbxAudioProxy1.Name = "cbxAudioProxy1";
+			this.cbxAudioProxy1.Size = new System.Drawing.Size(38, 19);
 			this.cbxAudioProxy1.TabIndex = 17;
 			this.cbxAudioProxy1.Text = "ON";
 			this.cbxAudioProxy1.UseVisualStyleBackColor = true;
@@ -442,6 +446,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 			this.cbxUseLive1.Font = new System.Drawing.Font("Arial", 9F);
 			this.cbxUseLive1.Location = new System.Drawing.Point(10, 154);
 			this.cbxUseLive1.Name = "cbxUseLive1";
+			this.cbxUseLive1.Size = new System.Drawing.Size(52, 19);
 			this.cbxUseLive1.TabIndex = 19;
 			this.cbxUseLive1.Text = "Live";
 			this.cbxUseLive1.UseVisualStyleBackColor = true;
@@ -502,6 +507,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 			this.cbxAudioLive1.Font = new System.Drawing.Font("Arial", 9F);
 			this.cbxAudioLive1.Location = new System.Drawing.Point(390, 6);
 			this.cbxAudioLive1.Name = "cbxAudioLive1";
+			this.cbxAudioLive1.Size = new System.Drawing.Size(38, 19);
 			this.cbxAudioLive1.TabIndex = 24;
 			this.cbxAudioLive1.Text = "ON";
 			this.cbxAudioLive1.UseVisualStyleBackColor = true;
@@ -566,6 +572,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 			this.cbxAudio2.Font = new System.Drawing.Font("Arial", 9F);
 			this.cbxAudio2.Location = new System.Drawing.Point(315, 26);
 			this.cbxAudio2.Name = "cbxAudio2";
+			this.cbxAudio2.Size = new System.Drawing.Size(59, 19);
 			this.cbxAudio2.TabIndex = 27;
 			this.cbxAudio2.Text = "Audio";
 			this.cbxAudio2.UseVisualStyleBackColor = true;
@@ -577,6 +584,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 			this.cbxDateTimeOSD2.Font = new System.Drawing.Font("Arial", 9F);
 			this.cbxDateTimeOSD2.Location = new System.Drawing.Point(400, 26);
 			this.cbxDateTimeOSD2.Name = "cbxDateTimeOSD2";
+			this.cbxDateTimeOSD2.Size = new System.Drawing.Size(115, 19);
 			this.cbxDateTimeOSD2.TabIndex = 28;
 			this.cbxDateTimeOSD2.Text = "Date/Time OSD";
 			this.cbxDateTimeOSD2.UseVisualStyleBackColor = true;
@@ -750,6 +758,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 			this.cbxUseProxy2.Font = new System.Drawing.Font("Arial", 9F);
 			this.cbxUseProxy2.Location = new System.Drawing.Point(10, 120);
 			this.cbxUseProxy2.Name = "cbxUseProxy2";
+			this.cbxUseProxy2.Size = new System.Drawing.Size(59, 19);
 			this.cbxUseProxy2.TabIndex = 36;
 			this.cbxUseProxy2.Text = "Proxy";
 			this.cbxUseProxy2.UseVisualStyleBackColor = true;
@@ -811,6 +820,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 			this.cbxAudioProxy2.Font = new System.Drawing.Font("Arial", 9F);
 			this.cbxAudioProxy2.Location = new System.Drawing.Point(390, 6);
 			this.cbxAudioProxy2.Name = "cbxAudioProxy2";
+			this.cbxAudioProxy2.Size = new System.Drawing.Size(38, 19);
 			this.cbxAudioProxy2.TabIndex = 41;
 			this.cbxAudioProxy2.Text = "ON";
 			this.cbxAudioProxy2.UseVisualStyleBackColor = true;
@@ -836,6 +846,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 			this.cbxUseLive2.Font = new System.Drawing.Font("Arial", 9F);
 			this.cbxUseLive2.Location = new System.Drawing.Point(10, 154);
 			this.cbxUseLive2.Name = "cbxUseLive2";
+			this.cbxUseLive2.Size = new System.Drawing.Size(52, 19);
 			this.cbxUseLive2.TabIndex = 43;
 			this.cbxUseLive2.Text = "Live";
 			this.cbxUseLive2.UseVisualStyleBackColor = true;
@@ -896,6 +907,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 			this.cbxAudioLive2.Font = new System.Drawing.Font("Arial", 9F);
 			this.cbxAudioLive2.Location = new System.Drawing.Point(390, 6);
 			this.cbxAudioLive2.Name = "cbxAudioLive2";
+			this.cbxAudioLive2.Size = new System.Drawing.Size(38, 19);
 			this.cbxAudioLive2.TabIndex = 48;
 			this.cbxAudioLive2.Text = "ON";
 			this.cbxAudioLive2.UseVisualStyleBackColor = true;
