@@ -95,9 +95,9 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 
 		/// <summary>
 		/// Called just before the configuration is written to the BWC. The stream settings are
-		/// read again, as the other pages have left them (pre-recording time on the Recording
-		/// page, station mode 3 on the Network page), and written back corrected when they
-		/// exceed what the camera accepts.
+		/// read again, as the other pages have left them (station mode 3 is set on the Network
+		/// pages), and written back when they hold a file format the camera cannot use. The
+		/// pre-recording time is cut by the Recording page's SetActualValue.
 		/// </summary>
 		public void SetActualValue()
 		{
@@ -133,9 +133,8 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 		}
 
 		/// <summary>
-		/// Corrects the values the camera cannot take: MP4 without station mode 3, and a
-		/// pre-recording time above the maximum for the main stream's bitrate (e.g. 8192 kbps
-		/// with a proxy allows 60 s). Returns true when anything was changed.
+		/// MP4 exists only with station mode 3 (isMP4Available); otherwise every MP4 file format
+		/// becomes AV3. Returns true when anything was changed.
 		/// </summary>
 		private bool adjustToActualValue(StreamInfo si)
 		{
@@ -157,18 +156,12 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 				}
 			}
 
-			int max = getMaxPreRecTime(si);
-			if (si.PreRecTime > max)
-			{
-				si.PreRecTime = max;
-				changed = true;
-			}
-
 			return changed;
 		}
 
 		/// <summary>
-		/// The longest pre-recording the main stream (stream 1, in its selected aspect) allows.
+		/// The longest pre-recording the main stream (stream 1, in its selected aspect) allows;
+		/// shown so that a bitrate choice that shortens the Recording page's time is visible.
 		/// </summary>
 		private static int getMaxPreRecTime(StreamInfo si)
 		{

@@ -82,7 +82,8 @@ namespace BWCConfig.Tests
         }
 
         /// <summary>
-        /// Stream 1 records 1920x1080 / 8192 kbps H.264 with a proxy, with 180 s of pre-recording.
+        /// Both streams record 1920x1080 / 8192 kbps H.264 as AV3 with a proxy; station mode 3
+        /// is off.
         /// </summary>
         static WAPCtrl NewStreamCtrl()
         {
@@ -174,15 +175,16 @@ namespace BWCConfig.Tests
         }
 
         [Fact]
-        public void Stream_SetActualValueLimitsPreRecordingToMainBitrate()
+        public void Stream_SetActualValueTurnsMP4IntoAV3WithoutStationMode3()
         {
             WAPCtrl ctrl = NewStreamCtrl();
+            // MP4 was chosen while station mode 3 was on; the Network page has turned it off.
+            ctrl.streamSettingsConfig.StreamSettings.Recording[0].fileformat = 1;
             using (frmStream page = new frmStream(ctrl, false, false, NewMain(0)))
             {
-                // 8192 kbps with a proxy allows 60 s; the Recording page left 180 s.
                 page.SetActualValue();
             }
-            Assert.Equal(60, ctrl.recordingSettingsConfig.RecordingSettings.PreRec.video);
+            Assert.Equal(0, ctrl.streamSettingsConfig.StreamSettings.Recording[0].fileformat);
         }
     }
 }
