@@ -424,8 +424,8 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
         }
         /// <summary>
         /// Finds rows by serial number and model. None: returns false. One: updates it and adds the
-        /// missing partner row of the other type. Several: updates each row. Unlike RegisterCamera,
-        /// this calls basicInfo.getModelName() without a null check, so basicInfo must not be null.
+        /// missing partner row of the other type. Several: updates each row. As in RegisterCamera, a
+        /// null basicInfo (devices enrolled from a file) takes the WV-TW370 soft IDs.
         /// </summary>
         public bool UpdateCamera(SqlConnection sqlconn, string cameraID, string MAC, string firmware, string serialnum, string timeAdj,
             frmFiveFields fiveFields, frmOfficer officer, string model, frmBasicDisplay basicInfo)
@@ -502,14 +502,14 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                     if (rw["HardType"].ToString() == "9")
                     {   // after upgrade update
                         replaceCameraID = 8;
-                        replaceSoftId = 401 + ((basicInfo.getModelName().ToUpper().StartsWith("WV-TW370")) ? 2 : 0);
-                        softId = 402 + ((basicInfo.getModelName().ToUpper().StartsWith("WV-TW370")) ? 2 : 0);
+                        replaceSoftId = 401 + ((basicInfo == null || basicInfo.getModelName().ToUpper().StartsWith("WV-TW370")) ? 2 : 0);
+                        softId = 402 + ((basicInfo == null || basicInfo.getModelName().ToUpper().StartsWith("WV-TW370")) ? 2 : 0);
                     }
                     else // before install
                     {
                         replaceCameraID = 9;
-                        replaceSoftId = 402 + ((basicInfo.getModelName().ToUpper().StartsWith("WV-TW370")) ? 2 : 0);
-                        softId = 401 + ((basicInfo.getModelName().ToUpper().StartsWith("WV-TW370")) ? 2 : 0);
+                        replaceSoftId = 402 + ((basicInfo == null || basicInfo.getModelName().ToUpper().StartsWith("WV-TW370")) ? 2 : 0);
+                        softId = 401 + ((basicInfo == null || basicInfo.getModelName().ToUpper().StartsWith("WV-TW370")) ? 2 : 0);
                     }
 
                     int existingHardwareId = 0;
@@ -559,7 +559,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             {
                 foreach(DataRow rw in datatable.Rows)
                 {
-                    int softId = 402 + ((basicInfo.getModelName().ToUpper().StartsWith("WV-TW370")) ? 2 : 0);
+                    int softId = 402 + ((basicInfo == null || basicInfo.getModelName().ToUpper().StartsWith("WV-TW370")) ? 2 : 0);
 
                     // Soft ID is one lower for type 8 rows, e.g. 402 becomes 401, or 404 becomes
                     // 403.
