@@ -32,6 +32,7 @@ namespace BWCConfig.Tests
         readonly List<Form> modals = new List<Form>();
         readonly List<object> listedDatabases = new List<object>();
         readonly Timer answer = new Timer { Interval = 50 };
+        readonly string settingsFile = Path.Combine(Path.GetTempPath(), "BESDatabaseTests", Guid.NewGuid().ToString("N"), "SettingsForDatabase.config");
         WAPCtrl ctrl;
 
         static BESDatabaseTests()
@@ -183,7 +184,7 @@ namespace BWCConfig.Tests
             Set(main, "cmbUEMSVersion", mode);
             Set(main, "existsUpdateInfo", new Dictionary<string, bool>());
             Set(main, "numberOfDBRegistration", new Dictionary<string, int>());
-            Set(main, "BWCConfigurationTool_Config", Path.Combine(Path.GetTempPath(), "BESDatabaseTests", Guid.NewGuid().ToString("N"), "SettingsForDatabase.config"));
+            Set(main, "BWCConfigurationTool_Config", settingsFile);
             Set(main, "fiveFields", new frmFiveFields(ctrl));
             Set(main, "officerInfo", new frmOfficer(ctrl));
             Set(main, "basicInfo", new frmBasicDisplay(ctrl, main));
@@ -263,14 +264,18 @@ namespace BWCConfig.Tests
         }
 
         [Fact]
-        public void RegisterCamera_IsCountedRegistered()
+        public void RegisterCamera_InTheConnectedDatabasesIsCountedRegistered()
         {
             frmMain main = NewMain();
             BESSQLConnectionDialog dialog = Dialog(main);
             dialog.Show();
             RegisterAndConnect(dialog, "BESDB");
+            RegisterAndConnect(dialog, "UEMS1");
             Assert.Equal("Connected", Grid(dialog).Rows[0].Cells["gv_status"].Value);
             Assert.Equal(CameraRegistration.NotRegistered, dialog.CameraRegistered(main.MAC));
+            Grid(dialog).ClearSelection();
+            Grid(dialog).Rows[1].Selected = true;
+            Find<Button>(dialog, "disconnectButton").PerformClick();
 
             main.DoRegisterCamera();
 
@@ -280,6 +285,33 @@ namespace BWCConfig.Tests
             Assert.Equal(new[] { "8", "9" }, rows.Rows.Cast<DataRow>().Select(r => r["HardType"].ToString()).OrderBy(t => t).ToArray());
             Assert.Empty(HardwareRows("UEMS1", "SN0001").Rows);
             dialog.Close();
+        }
+
+        [Fact]
+        public void RegisterAndConnect_FromBESConfigFileIsReopenedAtNextStart()
+        {
+            frmMain main = NewMain();
+            BESSQLConnectionDialog dialog = Dialog(main);
+            dialog.Show();
+            MethodInfo encode = typeof(frmMain).Assembly.GetType("Lorvolin.PRIVATRA.ICV.BWCConfig.StringConvert").GetMethod("EncodingString", new[] { typeof(string) });
+            string config = Path.Combine(Path.GetDirectoryName(settingsFile), "BES.exe.config");
+            Directory.CreateDirectory(Path.GetDirectoryName(config));
+            File.WriteAllText(config, "<configuration><appSettings><add key=\"SID\" value=\"1\" /><add key=\"ServerConnectDBName\" value=\"Data Source="
+                + server.DataSource + ";Initial Catalog=UEMS1;User ID=" + encode.Invoke(null, new object[] { User }) + ";Password=" + encode.Invoke(null, new object[] { Password })
+                + "\" /></appSettings></configuration>");
+            Find<RadioButton>(dialog, "rbtSourceBES").Checked = true;
+            Find<RadioButton>(dialog, "rbtConfigFile").Checked = true;
+            dialog.BESConfigPath = config;
+            Find<Button>(dialog, "addandconnectButton").PerformClick();
+            Assert.Equal("Connected to " + server.DataSource + "  (UEMS1)", main.RegisterDatabase);
+            dialog.Close();
+
+            frmMain next = NewMain();
+            DataGridView grid = Grid(Dialog(next));
+            Assert.Equal(1, grid.Rows.Count);
+            Assert.Equal("Connected", grid.Rows[0].Cells["gv_status"].Value);
+            Assert.Equal(User, grid.Rows[0].Cells["gv_sqluserid"].Value);
+            Assert.Empty(modals);
         }
 
         [Fact]
@@ -313,6 +345,7 @@ namespace BWCConfig.Tests
             RegisterAndConnect(dialog, "BESDB");
             main.DoRegisterCamera();
             DataGridView grid = Grid(dialog);
+            grid.ClearSelection();
             grid.Rows[0].Selected = true;
 
             Find<Button>(dialog, "disconnectButton").PerformClick();
