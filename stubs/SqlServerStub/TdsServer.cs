@@ -122,11 +122,9 @@ namespace SqlServerStub
                         }
                     }
                 }
-                catch (IOException)
+                catch (Exception)
                 {
-                }
-                catch (ObjectDisposedException)
-                {
+                    // A dropped client or a request the stand-in cannot read ends this session only.
                 }
             }
         }
