@@ -199,12 +199,12 @@ namespace BWCConfig.Tests
         }
 
         /// <summary>Register and Connect with Direct Input of the server, user, password and database.</summary>
-        void RegisterAndConnect(BESSQLConnectionDialog dialog, string database, string password = Password)
+        void RegisterAndConnect(BESSQLConnectionDialog dialog, string database)
         {
             Find<RadioButton>(dialog, "rbtSourceDI").Checked = true;
             dialog.SQLNameInstance = server.DataSource;
             dialog.SQLUserID = User;
-            dialog.SQLPassword = password;
+            dialog.SQLPassword = Password;
             dialog.SQLDBName = database;
             Find<Button>(dialog, "addandconnectButton").PerformClick();
         }
