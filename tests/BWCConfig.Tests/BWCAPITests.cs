@@ -21,9 +21,14 @@ namespace BWCConfig.Tests
     {
         Camera camera;
         WAPDataContainer container = StealthApplication.GetDataContainer();
-        DriveDetector previousDetector;
         string previousRamFolder;
         string previousSdFolder;
+
+        static BWCAPITests()
+        {
+            // As Program.Main does: AppLogger needs the program's log4net section.
+            log4net.Config.XmlConfigurator.Configure(new FileInfo(typeof(WAPCtrl).Assembly.Location + ".config"));
+        }
 
         public BWCAPITests()
         {
@@ -31,7 +36,6 @@ namespace BWCConfig.Tests
             camera = new Camera(Path.GetFullPath("Debug"), name, "BC000123");
             camera.LayOut();
 
-            previousDetector = container.detector;
             previousRamFolder = container.RamFolder;
             previousSdFolder = container.SdFolder;
             container.detector = new DriveDetector(true);
@@ -44,7 +48,6 @@ namespace BWCConfig.Tests
         public void Dispose()
         {
             camera.Stop();
-            container.detector = previousDetector;
             container.RamFolder = previousRamFolder;
             container.SdFolder = previousSdFolder;
             foreach (string dir in new[] { Path.GetDirectoryName(camera.RamVolume), Path.Combine("CameraStub", Path.GetFileName(Path.GetDirectoryName(camera.RamVolume))) })
@@ -93,7 +96,7 @@ namespace BWCConfig.Tests
 
                 typeof(frmLogin).GetMethod("execUsbAuthentication", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { BWCAuthType.Admin });
 
-                Assert.NotEqual(BWCErrorId.Success, (BWCErrorId)Private(form, "resultLogin").GetValue(form));
+                Assert.Equal(BWCErrorId.Timeout, (BWCErrorId)Private(form, "resultLogin").GetValue(form));
                 Assert.Null(container.SdFolder);
                 Assert.False(Directory.Exists(camera.SdVolume));
                 form.Close();
