@@ -863,7 +863,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             // Initialize runs first so SetInfo edits freshly loaded objects, unless
             // InitializeCounter has stopped reloading.
             Initialize();
-            if (systemSettingsConfig == null) return WAPErrorID.CannotWrite;
+            if (systemSettingsConfig == null) return WAPErrorID.Error_SetConfigFile_WriteError;
 
             serializer.BufferReference(systemSettingsConfig, false);
             configCtrlFiveFields.SetInfo(ref systemSettingsConfig, info);
@@ -911,7 +911,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
         public WAPErrorID SetCameraInfo(CameraInfo info)
         {
             Initialize();
-            if (cameraSettingsConfig == null || recordingSettingsConfig == null) return WAPErrorID.CannotWrite;
+            if (cameraSettingsConfig == null || recordingSettingsConfig == null) return WAPErrorID.Error_SetConfigFile_WriteError;
 
             serializer.BufferReference(cameraSettingsConfig, false);
             serializer.BufferReference(recordingSettingsConfig, false);
@@ -959,11 +959,11 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
         /// <param name="info"></param>
         public WAPErrorID SetDeviceSettingInfo(DeviceSettingInfo info)
         {
-            // Returns CannotWrite without changing anything when any of these six objects failed
+            // Returns Error_SetConfigFile_WriteError without changing anything when any of these six objects failed
             // to load.
             Initialize();
             if (systemSettingsConfig == null || timeSettingsConfig == null || serverSettingsConfig == null || deviceSettingsConfig == null || loginInfoConfig == null || uems2SettingsConfig == null)
-                return WAPErrorID.CannotWrite;
+                return WAPErrorID.Error_SetConfigFile_WriteError;
 
             // Every setter calls BufferReference on each object it is about to change, before
             // SetInfo changes it. Keep that order when adding a settings object to a setter.
@@ -1052,7 +1052,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             Initialize();
             if (systemSettingsConfig == null || wirelessSettingsConfig == null || networkSettingsConfig == null || 
                 serverSettingsConfig == null || protocolSettingsConfig == null || uems2SettingsConfig == null)
-                return WAPErrorID.CannotWrite;
+                return WAPErrorID.Error_SetConfigFile_WriteError;
 
             serializer.BufferReference(systemSettingsConfig, false);
             serializer.BufferReference(wirelessSettingsConfig, false);
@@ -1125,7 +1125,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
         {
             Initialize();
             if (systemSettingsConfig == null || recordingSettingsConfig == null || wirelessSettingsConfig == null || 
-                networkSettingsConfig == null || deviceSettingsConfig == null) return WAPErrorID.CannotWrite;
+                networkSettingsConfig == null || deviceSettingsConfig == null) return WAPErrorID.Error_SetConfigFile_WriteError;
 
             serializer.BufferReference(systemSettingsConfig, false);
             serializer.BufferReference(recordingSettingsConfig, false);
@@ -1190,7 +1190,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
         public WAPErrorID SetNetworkSPInfo(NetworkSPInfo info)
         {
             Initialize();
-            if (networkSettingsConfig == null || wirelessSettingsConfig == null) return WAPErrorID.CannotWrite;
+            if (networkSettingsConfig == null || wirelessSettingsConfig == null) return WAPErrorID.Error_SetConfigFile_WriteError;
 
             serializer.BufferReference(wirelessSettingsConfig, false);
             serializer.BufferReference(networkSettingsConfig, false);
@@ -1231,7 +1231,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
         public WAPErrorID SetRecordingInfo(RecordingInfo info)
         {
             Initialize();
-            if (recordingSettingsConfig == null) return WAPErrorID.CannotWrite;
+            if (recordingSettingsConfig == null) return WAPErrorID.Error_SetConfigFile_WriteError;
 
             serializer.BufferReference(recordingSettingsConfig, false);
             configCtrlRecording.SetInfo(ref recordingSettingsConfig, info);
@@ -1267,7 +1267,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
         public WAPErrorID SetStreamInfo(StreamInfo info)
         {
             Initialize();
-            if (streamSettingsConfig == null || cameraSettingsConfig == null || recordingSettingsConfig == null) return WAPErrorID.CannotWrite;
+            if (streamSettingsConfig == null || cameraSettingsConfig == null || recordingSettingsConfig == null) return WAPErrorID.Error_SetConfigFile_WriteError;
 
             serializer.BufferReference(streamSettingsConfig, false);
             serializer.BufferReference(cameraSettingsConfig, false);
@@ -1313,17 +1313,17 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
         {
             Initialize();
             if (systemSettingsConfig == null || recordingSettingsConfig == null || networkSettingsConfig == null || 
-                deviceSettingsConfig == null) return WAPErrorID.CannotWrite;
+                deviceSettingsConfig == null) return WAPErrorID.Error_SetConfigFile_WriteError;
 
-            // Dynamic is turned into a concrete mode from the current network settings before
-            // saving. ST2 enabled gives Ext_Antenna, otherwise ST3 enabled gives Bridge, otherwise
-            // Normal. ST2 is checked first, so when both are enabled the result is Ext_Antenna.
+            // ST23 is turned into a concrete mode from the current network settings before
+            // saving. ST2 enabled gives ST2, otherwise ST3 enabled gives ST3, otherwise
+            // Normal. ST2 is checked first, so when both are enabled the result is ST2.
             // The caller's info object is changed. The comparison ignores case through ToUpper,
             // and a null ST2, or a null ST3 when ST2 is not enabled, throws here.
-            if (info.WiFiInitialState == WLANMode.Dynamic)
+            if (info.WiFiInitialState == WLANMode.ST23)
             {
-                if (networkSettingsConfig.NetworkSettings.WlanModeSwitch.ST2.ToUpper() == "ENABLE") info.WiFiInitialState = WLANMode.Ext_Antenna;
-                else if (networkSettingsConfig.NetworkSettings.WlanModeSwitch.ST3.ToUpper() == "ENABLE") info.WiFiInitialState = WLANMode.Bridge;
+                if (networkSettingsConfig.NetworkSettings.WlanModeSwitch.ST2.ToUpper() == "ENABLE") info.WiFiInitialState = WLANMode.ST2;
+                else if (networkSettingsConfig.NetworkSettings.WlanModeSwitch.ST3.ToUpper() == "ENABLE") info.WiFiInitialState = WLANMode.ST3;
                 else info.WiFiInitialState = WLANMode.Normal;
             }
 
@@ -1381,7 +1381,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
         public WAPErrorID SetAdministratorInfo(AdministratorInfo info)
         {
             Initialize();
-            if (loginInfoAdminConfig == null) return WAPErrorID.CannotWrite;
+            if (loginInfoAdminConfig == null) return WAPErrorID.Error_SetConfigFile_WriteError;
 
             serializer.BufferReference(loginInfoAdminConfig, false);
             configCtrlAdministrator.SetInfo(ref loginInfoAdminConfig, info);
@@ -1413,7 +1413,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
         public WAPErrorID SetOfficerInfo(OfficerInfo info)
         {
             Initialize();
-            if (loginInfoConfig == null || wirelessSettingsConfig == null) return WAPErrorID.CannotWrite;
+            if (loginInfoConfig == null || wirelessSettingsConfig == null) return WAPErrorID.Error_SetConfigFile_WriteError;
 
             serializer.BufferReference(loginInfoConfig, false);
             serializer.BufferReference(wirelessSettingsConfig, false);
@@ -1796,6 +1796,8 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             string tempFolder = getPathForTemporary(ramFolder);
             string workFolder = WAPConfigSerializer.getWorkFolderForImport();
             string sdFolder = getPathForSave(ramFolder);
+            // The import copies into the BWC's temporary folder, which frmMain's start-up cleanup removes.
+            Directory.CreateDirectory(tempFolder);
           
             if (WAPConfigSerializer.ImportSettings(workFolder, tempFolder, cfgFile, getPathForLoad(ramFolder)))
             {
@@ -2103,5 +2105,115 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             }
         }
         #endregion[general]
+
+        #region Camera ID and CFN rules (ported from 005)
+        //Current camera state
+        private string CurrentCameraID;
+        private string CurrentSerialNumber;
+
+        /// <summary>
+        /// Set last found Camera ID to Current Camera ID
+        /// </summary>
+        /// <param name="updatedCameraID"></param>
+        public void SetLastCameraID(string updatedCameraID)
+        {
+            // With no basic configuration there is no serial number to pair with, so the
+            // remembered camera state is dropped entirely.
+            if (this.basicInformationConfig == null)
+            {
+                CurrentSerialNumber = null;
+                CurrentCameraID = null;
+                return;
+            }
+            CurrentSerialNumber = this.basicInformationConfig.BasicInformation.SerialNumber;
+            CurrentCameraID = updatedCameraID;
+        }
+
+        /// <summary>
+        /// Get Current Camera ID
+        /// </summary>
+        /// <returns></returns>
+        public string GetCurrentCameraID()
+        {
+            string decodedCameraID = null;
+
+            if (this.basicInformationConfig != null)
+            {
+                // A matching serial number means the same device is still attached. An ID set by
+                // SetLastCameraID wins over the one in the configuration file.
+                if (this.basicInformationConfig.BasicInformation.SerialNumber != CurrentSerialNumber)
+                {
+                    // A different serial number means another device. The remembered ID is
+                    // discarded.
+                    CurrentSerialNumber = this.basicInformationConfig.BasicInformation.SerialNumber;
+                    CurrentCameraID = null;
+                }
+                decodedCameraID = CurrentCameraID;
+                if (decodedCameraID == null && this.systemSettingsConfigOrg != null)
+                {
+                    decodedCameraID = this.systemSettingsConfigOrg.SystemSettings.CameraID;
+                }
+            }
+
+            // Callers never receive null. When no ID is known, CameraIDName.Blank is returned.
+            if (decodedCameraID == null)
+            {
+                return CameraIDName.Blank;
+            }
+            else
+            {
+                return decodedCameraID;
+            }
+        }
+
+        /// <summary>
+        /// The Case File Number rule list (classify tags) loaded from the setting folder by the
+        /// last Initialize or ReloadCFNRule. Null before the first load.
+        /// </summary>
+        public List<Info> GetCFNRuleList()
+        {
+            return classifyInfoList;
+        }
+
+        /// <summary>
+        /// Checks the rule file, copies it into the setting folder and reloads the list from there.
+        /// SDK3's RecordingInfo holds no classify list, so the reloaded list itself is returned.
+        /// </summary>
+        public bool ReloadCFNRule(string filepath, out List<Info> info)
+        {
+            // The rule file is checked, copied and then reloaded, in that order. A failure at any
+            // step returns false with info null. After a failed reload the list may already
+            // reflect the new file.
+            info = null;
+            if (cfnserializer == null)
+            {
+                cfnserializer = new CFNRuleListSerializer();
+            }
+            if (cfnserializer.IsNormalCFNRuleList(filepath) == false)
+            {
+                return false;
+            }
+            if (cfnserializer.CopyCFNRuleFile(filepath) == false)
+            {
+                return false;
+            }
+            if (cfnserializer.LoadListFromSettingFolder(out classifyInfoList) == false)
+            {
+                return false;
+            }
+            info = classifyInfoList;
+            return true;
+        }
+
+        public void DeleteCFNRule()
+        {
+            if (cfnserializer == null)
+            {
+                cfnserializer = new CFNRuleListSerializer();
+            }
+            cfnserializer.DeleteCFNRuleFile();
+            classifyInfoList = new List<Info>();
+        }
+        #endregion
     }
 }
