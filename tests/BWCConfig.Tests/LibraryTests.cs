@@ -12,6 +12,9 @@ using Xunit;
 
 namespace BWCConfig.Tests
 {
+    // BWCCommandExecutor numbers commands through one static table that is not locked, so these
+    // run apart from the BWCAPI and camera-list tests, which send commands too.
+    [Collection("WinForms")]
     public class LibraryTests
     {
         private static string NewFolder()

@@ -17,13 +17,14 @@ namespace BWCConfig.Tests
 {
     internal static class TestLog
     {
-        // AppLogger needs log4net's root FileAppender "LogAppender" before its first call; the
-        // program reads it from BWCConfig.exe.config at the start of Main, the tests do the same
-        // before any test runs.
+        // AppLogger needs log4net's root FileAppender "LogAppender" at its first call; the
+        // program reads it from BWCConfig.exe.config at the start of Main and logs its start, the
+        // tests do the same before any test runs (so no test meets a configuration in the making).
         [ModuleInitializer]
         internal static void Configure()
         {
             log4net.Config.XmlConfigurator.Configure(new FileInfo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BWCConfig.exe.config")));
+            Lorvolin.PRIVATRA.ICV.APFW.AppLogger.Debug("  ==== Start BWCConfig.Tests ====  ");
         }
     }
 
