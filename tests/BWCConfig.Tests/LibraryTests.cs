@@ -19,7 +19,7 @@ namespace BWCConfig.Tests
     {
         private static string NewFolder()
         {
-            string path = Path.Combine(Path.GetTempPath(), "names_" + Guid.NewGuid().ToString("N"));
+            string path = Path.Combine(Path.GetTempPath(), "BWCConfigTests_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(path);
             return path;
         }
