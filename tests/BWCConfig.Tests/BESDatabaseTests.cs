@@ -35,22 +35,6 @@ namespace BWCConfig.Tests
         readonly string settingsFile = Path.Combine(Path.GetTempPath(), "BESDatabaseTests", Guid.NewGuid().ToString("N"), "SettingsForDatabase.config");
         WAPCtrl ctrl;
 
-        static BESDatabaseTests()
-        {
-            // AppLogger needs a root FileAppender "LogAppender", which the test host lacks.
-            log4net.Repository.Hierarchy.Hierarchy hierarchy = (log4net.Repository.Hierarchy.Hierarchy)log4net.LogManager.GetRepository();
-            if (hierarchy.Root.GetAppender("LogAppender") == null)
-            {
-                log4net.Appender.FileAppender appender = new log4net.Appender.FileAppender();
-                appender.Name = "LogAppender";
-                appender.File = Path.Combine(Path.GetTempPath(), "BESDatabaseTests.log");
-                appender.Layout = new log4net.Layout.PatternLayout("%message%newline");
-                appender.ActivateOptions();
-                hierarchy.Root.AddAppender(appender);
-                hierarchy.Configured = true;
-            }
-        }
-
         public BESDatabaseTests()
         {
             server.Start();
@@ -103,10 +87,6 @@ namespace BWCConfig.Tests
             }
         }
 
-        static T FromXml<T>(string xml)
-        {
-            return (T)new XmlSerializer(typeof(T)).Deserialize(new StringReader("<WCAM>" + xml + "</WCAM>"));
-        }
 
         static T Find<T>(Form form, string name) where T : Control
         {
@@ -129,13 +109,7 @@ namespace BWCConfig.Tests
         /// </summary>
         static WAPCtrl NewCtrl()
         {
-            string ram = Path.Combine(Path.GetTempPath(), "BESDatabaseTests", Guid.NewGuid().ToString("N"), "BWR0001");
-            Directory.CreateDirectory(Path.Combine(ram, "EXPORT"));
-            StealthApplication.GetDataContainer().RamFolder = ram;
-            WAPCtrl ctrl = new WAPCtrl();
-            ctrl.InitializeCounter = 1;
-            WAPConfig.BasicInfo unused;
-            ctrl.GetBasicInfo(out unused);
+            WAPCtrl ctrl = TestSupport.EmptyCtrl();
             ctrl.InitializeCounter = 0;
 
             string defs = "";
@@ -143,20 +117,20 @@ namespace BWCConfig.Tests
             {
                 defs += "<FieldDefinition id=\"" + i + "\"><FieldName>Name" + i + "</FieldName><FieldState>UNSPECIFIED</FieldState><FieldDefault>Def" + i + "</FieldDefault></FieldDefinition>";
             }
-            ctrl.systemSettingsConfig = FromXml<SystemSettingsConfig>("<SystemSettings><CameraID>CAM01</CameraID><TimeAdjustMethod>GPS</TimeAdjustMethod>" + defs + "</SystemSettings>"
+            ctrl.systemSettingsConfig = TestSupport.FromXml<SystemSettingsConfig>("<SystemSettings><CameraID>CAM01</CameraID><TimeAdjustMethod>GPS</TimeAdjustMethod>" + defs + "</SystemSettings>"
                 + "<DeviceSettings><GPS sw=\"OFF\"><G-Period>5</G-Period></GPS></DeviceSettings><DeviceInformation><S-Unit>MPH</S-Unit></DeviceInformation>");
-            ctrl.timeSettingsConfig = FromXml<TimeSettingsConfig>(
+            ctrl.timeSettingsConfig = TestSupport.FromXml<TimeSettingsConfig>(
                 "<TimeSettings><TimeZone><ShortName>Pacific DST</ShortName><LongName>Pacific Daylight Saving Time</LongName><Rule>STD+08:00:00</Rule></TimeZone>"
                 + "<Style>YYYY-MM-DD hh:mm:ss</Style></TimeSettings>");
-            ctrl.deviceSettingsConfig = FromXml<DeviceSettingsConfig>("<DeviceSettings><Bluetooth sw=\"OFF\"><DeviceName>BWC</DeviceName></Bluetooth></DeviceSettings>");
-            ctrl.uems2SettingsConfig = FromXml<UEMS2Config>("<UpdateTimingSettings><AutomaticUpdate><Firmware>OFF</Firmware><Configuration>ON</Configuration></AutomaticUpdate></UpdateTimingSettings>");
-            ctrl.serverSettingsConfig = FromXml<ServerSettingsConfig>("<ServerSettings><NTP><IP resolver=\"OFF\">127.0.0.1</IP></NTP></ServerSettings>");
-            ctrl.networkSettingsConfig = FromXml<NetworkSettingsConfig>("<NetworkSettings><WlanModeSwitch ST2=\"ENABLE\" ST3=\"DISABLE\" /></NetworkSettings>");
-            ctrl.loginInfoConfig = FromXml<LoginInfoConfig>(
+            ctrl.deviceSettingsConfig = TestSupport.FromXml<DeviceSettingsConfig>("<DeviceSettings><Bluetooth sw=\"OFF\"><DeviceName>BWC</DeviceName></Bluetooth></DeviceSettings>");
+            ctrl.uems2SettingsConfig = TestSupport.FromXml<UEMS2Config>("<UpdateTimingSettings><AutomaticUpdate><Firmware>OFF</Firmware><Configuration>ON</Configuration></AutomaticUpdate></UpdateTimingSettings>");
+            ctrl.serverSettingsConfig = TestSupport.FromXml<ServerSettingsConfig>("<ServerSettings><NTP><IP resolver=\"OFF\">127.0.0.1</IP></NTP></ServerSettings>");
+            ctrl.networkSettingsConfig = TestSupport.FromXml<NetworkSettingsConfig>("<NetworkSettings><WlanModeSwitch ST2=\"ENABLE\" ST3=\"DISABLE\" /></NetworkSettings>");
+            ctrl.loginInfoConfig = TestSupport.FromXml<LoginInfoConfig>(
                 "<LoginInfo><Login ts=\"\"><Officers><Officer id=\"1\"><First>Ann</First><Middle>B</Middle><Last>Carter</Last><O-ID>officer1</O-ID></Officer></Officers>"
                 + "<Field id=\"1\">f1</Field><Field id=\"2\">f2</Field><Field id=\"3\">f3</Field><Field id=\"4\">f4</Field><Field id=\"5\">CAR7</Field>"
                 + "<Officer-Password>Pass1234</Officer-Password><ClearPairedSmartphone>0</ClearPairedSmartphone></Login></LoginInfo>");
-            ctrl.basicInformationConfig = FromXml<BasicInformationConfig>(
+            ctrl.basicInformationConfig = TestSupport.FromXml<BasicInformationConfig>(
                 "<BasicInformation><ModelName>WV-TW370</ModelName><SerialNumber>SN0001</SerialNumber><Version>2034.01</Version><BatteryStatus>80</BatteryStatus>"
                 + "<SDCard><TotalCapacity>31326560</TotalCapacity><FreeSpace>1000</FreeSpace><SDStatus>2</SDStatus></SDCard><NumberOfItem>12</NumberOfItem>"
                 + "<Wireless-LAN><MAC>" + CameraMAC + "</MAC></Wireless-LAN></BasicInformation>");

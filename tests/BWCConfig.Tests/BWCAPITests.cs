@@ -24,12 +24,6 @@ namespace BWCConfig.Tests
         string previousRamFolder;
         string previousSdFolder;
 
-        static BWCAPITests()
-        {
-            // As Program.Main does: AppLogger needs the program's log4net section.
-            log4net.Config.XmlConfigurator.Configure(new FileInfo(typeof(WAPCtrl).Assembly.Location + ".config"));
-        }
-
         public BWCAPITests()
         {
             string name = "T" + Guid.NewGuid().ToString("N").Substring(0, 8);

@@ -7,10 +7,6 @@ using System.Threading;
 using System.Windows.Forms;
 using Lorvolin.PRIVATRA.ICV.BWCConfig;
 using Lorvolin.PRIVATRA.ICV.BWCSDK3;
-using log4net;
-using log4net.Appender;
-using log4net.Layout;
-using log4net.Repository.Hierarchy;
 using Xunit;
 
 namespace BWCConfig.Tests
@@ -29,20 +25,6 @@ namespace BWCConfig.Tests
 
         public ListMountPositionTests()
         {
-            // AppLogger writes through a FileAppender named LogAppender on log4net's root, which
-            // the test host has no configuration for.
-            Hierarchy hierarchy = (Hierarchy)LogManager.GetRepository(typeof(WAPDataContainer).Assembly);
-            if (hierarchy.Root.GetAppender("LogAppender") == null)
-            {
-                FileAppender appender = new FileAppender();
-                appender.Name = "LogAppender";
-                appender.File = Path.Combine(Path.GetTempPath(), "BWCConfig.Tests.log");
-                appender.Layout = new PatternLayout("%date %message%newline");
-                appender.ActivateOptions();
-                hierarchy.Root.AddAppender(appender);
-                hierarchy.Configured = true;
-            }
-
             cameraFolder = Path.Combine(root, "Debug", "CAM01");
             ramFolder = Path.Combine(cameraFolder, "BWR12345678");
             Directory.CreateDirectory(Path.Combine(root, "Debug"));

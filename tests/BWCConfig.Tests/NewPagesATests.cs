@@ -15,28 +15,6 @@ namespace BWCConfig.Tests
     [Collection("WinForms")]
     public class NewPagesATests
     {
-        static NewPagesATests()
-        {
-            // The program gets its logger from App.config; this host has none, so the root
-            // FileAppender "LogAppender" that AppLogger looks for (when a write of an encrypted
-            // file fails) is set up here.
-            log4net.Repository.Hierarchy.Hierarchy hierarchy = (log4net.Repository.Hierarchy.Hierarchy)log4net.LogManager.GetRepository();
-            if (hierarchy.Root.GetAppender("LogAppender") == null)
-            {
-                log4net.Appender.FileAppender appender = new log4net.Appender.FileAppender();
-                appender.Name = "LogAppender";
-                appender.File = Path.Combine(Path.GetTempPath(), "NewPagesATests.log");
-                appender.Layout = new log4net.Layout.PatternLayout("%message%newline");
-                appender.ActivateOptions();
-                hierarchy.Root.AddAppender(appender);
-                hierarchy.Configured = true;
-            }
-        }
-
-        static T FromXml<T>(string xml)
-        {
-            return (T)new XmlSerializer(typeof(T)).Deserialize(new StringReader("<WCAM>" + xml + "</WCAM>"));
-        }
 
         /// <summary>
         /// Runs Initialize once on an empty camera folder (which gives WAPCtrl its serializer), then
@@ -44,32 +22,26 @@ namespace BWCConfig.Tests
         /// </summary>
         static WAPCtrl NewCtrl()
         {
-            string ram = Path.Combine(Path.GetTempPath(), "NewPagesATests", Guid.NewGuid().ToString("N"), "BWR0001");
-            Directory.CreateDirectory(Path.Combine(ram, "EXPORT"));
-            StealthApplication.GetDataContainer().RamFolder = ram;
-            WAPCtrl ctrl = new WAPCtrl();
-            ctrl.InitializeCounter = 1;
-            WAPConfig.BasicInfo unused;
-            ctrl.GetBasicInfo(out unused);
+            WAPCtrl ctrl = TestSupport.EmptyCtrl();
 
             string defs = "";
             for (int i = 1; i <= 5; i++)
             {
                 defs += "<FieldDefinition id=\"" + i + "\"><FieldName>Name" + i + "</FieldName><FieldState>UNSPECIFIED</FieldState><FieldDefault>Def" + i + "</FieldDefault></FieldDefinition>";
             }
-            ctrl.systemSettingsConfig = FromXml<SystemSettingsConfig>("<SystemSettings>" + defs + "</SystemSettings>");
-            ctrl.loginInfoConfig = FromXml<LoginInfoConfig>(
+            ctrl.systemSettingsConfig = TestSupport.FromXml<SystemSettingsConfig>("<SystemSettings>" + defs + "</SystemSettings>");
+            ctrl.loginInfoConfig = TestSupport.FromXml<LoginInfoConfig>(
                 "<LoginInfo><Login ts=\"\"><Officers><Officer id=\"1\"><First>Ann</First><Middle>B</Middle><Last>Carter</Last><O-ID>officer1</O-ID></Officer></Officers>"
                 + "<Field id=\"1\">f1</Field><Field id=\"2\">f2</Field><Field id=\"3\">f3</Field><Field id=\"4\">f4</Field><Field id=\"5\">CAR7</Field>"
                 + "<Officer-Password>Pass1234</Officer-Password></Login></LoginInfo>");
-            ctrl.wirelessSettingsConfig = FromXml<WirelessSettingsConfig>(
+            ctrl.wirelessSettingsConfig = TestSupport.FromXml<WirelessSettingsConfig>(
                 "<WirelessSettings><Station1><Link2VPU><SSID>VPU-[#VEHICLEID]</SSID><Key>key-[#VEHICLEID]</Key></Link2VPU>"
                 + "<AP-Conf id=\"1\" sw=\"ON\"><SSID>VPU-CAR7</SSID><Key>key-CAR7</Key></AP-Conf></Station1></WirelessSettings>");
-            ctrl.basicInformationConfig = FromXml<BasicInformationConfig>(
+            ctrl.basicInformationConfig = TestSupport.FromXml<BasicInformationConfig>(
                 "<BasicInformation><ModelName>WV-TW370</ModelName><SerialNumber>SN0001</SerialNumber><Version>2034.01</Version><BatteryStatus>80</BatteryStatus>"
                 + "<SDCard><TotalCapacity>31326560</TotalCapacity><FreeSpace>1000</FreeSpace><SDStatus>2</SDStatus></SDCard><NumberOfItem>12</NumberOfItem>"
                 + "<Wireless-LAN><MAC>00:11:22:33:44:55</MAC></Wireless-LAN></BasicInformation>");
-            ctrl.networkSettingsConfig = FromXml<NetworkSettingsConfig>("<NetworkSettings><WlanModeSwitch ST2=\"DISABLE\" ST3=\"ENABLE\" /></NetworkSettings>");
+            ctrl.networkSettingsConfig = TestSupport.FromXml<NetworkSettingsConfig>("<NetworkSettings><WlanModeSwitch ST2=\"DISABLE\" ST3=\"ENABLE\" /></NetworkSettings>");
             return ctrl;
         }
 

@@ -17,17 +17,6 @@ namespace BWCConfig.Tests
     [Collection("WinForms")]
     public class NewPagesBTests
     {
-        static NewPagesBTests()
-        {
-            // AppLogger (used where a write fails, as for the encrypted files here) needs the
-            // program's log4net section, which the test host does not read by itself.
-            log4net.Config.XmlConfigurator.Configure(new FileInfo(typeof(frmMain).Assembly.Location + ".config"));
-        }
-
-        static T FromXml<T>(string xml)
-        {
-            return (T)new XmlSerializer(typeof(T)).Deserialize(new StringReader("<WCAM>" + xml + "</WCAM>"));
-        }
 
         /// <summary>
         /// Runs Initialize once on an empty camera folder (which gives WAPCtrl its serializer),
@@ -35,14 +24,8 @@ namespace BWCConfig.Tests
         /// </summary>
         static WAPCtrl NewCtrl()
         {
-            string ram = Path.Combine(Path.GetTempPath(), "NewPagesBTests", Guid.NewGuid().ToString("N"), "BWR0001");
-            Directory.CreateDirectory(Path.Combine(ram, "EXPORT"));
-            StealthApplication.GetDataContainer().RamFolder = ram;
-            WAPCtrl ctrl = new WAPCtrl();
-            ctrl.InitializeCounter = 1;
-            WAPConfig.BasicInfo unused;
-            ctrl.GetBasicInfo(out unused);
-            ctrl.basicInformationConfig = FromXml<BasicInformationConfig>("<BasicInformation><SerialNumber>SN0001</SerialNumber><Version>2034.01</Version></BasicInformation>");
+            WAPCtrl ctrl = TestSupport.EmptyCtrl();
+            ctrl.basicInformationConfig = TestSupport.FromXml<BasicInformationConfig>("<BasicInformation><SerialNumber>SN0001</SerialNumber><Version>2034.01</Version></BasicInformation>");
             return ctrl;
         }
 
@@ -68,16 +51,16 @@ namespace BWCConfig.Tests
         static WAPCtrl NewDeviceCtrl()
         {
             WAPCtrl ctrl = NewCtrl();
-            ctrl.systemSettingsConfig = FromXml<SystemSettingsConfig>(
+            ctrl.systemSettingsConfig = TestSupport.FromXml<SystemSettingsConfig>(
                 "<SystemSettings><CameraID>CAM01</CameraID><TimeAdjustMethod>GPS</TimeAdjustMethod></SystemSettings>"
                 + "<DeviceSettings><GPS sw=\"OFF\"><G-Period>5</G-Period></GPS></DeviceSettings><DeviceInformation><S-Unit>MPH</S-Unit></DeviceInformation>");
-            ctrl.timeSettingsConfig = FromXml<TimeSettingsConfig>(
+            ctrl.timeSettingsConfig = TestSupport.FromXml<TimeSettingsConfig>(
                 "<TimeSettings><TimeZone><ShortName>Pacific DST</ShortName><LongName>Pacific Daylight Saving Time</LongName><Rule>STD+08:00:00</Rule></TimeZone>"
                 + "<Style>YYYY-MM-DD hh:mm:ss</Style></TimeSettings>");
-            ctrl.serverSettingsConfig = FromXml<ServerSettingsConfig>("<ServerSettings><NTP><IP resolver=\"OFF\">192.168.0.1</IP></NTP></ServerSettings>");
-            ctrl.deviceSettingsConfig = FromXml<DeviceSettingsConfig>("<DeviceSettings><Bluetooth sw=\"OFF\"><DeviceName>BWC</DeviceName></Bluetooth></DeviceSettings>");
-            ctrl.loginInfoConfig = FromXml<LoginInfoConfig>("<LoginInfo><Login ts=\"\"><ClearPairedSmartphone>0</ClearPairedSmartphone></Login></LoginInfo>");
-            ctrl.uems2SettingsConfig = FromXml<UEMS2Config>("<UpdateTimingSettings><AutomaticUpdate><Firmware>OFF</Firmware><Configuration>ON</Configuration></AutomaticUpdate></UpdateTimingSettings>");
+            ctrl.serverSettingsConfig = TestSupport.FromXml<ServerSettingsConfig>("<ServerSettings><NTP><IP resolver=\"OFF\">192.168.0.1</IP></NTP></ServerSettings>");
+            ctrl.deviceSettingsConfig = TestSupport.FromXml<DeviceSettingsConfig>("<DeviceSettings><Bluetooth sw=\"OFF\"><DeviceName>BWC</DeviceName></Bluetooth></DeviceSettings>");
+            ctrl.loginInfoConfig = TestSupport.FromXml<LoginInfoConfig>("<LoginInfo><Login ts=\"\"><ClearPairedSmartphone>0</ClearPairedSmartphone></Login></LoginInfo>");
+            ctrl.uems2SettingsConfig = TestSupport.FromXml<UEMS2Config>("<UpdateTimingSettings><AutomaticUpdate><Firmware>OFF</Firmware><Configuration>ON</Configuration></AutomaticUpdate></UpdateTimingSettings>");
             return ctrl;
         }
 
@@ -100,10 +83,10 @@ namespace BWCConfig.Tests
                     + "<Streaming_Aspect_Std sw=\"OFF\" id=\"" + id + "\" resolution=\"320x240\" bps=\"512\" fps=\"15\" audio-bps=\"0\" VideoEncoding=\"0\" />"
                     + "<OSD id=\"" + id + "\" date=\"ON\" OptionOSD=\"OFF\"><OptionOSD id=\"1\" item=\"OFF\" len=\"0\" /><OptionOSD id=\"2\" item=\"OFF\" len=\"0\" /><Separator mark=\"\" /></OSD>";
             }
-            ctrl.streamSettingsConfig = FromXml<StreamSettingsConfig>("<StreamSettings>" + xml + "</StreamSettings>");
-            ctrl.cameraSettingsConfig = FromXml<CameraSettingsConfig>("<CameraSettings><CH id=\"1\"><FOV>MAX</FOV></CH><CH id=\"2\"><FOV>120</FOV></CH></CameraSettings>");
-            ctrl.recordingSettingsConfig = FromXml<RecordingSettingsConfig>("<RecordingSettings><PreRec video=\"180\" audio=\"0\" /></RecordingSettings>");
-            ctrl.networkSettingsConfig = FromXml<NetworkSettingsConfig>("<NetworkSettings><WlanModeSwitch ST2=\"ENABLE\" ST3=\"DISABLE\" /></NetworkSettings>");
+            ctrl.streamSettingsConfig = TestSupport.FromXml<StreamSettingsConfig>("<StreamSettings>" + xml + "</StreamSettings>");
+            ctrl.cameraSettingsConfig = TestSupport.FromXml<CameraSettingsConfig>("<CameraSettings><CH id=\"1\"><FOV>MAX</FOV></CH><CH id=\"2\"><FOV>120</FOV></CH></CameraSettings>");
+            ctrl.recordingSettingsConfig = TestSupport.FromXml<RecordingSettingsConfig>("<RecordingSettings><PreRec video=\"180\" audio=\"0\" /></RecordingSettings>");
+            ctrl.networkSettingsConfig = TestSupport.FromXml<NetworkSettingsConfig>("<NetworkSettings><WlanModeSwitch ST2=\"ENABLE\" ST3=\"DISABLE\" /></NetworkSettings>");
             return ctrl;
         }
 

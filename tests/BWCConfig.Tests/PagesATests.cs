@@ -15,28 +15,6 @@ namespace BWCConfig.Tests
     [Collection("WinForms")]
     public class PagesATests
     {
-        static PagesATests()
-        {
-            // The program gets its logger from App.config; this host has none, so the root
-            // FileAppender "LogAppender" that AppLogger looks for (when a write of an encrypted
-            // file fails) is set up here.
-            log4net.Repository.Hierarchy.Hierarchy hierarchy = (log4net.Repository.Hierarchy.Hierarchy)log4net.LogManager.GetRepository();
-            if (hierarchy.Root.GetAppender("LogAppender") == null)
-            {
-                log4net.Appender.FileAppender appender = new log4net.Appender.FileAppender();
-                appender.Name = "LogAppender";
-                appender.File = Path.Combine(Path.GetTempPath(), "PagesATests.log");
-                appender.Layout = new log4net.Layout.PatternLayout("%message%newline");
-                appender.ActivateOptions();
-                hierarchy.Root.AddAppender(appender);
-                hierarchy.Configured = true;
-            }
-        }
-
-        static T FromXml<T>(string xml)
-        {
-            return (T)new XmlSerializer(typeof(T)).Deserialize(new StringReader("<WCAM>" + xml + "</WCAM>"));
-        }
 
         /// <summary>
         /// Runs Initialize once on an empty camera folder (which gives WAPCtrl its serializer), then
@@ -44,27 +22,21 @@ namespace BWCConfig.Tests
         /// </summary>
         static WAPCtrl NewCtrl()
         {
-            string ram = Path.Combine(Path.GetTempPath(), "PagesATests", Guid.NewGuid().ToString("N"), "BWR0001");
-            Directory.CreateDirectory(Path.Combine(ram, "EXPORT"));
-            StealthApplication.GetDataContainer().RamFolder = ram;
-            WAPCtrl ctrl = new WAPCtrl();
-            ctrl.InitializeCounter = 1;
-            WAPConfig.AdministratorInfo unused;
-            ctrl.GetAdministratorInfo(out unused);
+            WAPCtrl ctrl = TestSupport.EmptyCtrl();
 
-            ctrl.basicInformationConfig = FromXml<BasicInformationConfig>("<BasicInformation><SerialNumber>0001</SerialNumber><Version>2034.01</Version></BasicInformation>");
-            ctrl.systemSettingsConfig = FromXml<SystemSettingsConfig>("<SystemSettings><CameraID>CAM1</CameraID></SystemSettings>");
-            ctrl.recordingSettingsConfig = FromXml<RecordingSettingsConfig>("");
-            ctrl.loginInfoAdminConfig = FromXml<LoginInfoAdminConfig>(
+            ctrl.basicInformationConfig = TestSupport.FromXml<BasicInformationConfig>("<BasicInformation><SerialNumber>0001</SerialNumber><Version>2034.01</Version></BasicInformation>");
+            ctrl.systemSettingsConfig = TestSupport.FromXml<SystemSettingsConfig>("<SystemSettings><CameraID>CAM1</CameraID></SystemSettings>");
+            ctrl.recordingSettingsConfig = TestSupport.FromXml<RecordingSettingsConfig>("");
+            ctrl.loginInfoAdminConfig = TestSupport.FromXml<LoginInfoAdminConfig>(
                 "<LoginInfo><Login><Administrator><Admin><O-ID>admin</O-ID></Admin></Administrator><Admin-Password>Pass1234</Admin-Password>"
                 + "<BE-ID>olduser</BE-ID><BE-Password>Oldpass12</BE-Password><BE-AuthMode>OFF</BE-AuthMode></Login></LoginInfo>");
-            ctrl.cameraSettingsConfig = FromXml<CameraSettingsConfig>(
+            ctrl.cameraSettingsConfig = TestSupport.FromXml<CameraSettingsConfig>(
                 "<CameraSettings><CH id=\"1\"><AGC>LOW</AGC><BlackStretch>OFF</BlackStretch><DayNight>OFF</DayNight><Sharpness>5</Sharpness><Brightness>5</Brightness><ImageStabilization>ON</ImageStabilization></CH>"
                 + "<CH id=\"2\"><AGC>LOW</AGC></CH></CameraSettings>");
-            ctrl.networkSettingsConfig = FromXml<NetworkSettingsConfig>(
+            ctrl.networkSettingsConfig = TestSupport.FromXml<NetworkSettingsConfig>(
                 "<NetworkSettings><WlanModeSwitch AP=\"ENABLE\" default=\"AP\" /><AP-LAN mode=\"STATIC\"><DHCP selected=\"1\"><Addr id=\"1\" /><Addr id=\"2\" /><Addr id=\"3\" /><Addr id=\"4\" /></DHCP>"
                 + "<Static><Addr><IP>192.168.0.1</IP><Mask>255.255.255.0</Mask><GW>192.168.0.254</GW></Addr></Static></AP-LAN></NetworkSettings>");
-            ctrl.wirelessSettingsConfig = FromXml<WirelessSettingsConfig>(
+            ctrl.wirelessSettingsConfig = TestSupport.FromXml<WirelessSettingsConfig>(
                 "<WirelessSettings><AP sw=\"ON\"><Protocol>WPA2</Protocol><SSID>bwc</SSID><PSK>key12345</PSK><Band>1</Band>"
                 + "<ChanList24 ch1=\"ON\" ch2=\"ON\" ch3=\"ON\" ch4=\"ON\" ch5=\"ON\" ch6=\"ON\" ch7=\"ON\" ch8=\"ON\" ch9=\"ON\" ch10=\"ON\" ch11=\"ON\" />"
                 + "<ChanList50 ch149=\"ON\" ch153=\"ON\" ch157=\"OFF\" ch161=\"ON\" ch165=\"ON\" /><BroadcastSSID>1</BroadcastSSID></AP></WirelessSettings>");

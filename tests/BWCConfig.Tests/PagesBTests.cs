@@ -18,45 +18,21 @@ namespace BWCConfig.Tests
     [Collection("WinForms")]
     public class PagesBTests
     {
-        static PagesBTests()
-        {
-            // AppLogger logs through the root appender "LogAppender" that the program's App.config
-            // declares; the test host has no such file, so the same appender is set up here.
-            var repository = log4net.LogManager.GetRepository(typeof(WAPCtrl).Assembly);
-            if (((log4net.Repository.Hierarchy.Hierarchy)repository).Root.GetAppender("LogAppender") == null)
-            {
-                System.Xml.XmlDocument config = new System.Xml.XmlDocument();
-                config.LoadXml("<log4net><appender name=\"LogAppender\" type=\"log4net.Appender.FileAppender\"><file value=\"" + Path.Combine(Path.GetTempPath(), "PagesBTests.log") + "\" /><layout type=\"log4net.Layout.SimpleLayout\" /></appender><root><level value=\"ALL\" /><appender-ref ref=\"LogAppender\" /></root></log4net>");
-                log4net.Config.XmlConfigurator.Configure(repository, config.DocumentElement);
-            }
-        }
-
-        private static T Xml<T>(string body)
-        {
-            return (T)new XmlSerializer(typeof(T)).Deserialize(new StringReader("<WCAM>" + body + "</WCAM>"));
-        }
 
         private static WAPCtrl Ctrl()
         {
             // A RAM folder without settings files: the one Initialize creates the serializer and
             // loads nothing; the objects are then filled here and kept.
-            string ram = Path.Combine(Path.GetTempPath(), "PagesBTests", Guid.NewGuid().ToString("N"), "BWRBC000123");
-            Directory.CreateDirectory(Path.Combine(ram, "EXPORT"));
-            Directory.CreateDirectory(Path.Combine(ram, "IMPORT"));
-            StealthApplication.GetDataContainer().RamFolder = ram;
-            WAPCtrl ctrl = new WAPCtrl();
-            ctrl.InitializeCounter = 1;
-            WAPConfig.RecordingInfo none;
-            ctrl.GetRecordingInfo(out none);
+            WAPCtrl ctrl = TestSupport.EmptyCtrl("BWRBC000123");
 
-            ctrl.basicInformationConfig = Xml<BasicInformationConfig>("<BasicInformation><SerialNumber>BC000123</SerialNumber><Version>2040E0123</Version></BasicInformation>");
-            ctrl.loginInfoConfig = Xml<LoginInfoConfig>("<LoginInfo><Login ts=\"\"><Field id=\"5\">CAR7</Field></Login></LoginInfo>");
-            ctrl.systemSettingsConfig = Xml<SystemSettingsConfig>("<SystemSettings><CameraID>BC000123</CameraID><Indicator led=\"ON\" vibrator=\"OFF\" beep=\"\" default=\"LAST\"><VibratorIntervalWhileRecording>10</VibratorIntervalWhileRecording><IndicatorBrightness>LAST</IndicatorBrightness></Indicator></SystemSettings>");
-            ctrl.recordingSettingsConfig = Xml<RecordingSettingsConfig>("<RecordingSettings><RecordingMode>Event</RecordingMode><RecContinueTime>CONTINUE</RecContinueTime><PreRec video=\"10\" audio=\"0\" /><PostRec video=\"0\" audio=\"0\" /><RecPressingTime button=\"ENABLE\" start=\"1\" stop=\"2\" /><RecButtonAutoDisable sw=\"OFF\" /><Classify default=\"\"><ClassifySwitch id=\"1\">A</ClassifySwitch><ClassifySwitch id=\"2\">B</ClassifySwitch><ClassifySwitch id=\"3\">C</ClassifySwitch></Classify><Mute button=\"ENABLE\" default=\"OFF\" /><StartRecording><PowerDisconnection>OFF</PowerDisconnection><SimulRec>CTB</SimulRec></StartRecording><AudioGain>MID</AudioGain><NoiseFilter><AudioWindFilter Cut-off-Frequency=\"300\">OFF</AudioWindFilter></NoiseFilter></RecordingSettings>");
-            ctrl.streamSettingsConfig = Xml<StreamSettingsConfig>("<StreamSettings><Aspect id=\"0\">0</Aspect><Recording id=\"0\" resolution=\"1280x720\" bps=\"6144\" fps=\"30\" audio-bps=\"128\" VideoEncoding=\"0\" FileFormat=\"0\" /><Proxy sw=\"OFF\" id=\"0\" resolution=\"\" bps=\"0\" fps=\"0\" audio-bps=\"0\" VideoEncoding=\"0\" FileFormat=\"0\" /></StreamSettings>");
-            ctrl.networkSettingsConfig = Xml<NetworkSettingsConfig>("<NetworkSettings><WlanModeSwitch ST3=\"DISABLE\" ST2=\"ENABLE\" ST1=\"ENABLE\" AP=\"ENABLE\" OFF=\"ENABLE\" default=\"LAST\" /><Wireless-LAN id=\"1\" mode=\"STATIC\"><Static><Addr><IP>192.168.0.10</IP><Mask>255.255.255.0</Mask><GW>192.168.0.1</GW></Addr></Static></Wireless-LAN></NetworkSettings>");
-            ctrl.wirelessSettingsConfig = Xml<WirelessSettingsConfig>("<WirelessSettings><Station1 priority=\"ORDER\"><Link2VPU><SSID /><Key /></Link2VPU><AP-Conf id=\"1\" sw=\"ON\"><Security>WPA2</Security><SSID>VPU</SSID><Key>secret12</Key><Index>1</Index></AP-Conf></Station1></WirelessSettings>");
-            ctrl.deviceSettingsConfig = Xml<DeviceSettingsConfig>("<DeviceSettings><ConfigurableButton><B-1>Classify1</B-1><B-2>Classify2</B-2><B-3>Classify3</B-3><B-4>LEDBrightness</B-4><B-5>Snapshot</B-5></ConfigurableButton><Bluetooth sw=\"OFF\"><DeviceName /></Bluetooth><Battery><LEDWarningLevel_LED1 green=\"85\" /><LEDWarningLevel_LED2 green=\"30\" /><LEDWarningLevel_LED3 green=\"15\" orange=\"5\" /><PowerSavingMode sw=\"OFF\" ledtime=\"10\" /></Battery></DeviceSettings><SystemSettings><VPUIntegration><ConnectionRoute>1</ConnectionRoute></VPUIntegration></SystemSettings>");
+            ctrl.basicInformationConfig = TestSupport.FromXml<BasicInformationConfig>("<BasicInformation><SerialNumber>BC000123</SerialNumber><Version>2040E0123</Version></BasicInformation>");
+            ctrl.loginInfoConfig = TestSupport.FromXml<LoginInfoConfig>("<LoginInfo><Login ts=\"\"><Field id=\"5\">CAR7</Field></Login></LoginInfo>");
+            ctrl.systemSettingsConfig = TestSupport.FromXml<SystemSettingsConfig>("<SystemSettings><CameraID>BC000123</CameraID><Indicator led=\"ON\" vibrator=\"OFF\" beep=\"\" default=\"LAST\"><VibratorIntervalWhileRecording>10</VibratorIntervalWhileRecording><IndicatorBrightness>LAST</IndicatorBrightness></Indicator></SystemSettings>");
+            ctrl.recordingSettingsConfig = TestSupport.FromXml<RecordingSettingsConfig>("<RecordingSettings><RecordingMode>Event</RecordingMode><RecContinueTime>CONTINUE</RecContinueTime><PreRec video=\"10\" audio=\"0\" /><PostRec video=\"0\" audio=\"0\" /><RecPressingTime button=\"ENABLE\" start=\"1\" stop=\"2\" /><RecButtonAutoDisable sw=\"OFF\" /><Classify default=\"\"><ClassifySwitch id=\"1\">A</ClassifySwitch><ClassifySwitch id=\"2\">B</ClassifySwitch><ClassifySwitch id=\"3\">C</ClassifySwitch></Classify><Mute button=\"ENABLE\" default=\"OFF\" /><StartRecording><PowerDisconnection>OFF</PowerDisconnection><SimulRec>CTB</SimulRec></StartRecording><AudioGain>MID</AudioGain><NoiseFilter><AudioWindFilter Cut-off-Frequency=\"300\">OFF</AudioWindFilter></NoiseFilter></RecordingSettings>");
+            ctrl.streamSettingsConfig = TestSupport.FromXml<StreamSettingsConfig>("<StreamSettings><Aspect id=\"0\">0</Aspect><Recording id=\"0\" resolution=\"1280x720\" bps=\"6144\" fps=\"30\" audio-bps=\"128\" VideoEncoding=\"0\" FileFormat=\"0\" /><Proxy sw=\"OFF\" id=\"0\" resolution=\"\" bps=\"0\" fps=\"0\" audio-bps=\"0\" VideoEncoding=\"0\" FileFormat=\"0\" /></StreamSettings>");
+            ctrl.networkSettingsConfig = TestSupport.FromXml<NetworkSettingsConfig>("<NetworkSettings><WlanModeSwitch ST3=\"DISABLE\" ST2=\"ENABLE\" ST1=\"ENABLE\" AP=\"ENABLE\" OFF=\"ENABLE\" default=\"LAST\" /><Wireless-LAN id=\"1\" mode=\"STATIC\"><Static><Addr><IP>192.168.0.10</IP><Mask>255.255.255.0</Mask><GW>192.168.0.1</GW></Addr></Static></Wireless-LAN></NetworkSettings>");
+            ctrl.wirelessSettingsConfig = TestSupport.FromXml<WirelessSettingsConfig>("<WirelessSettings><Station1 priority=\"ORDER\"><Link2VPU><SSID /><Key /></Link2VPU><AP-Conf id=\"1\" sw=\"ON\"><Security>WPA2</Security><SSID>VPU</SSID><Key>secret12</Key><Index>1</Index></AP-Conf></Station1></WirelessSettings>");
+            ctrl.deviceSettingsConfig = TestSupport.FromXml<DeviceSettingsConfig>("<DeviceSettings><ConfigurableButton><B-1>Classify1</B-1><B-2>Classify2</B-2><B-3>Classify3</B-3><B-4>LEDBrightness</B-4><B-5>Snapshot</B-5></ConfigurableButton><Bluetooth sw=\"OFF\"><DeviceName /></Bluetooth><Battery><LEDWarningLevel_LED1 green=\"85\" /><LEDWarningLevel_LED2 green=\"30\" /><LEDWarningLevel_LED3 green=\"15\" orange=\"5\" /><PowerSavingMode sw=\"OFF\" ledtime=\"10\" /></Battery></DeviceSettings><SystemSettings><VPUIntegration><ConnectionRoute>1</ConnectionRoute></VPUIntegration></SystemSettings>");
             ctrl.InitializeCounter = 0;
             return ctrl;
         }

@@ -2,32 +2,12 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using Lorvolin.PRIVATRA.ICV.BWCConfig;
 using Lorvolin.PRIVATRA.ICV.SDK3;
 using Xunit;
 
-namespace System.Runtime.CompilerServices
-{
-    [AttributeUsage(AttributeTargets.Method)]
-    internal sealed class ModuleInitializerAttribute : Attribute { }
-}
-
 namespace BWCConfig.Tests
 {
-    internal static class TestLog
-    {
-        // AppLogger needs log4net's root FileAppender "LogAppender" at its first call; the
-        // program reads it from BWCConfig.exe.config at the start of Main and logs its start, the
-        // tests do the same before any test runs (so no test meets a configuration in the making).
-        [ModuleInitializer]
-        internal static void Configure()
-        {
-            log4net.Config.XmlConfigurator.Configure(new FileInfo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BWCConfig.exe.config")));
-            Lorvolin.PRIVATRA.ICV.APFW.AppLogger.Debug("  ==== Start BWCConfig.Tests ====  ");
-        }
-    }
-
     [Collection("WinForms")]
     public class ProgramTests
     {
