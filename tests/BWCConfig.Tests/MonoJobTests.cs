@@ -5,7 +5,6 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using System.Xml.Serialization;
 using CameraStub;
 using Lorvolin.PRIVATRA.ICV.BWCConfig;
 using Lorvolin.PRIVATRA.ICV.BWCSDK3;
@@ -27,22 +26,6 @@ namespace BWCConfig.Tests
         private readonly frmMain main;
         private readonly WAPCtrl ctrl;
         private readonly System.Windows.Forms.Timer answerer = new System.Windows.Forms.Timer();
-
-        static MonoJobTests()
-        {
-            // AppLogger needs the root FileAppender "LogAppender" of the program's App.config.
-            log4net.Repository.Hierarchy.Hierarchy hierarchy = (log4net.Repository.Hierarchy.Hierarchy)log4net.LogManager.GetRepository(typeof(WAPCtrl).Assembly);
-            if (hierarchy.Root.GetAppender("LogAppender") == null)
-            {
-                log4net.Appender.FileAppender appender = new log4net.Appender.FileAppender();
-                appender.Name = "LogAppender";
-                appender.File = Path.Combine(Path.GetTempPath(), "MonoJobTests.log");
-                appender.Layout = new log4net.Layout.PatternLayout("%message%newline");
-                appender.ActivateOptions();
-                hierarchy.Root.AddAppender(appender);
-                hierarchy.Configured = true;
-            }
-        }
 
         public MonoJobTests()
         {
@@ -66,15 +49,14 @@ namespace BWCConfig.Tests
             }
 
             main = new frmMain("admin", true, false, false);
-            // The stand-in's camera settings hold one channel; the Camera page sets both.
             ctrl = (WAPCtrl)typeof(frmMain).GetField("ctrl", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
             // One more load gives the serializer back its temporary folder, which frmMain's
             // start-up cleanup removed; then the objects are kept.
             ctrl.InitializeCounter = 1;
             WAPConfig.CameraInfo loaded;
             ctrl.GetCameraInfo(out loaded);
-            ctrl.cameraSettingsConfig = (CameraSettingsConfig)new XmlSerializer(typeof(CameraSettingsConfig)).Deserialize(
-                new StringReader("<WCAM><CameraSettings><CH id=\"1\" /><CH id=\"2\" /></CameraSettings></WCAM>"));
+            // The stand-in's camera settings hold one channel; the Camera page sets both.
+            ctrl.cameraSettingsConfig = TestSupport.FromXml<CameraSettingsConfig>("<CameraSettings><CH id=\"1\" /><CH id=\"2\" /></CameraSettings>");
             ctrl.InitializeCounter = 0;
             // frmMain reads the serial from the basic information, which it gives out only with
             // the (encrypted) network settings.
