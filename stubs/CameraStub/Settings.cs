@@ -51,11 +51,17 @@ namespace CameraStub
             SystemSettingsConfig system = New<SystemSettingsConfig>();
             system.SystemSettings.CameraID = serial;
 
+            // The camera's two channels (main and second camera).
+            CameraSettingsConfig camera = New<CameraSettingsConfig>();
+            camera.CameraSettings.CH = new[] { camera.CameraSettings.CH[0], New<CameraSettingsConfig>().CameraSettings.CH[0] };
+            camera.CameraSettings.CH[0].id = "1";
+            camera.CameraSettings.CH[1].id = "2";
+
             object[] configs =
             {
                 login, admin, basic, system, New<StreamSettingsConfig>(), New<RecordingSettingsConfig>(),
                 New<TimeSettingsConfig>(), New<NetworkSettingsConfig>(), New<WirelessSettingsConfig>(),
-                New<ServerSettingsConfig>(), New<ProtocolSettingsConfig>(), New<CameraSettingsConfig>(),
+                New<ServerSettingsConfig>(), New<ProtocolSettingsConfig>(), camera,
                 New<DeviceSettingsConfig>(), New<OperatingInformationReader>(), New<UEMS2Config>()
             };
             string[] names = { "0", "0a", "1", "2", "3", "4", "5", "6", "7", "8", "9", "10", "30", "31", "40" };

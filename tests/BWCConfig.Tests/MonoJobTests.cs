@@ -55,8 +55,6 @@ namespace BWCConfig.Tests
             ctrl.InitializeCounter = 1;
             WAPConfig.CameraInfo loaded;
             ctrl.GetCameraInfo(out loaded);
-            // The stand-in's camera settings hold one channel; the Camera page sets both.
-            ctrl.cameraSettingsConfig = TestSupport.FromXml<CameraSettingsConfig>("<CameraSettings><CH id=\"1\" /><CH id=\"2\" /></CameraSettings>");
             ctrl.InitializeCounter = 0;
             // frmMain reads the serial from the basic information, which it gives out only with
             // the (encrypted) network settings.
@@ -160,7 +158,9 @@ namespace BWCConfig.Tests
         {
             // Export with System Mode UEMS writes the .cgz format; the list window's Apply File
             // expands it into the BWC's IMPORT.
+            // A file the same as the BWC's own is not applied, so the exported one differs.
             string cgz = Path.Combine(root, "settings.cgz");
+            ctrl.cameraSettingsConfig.CameraSettings.CH[0].AGC = "HIGH";
             ctrl.ExportMenu(cgz, false, new List<string>());
             Assert.True(frmMain.DoApplyConfiguration(cgz, camera.RamVolume, null));
             Assert.Contains(Imported(), f => Path.GetFileName(f).StartsWith("config10_"));
