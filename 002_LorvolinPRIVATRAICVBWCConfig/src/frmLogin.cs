@@ -96,6 +96,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                 MessageBox.Show("USB authentication failed.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 // Cleared so the next OK calls Login again instead of skipping it.
                 isAuthenticated = false;
+                this.pnlSetupForNewDevice.Enabled = modeSetup;
                 tbxAdminID.Enabled = true;
                 tbxAdminPassword.Enabled = true;
                 cbxRememberCR.Enabled = true;

@@ -128,11 +128,11 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                     "Performed at " + this.listTimeClockSet[managementForm.SerialNumber].ToLocalTime().ToString() : this.initialStringForClockSet);
 
                 this.ctrl.CurrentNumberOfContents(out deleteFile, out deleteTotal);
-                // Integer division truncates to whole GB. For example 3,500,000,000 bytes shows 3
-                // here. If the count query throws, every figure stays 0 and the label reads "0.0GB
-                // (0)".
+                // Integer division truncates to whole GB and the part after the point to tenths of
+                // a GB. For example 3,500,000,000 bytes shows 3.2 here. If the count query throws,
+                // every figure stays 0 and the label reads "0.0GB (0)".
                 deleteTotalGb = (int)((deleteTotal / 1024 / 1024 / 1024));
-                deleteTotalGbDotPart = (int)(((deleteTotal / 1024 / 1024) % 1024 + (5)) / 10);
+                deleteTotalGbDotPart = (int)(((deleteTotal / 1024 / 1024) % 1024 * 10) / 1024);
             }
             catch (Exception)
             {

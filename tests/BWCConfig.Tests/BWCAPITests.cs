@@ -87,12 +87,25 @@ namespace BWCConfig.Tests
                 form.Show();
                 ((TextBox)Private(form, "tbxAdminID").GetValue(form)).Text = camera.AdminID;
                 ((TextBox)Private(form, "tbxAdminPassword").GetValue(form)).Text = camera.AdminPassword + "x";
+                ((TextBox)Private(form, "tbxAdminPasswdRetype").GetValue(form)).Text = camera.AdminPassword + "x";
 
-                typeof(frmLogin).GetMethod("execUsbAuthentication", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { BWCAuthType.Admin });
+                Button ok = (Button)Private(form, "btnOK").GetValue(form);
+                // OK logs in on a background worker that reports back on the window's thread, as
+                // under Application.Run; its error message is answered as it opens.
+                System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                using (Timer answerer = new Timer { Interval = 100 })
+                {
+                    answerer.Tick += delegate { foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray()) box.DialogResult = DialogResult.OK; };
+                    answerer.Start();
+                    ok.PerformClick();
+                    for (DateTime limit = DateTime.Now.AddSeconds(30); !ok.Enabled && DateTime.Now < limit; System.Threading.Thread.Sleep(50)) Application.DoEvents();
+                }
 
                 Assert.Equal(BWCErrorId.Timeout, (BWCErrorId)Private(form, "resultLogin").GetValue(form));
                 Assert.Null(container.SdFolder);
                 Assert.False(Directory.Exists(camera.SdVolume));
+                // The retype box of the setup comes back with the others, for the next try.
+                Assert.True(((Panel)Private(form, "pnlSetupForNewDevice").GetValue(form)).Enabled);
                 form.Close();
             }
         }

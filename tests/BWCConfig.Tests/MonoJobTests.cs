@@ -146,7 +146,10 @@ namespace BWCConfig.Tests
         {
             string folder = Path.Combine(root, "exports");
             Directory.CreateDirectory(folder);
+            // One recording grows (sparse) so that the card holds 1.05 GB.
+            using (FileStream video = File.OpenWrite(Directory.GetFiles(camera.SdVolume, "*w.mp4", SearchOption.AllDirectories)[0])) video.SetLength(1127428915);
             Form page = ShowPage(frmMain.MenuList.MENU_OPERATION);
+            Assert.Equal("Contents to be exported: 1.0GB (3)", Find<Label>(page, "lblExportContents").Text);
             // The save dialog opens in the folder of the previous export of this page.
             typeof(frmOperation).GetField("menuExportFolder", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(page, folder);
             Find<Button>(page, "btnSettingCopyFrom").PerformClick();
