@@ -21,8 +21,8 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
         public frmAccessPointDialog()
         {
             InitializeComponent();
-            // Items follow the order of BWCWLANEncryptionType, so an item's index is the value.
-            cmbSecurity.Items.AddRange(Enum.GetNames(typeof(BWCWLANEncryptionType)));
+            // Only the types that the network pages keep in the settings file are offered.
+            cmbSecurity.Items.AddRange(new object[] { BWCWLANEncryptionType.WPA2, BWCWLANEncryptionType.NONE });
         }
 
         /// <summary>
@@ -41,7 +41,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             this.Text = "AP" + conf.ID.ToString();
             chkSw.Checked = conf.Sw;
             tbxSSID.Text = (conf.SSID == null) ? "" : conf.SSID;
-            cmbSecurity.SelectedIndex = (int)conf.Security;
+            cmbSecurity.SelectedItem = conf.Security;
             tbxKey.Text = (conf.Key == null) ? "" : conf.Key;
             // A stored index outside the box's range is shown at the nearest end.
             numIndex.Value = Math.Max(numIndex.Minimum, Math.Min(numIndex.Maximum, conf.Index));
@@ -57,7 +57,8 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             conf.ID = orgConf.ID;
             conf.Sw = chkSw.Checked;
             conf.SSID = tbxSSID.Text;
-            conf.Security = (BWCWLANEncryptionType)cmbSecurity.SelectedIndex;
+            // An entry whose type is not offered keeps it unless another one is chosen.
+            conf.Security = (cmbSecurity.SelectedItem == null) ? orgConf.Security : (BWCWLANEncryptionType)cmbSecurity.SelectedItem;
             conf.Key = tbxKey.Text;
             conf.Index = (int)numIndex.Value;
             return conf;

@@ -216,6 +216,8 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                 container.RamFolder = device.RamFolder;
                 container.SdFolder = device.DataFolder;
                 main = new frmMain(adminID, main == null, isFullH265Mode, isVIMode);
+                // The constructor does not select the System Mode from the BWC; DoChangeDevice does.
+                main.DoChangeDevice(adminID, true, true, true);
             }
             else if (device != currentDevice)
             {
@@ -296,11 +298,33 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                 list.Add(device);
             }
 
+            if (list.Count == 0)
+            {
+                MessageBox.Show("No authenticated BWC is selected.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+
             return list;
+        }
+
+        /// <summary>
+        /// frmMain records the applied and copied times under its SerialNumber; for a BWC not open
+        /// in it they are recorded under that BWC's serial number. Nothing is recorded without frmMain.
+        /// </summary>
+        private void recordFor(DeviceStatus device, Action record)
+        {
+            if (main == null || main.IsDisposed) return;
+
+            string shown = main.SerialNumber;
+            main.SerialNumber = device.SerialNumber;
+            record();
+            main.SerialNumber = shown;
         }
 
         private void btnApplyConfiguration_Click(object sender, EventArgs e)
         {
+            List<DeviceStatus> devices = selectedDevices();
+            if (devices.Count == 0) return;
+
             using (OpenFileDialog ofd = new OpenFileDialog())
             {
                 ofd.Filter = "BWC Setting Files (*.cgz)|*.cgz";
@@ -308,7 +332,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 
                 if (ofd.ShowDialog() != DialogResult.OK) return;
 
-                int failed = applyConfiguration(ofd.FileName);
+                int failed = applyConfiguration(devices, ofd.FileName);
                 MessageBox.Show((failed == 0) ? "The configuration file has been applied." : "Failed to apply the configuration file to " + failed + " BWC(s).", "Information");
             }
         }
@@ -316,20 +340,20 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
         /// <summary>
         /// Returns the number of BWCs the file could not be applied to.
         /// </summary>
-        private int applyConfiguration(string cfgPath)
+        private int applyConfiguration(List<DeviceStatus> devices, string cfgPath)
         {
             int failed = 0;
 
-            foreach (DeviceStatus device in selectedDevices())
+            foreach (DeviceStatus device in devices)
             {
                 WAPCtrl.OverwritingValues ovw = (main != null && !main.IsDisposed) ? main.ConfigurationOverwriteOptions : null;
 
+                // What an earlier file left in the BWC's temporary folder and IMPORT would be
+                // written again with this one, so it is cleared first.
+                frmMain.WipeOutConfiguration(device.RamFolder);
                 if (frmMain.DoApplyConfiguration(cfgPath, device.RamFolder, ovw))
                 {
-                    if (device == currentDevice)
-                    {
-                        main.UpdateApplyInfo();
-                    }
+                    recordFor(device, () => main.UpdateApplyInfo());
                 }
                 else
                 {
@@ -348,19 +372,20 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                 if (device == currentDevice)
                 {
                     main.DoDiscardAppliedSettings();
-                    main.ClearApplyInfo();
-                    main.InvalidateInfo();
                 }
                 else
                 {
                     frmMain.WipeOutConfiguration(device.RamFolder);
                 }
+                recordFor(device, () => { main.ClearApplyInfo(); main.InvalidateInfo(); });
             }
         }
 
         private void btnApplyFirmware_Click(object sender, EventArgs e)
         {
             string vupPath;
+            List<DeviceStatus> devices = selectedDevices();
+            if (devices.Count == 0) return;
 
             using (OpenFileDialog ofd = new OpenFileDialog())
             {
@@ -383,7 +408,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             }
 
             int failed = 0;
-            foreach (DeviceStatus device in selectedDevices())
+            foreach (DeviceStatus device in devices)
             {
                 if (frmMain.FirmwareExistsInBWC(vupPath, device.DataFolder))
                 {
@@ -392,10 +417,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 
                 if (frmMain.DoApplyFirmware(vupPath, device.DataFolder, device.RamFolder) == WAPErrorID.Success)
                 {
-                    if (device == currentDevice)
-                    {
-                        main.UpdateFirmwareApplyInfo();
-                    }
+                    recordFor(device, () => main.UpdateFirmwareApplyInfo());
                 }
                 else
                 {
@@ -416,13 +438,12 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                 if (device == currentDevice)
                 {
                     main.DoDiscardAppliedFirmware();
-                    main.ClearFirmwareApplyInfo();
-                    main.InvalidateInfo();
                 }
                 else
                 {
                     frmMain.WipeOutFirmware(device.DataFolder);
                 }
+                recordFor(device, () => { main.ClearFirmwareApplyInfo(); main.InvalidateInfo(); });
             }
         }
 

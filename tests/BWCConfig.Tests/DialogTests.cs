@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using Lorvolin.PRIVATRA.ICV.BWCConfig;
 using Lorvolin.PRIVATRA.ICV.BWCConfig.Dialog;
@@ -40,6 +41,8 @@ namespace BWCConfig.Tests
                 dlg.SetAPConf(conf, "1234");
                 dlg.Show();
                 Assert.Equal("CAR-1234", dlg.Controls.Find("tbxSSIDToBeSet", true)[0].Text);
+                // Only what the network pages keep is offered.
+                Assert.Equal(new object[] { BWCWLANEncryptionType.WPA2, BWCWLANEncryptionType.NONE }, ((ComboBox)dlg.Controls.Find("cmbSecurity", true)[0]).Items.Cast<object>());
                 dlg.Controls.Find("tbxKey", true)[0].Text = "new";
                 ((Button)dlg.Controls.Find("btnOK", true)[0]).PerformClick();
 

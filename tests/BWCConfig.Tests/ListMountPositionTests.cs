@@ -49,11 +49,11 @@ namespace BWCConfig.Tests
             try { Directory.Delete(root, true); } catch (Exception) { }
         }
 
-        private void plugCamera()
+        private void plugCamera(string ram = null)
         {
             foreach (string sub in new[] { "CMD", "EXPORT", "IMPORT" })
             {
-                Directory.CreateDirectory(Path.Combine(ramFolder, sub));
+                Directory.CreateDirectory(Path.Combine(ram ?? ramFolder, sub));
             }
         }
 
@@ -73,7 +73,7 @@ namespace BWCConfig.Tests
         /// </summary>
         private void authenticate(DeviceStatus device)
         {
-            device.DataFolder = Path.Combine(cameraFolder, "BWS12345678");
+            device.DataFolder = Path.Combine(Path.GetDirectoryName(device.RamFolder), "BWS" + device.SerialNumber);
             Directory.CreateDirectory(Path.Combine(device.DataFolder, "MISC"));
             device.IsUSBAuthRunning = false;
         }
@@ -110,33 +110,63 @@ namespace BWCConfig.Tests
             }
         }
 
-        [Fact]
-        public void ConfigurationFileAppliedToListedCameraLandsInItsImport()
+        private string settingsFile(string name, string timeZone)
         {
-            string cfgPath = Path.Combine(root, "settings.zip");
+            string cfgPath = Path.Combine(root, name);
             using (ZipArchive zip = new ZipArchive(File.Create(cfgPath), ZipArchiveMode.Create))
             using (StreamWriter writer = new StreamWriter(zip.CreateEntry("config5.xml").Open()))
             {
-                writer.Write("<?xml version=\"1.0\" encoding=\"utf-8\"?><WCAM />");
+                writer.Write("<?xml version=\"1.0\" encoding=\"utf-8\"?><WCAM><TimeSettings><TimeZone><ShortName>" + timeZone + "</ShortName></TimeZone></TimeSettings></WCAM>");
             }
+            return cfgPath;
+        }
+
+        [Fact]
+        public void ConfigurationFileAppliedToListedCameraLandsInItsImport()
+        {
+            string a = settingsFile("a.zip", "T11"), b = settingsFile("b.zip", "T22");
+            string otherRam = Path.Combine(root, "Debug", "CAM02", "BWR87654321");
 
             using (frmListMountPosition form = new frmListMountPosition(null, null, null))
             {
                 form.Show();
                 ListView list = (ListView)form.Controls["lvwDevices"];
                 plugCamera();
-                Assert.True(waitFor(() => list.Items.Count == 1));
+                plugCamera(otherRam);
+                Assert.True(waitFor(() => list.Items.Count == 2));
+                DeviceStatus open = list.Items.Cast<ListViewItem>().Select(v => (DeviceStatus)v.Tag).Single(v => v.RamFolder == ramFolder);
+                DeviceStatus other = list.Items.Cast<ListViewItem>().Select(v => (DeviceStatus)v.Tag).Single(v => v.RamFolder == otherRam);
 
-                authenticate((DeviceStatus)list.Items[0].Tag);
-                list.Items[0].Selected = true;
+                // Nothing authenticated is chosen: the window says so before any file dialog.
+                System.Collections.Generic.List<string> opened = new System.Collections.Generic.List<string>();
+                using (System.Windows.Forms.Timer answerer = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    answerer.Tick += delegate { foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray()) { opened.Add(box.Text); box.DialogResult = DialogResult.Cancel; } };
+                    answerer.Start();
+                    typeof(frmListMountPosition).GetMethod("btnApplyConfiguration_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                }
+                Assert.Equal(new[] { "Error" }, opened);
 
-                // btnApplyConfiguration_Click passes the file chosen in its OpenFileDialog here.
+                authenticate(open);
+                authenticate(other);
+                typeof(frmListMountPosition).GetMethod("openDevice", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { open });
+                frmMain main = Application.OpenForms.OfType<frmMain>().Single();
+
+                // btnApplyConfiguration_Click passes the chosen BWCs and the file chosen in its
+                // OpenFileDialog here; the last file applied is what IMPORT holds.
                 MethodInfo apply = typeof(frmListMountPosition).GetMethod("applyConfiguration", BindingFlags.Instance | BindingFlags.NonPublic);
-                Assert.Equal(0, (int)apply.Invoke(form, new object[] { cfgPath }));
+                foreach (string file in new[] { a, b, a })
+                {
+                    Assert.Equal(0, (int)apply.Invoke(form, new object[] { new System.Collections.Generic.List<DeviceStatus> { other }, file }));
+                }
 
-                string[] imported = Directory.GetFiles(Path.Combine(ramFolder, "IMPORT"), "config5_*.xml");
-                Assert.Single(imported);
+                string[] imported = Directory.GetFiles(Path.Combine(otherRam, "IMPORT"), "config5_*.xml");
+                Assert.Contains("<ShortName>T11</ShortName>", File.ReadAllText(Assert.Single(imported)));
+                // The BWC not open in frmMain shows its own time.
+                Assert.NotEqual(DateTime.MinValue, main.ConfigAppliedTime(other.SerialNumber));
 
+                main.Close();
+                main.Dispose();
                 form.Close();
             }
         }
