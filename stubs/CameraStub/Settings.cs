@@ -11,7 +11,9 @@ namespace CameraStub
 {
     /// <summary>
     /// Writes EXPORT/configN_&lt;serial&gt;.xml in the shapes of SDK3's settings classes (root
-    /// &lt;WCAM&gt;), every element present and the identifying ones filled in. The camera encrypts
+    /// &lt;WCAM&gt;), every element present, the identifying ones filled in, and the ids, lists and
+    /// values that a camera always holds and the program's pages index (field definitions 1 to 5,
+    /// classify switches 1 to 3, the LAN entries, ten server entries each, ...). The camera encrypts
     /// config0, 0a, 2, 3, 6, 7, 8, 9, 30, 31 and 40; the stand-in cannot (the key is hidden), so it
     /// writes them as plain XML, which the program then cannot read.
     /// </summary>
@@ -48,8 +50,34 @@ namespace CameraStub
             basic.BasicInformation.SDCard.TotalCapacity = 30436;
             basic.BasicInformation.SDCard.FreeSpace = 30435;
 
+            // The five field definitions (ids 1 to 5) that the login's fields refer to.
             SystemSettingsConfig system = New<SystemSettingsConfig>();
             system.SystemSettings.CameraID = serial;
+            system.SystemSettings.FieldDefinitions = Enumerable.Range(1, 5)
+                .Select(i => new SystemSettingsConfig.SystemSettingsElement.FieldDefinitionElement { id = i, FieldName = "Field" + i, FieldState = "UNSPECIFIED", FieldDefault = "" }).ToArray();
+
+            // The three classify switches (ids 1 to 3); no simultaneous recording, wind filter off.
+            RecordingSettingsConfig recording = New<RecordingSettingsConfig>();
+            recording.RecordingSettings.Classify.ClassifySwitch = Enumerable.Range(1, 3)
+                .Select(i => new RecordingSettingsConfig.RecordingSettingsElement.ClassifyElement.ClassifySwitchElement { id = i }).ToArray();
+            recording.RecordingSettings.StartRecording.SimulRec.value = "OFF";
+            recording.RecordingSettings.NoiseFilter.AudioWindFilter.value = "OFF";
+
+            // The wireless LAN of stations 1 to 3 and the wired LAN, each a DHCP client.
+            NetworkSettingsConfig network = New<NetworkSettingsConfig>();
+            network.NetworkSettings.WirelessLAN = Enumerable.Range(1, 3).Select(i => Lan(i)).ToArray();
+            network.NetworkSettings.WiredLAN = new[] { Lan(1) };
+
+            // Ten back-end server ranges and ten server scan addresses, all unset.
+            ServerSettingsConfig server = New<ServerSettingsConfig>();
+            server.ServerSettings.BES.IP = Enumerable.Range(1, 10)
+                .Select(i => new ServerSettingsConfig.ServerSettingsElement.BESElement.BESIPElement { id = i, resolver = "ON", Start = "", End = "" }).ToArray();
+            server.ServerSettings.BESS.IP = Enumerable.Range(1, 10)
+                .Select(i => new ServerSettingsConfig.ServerSettingsElement.BESSElement.BESSIPElement { id = i, resolver = "ON", value = "" }).ToArray();
+
+            // Location notification every 60 seconds.
+            UEMS2Config uems2 = New<UEMS2Config>();
+            uems2.NotifySettings.NotifyFrequency = "60";
 
             // The camera's two channels (main and second camera).
             CameraSettingsConfig camera = New<CameraSettingsConfig>();
@@ -59,10 +87,10 @@ namespace CameraStub
 
             object[] configs =
             {
-                login, admin, basic, system, New<StreamSettingsConfig>(), New<RecordingSettingsConfig>(),
-                New<TimeSettingsConfig>(), New<NetworkSettingsConfig>(), New<WirelessSettingsConfig>(),
-                New<ServerSettingsConfig>(), New<ProtocolSettingsConfig>(), camera,
-                New<DeviceSettingsConfig>(), New<OperatingInformationReader>(), New<UEMS2Config>()
+                login, admin, basic, system, New<StreamSettingsConfig>(), recording,
+                New<TimeSettingsConfig>(), network, New<WirelessSettingsConfig>(),
+                server, New<ProtocolSettingsConfig>(), camera,
+                New<DeviceSettingsConfig>(), New<OperatingInformationReader>(), uems2
             };
             string[] names = { "0", "0a", "1", "2", "3", "4", "5", "6", "7", "8", "9", "10", "30", "31", "40" };
             for (int i = 0; i < configs.Length; i++)
@@ -72,6 +100,14 @@ namespace CameraStub
                     new XmlSerializer(configs[i].GetType()).Serialize(writer, configs[i]);
                 }
             }
+        }
+
+        static NetworkSettingsConfig.NetworkSettingsElement.EtherLANElement Lan(int id)
+        {
+            NetworkSettingsConfig.NetworkSettingsElement.EtherLANElement lan = New<NetworkSettingsConfig.NetworkSettingsElement.EtherLANElement>();
+            lan.id = id;
+            lan.mode = "CLIENT";
+            return lan;
         }
 
         static T New<T>()
