@@ -6,14 +6,17 @@ using System.Threading;
 namespace CameraStub
 {
     /// <summary>
-    /// CameraStub.exe [camera] [serial]: lays out one camera under ./Debug/&lt;camera&gt; and answers
-    /// its requests until stopped (Ctrl+C).
+    /// CameraStub.exe [serial] [camera]: lays out one camera under ./Debug/&lt;camera&gt; and answers
+    /// its requests until stopped (Ctrl+C). The camera's folder is named by its serial unless told
+    /// otherwise, as the program's mount folders are (Sync Swapped SD Card labels the SD volume
+    /// "BWS" + that folder's name).
     /// </summary>
     static class Program
     {
         static void Main(string[] args)
         {
-            Camera camera = new Camera(Path.GetFullPath("Debug"), args.Length > 0 ? args[0] : "CAM01", args.Length > 1 ? args[1] : "BC000123");
+            string serial = args.Length > 0 ? args[0] : "BC000123";
+            Camera camera = new Camera(Path.GetFullPath("Debug"), args.Length > 1 ? args[1] : serial, serial);
             camera.LayOut();
             Console.WriteLine("Camera stand-in: serial {0}, administrator ID \"{1}\", password \"{2}\"", camera.Serial, camera.AdminID, camera.AdminPassword);
             Console.WriteLine("RAM volume {0}; SD volume {1} appears after login", camera.RamVolume, camera.SdVolume);
