@@ -68,6 +68,16 @@ namespace CameraStub
             network.NetworkSettings.WirelessLAN = Enumerable.Range(1, 3).Select(i => Lan(i)).ToArray();
             network.NetworkSettings.WiredLAN = new[] { Lan(1) };
 
+            // Each station's first access point (ids count from 1), off and open.
+            WirelessSettingsConfig wireless = New<WirelessSettingsConfig>();
+            foreach (var ap in new[] { wireless.WirelessSettings.Station1.APConf[0], wireless.WirelessSettings.Station2.APConf[0], wireless.WirelessSettings.Station3.APConf[0] })
+            {
+                ap.id = 1;
+                ap.sw = "OFF";
+                ap.Security = "NONE";
+                ap.Index = "1";
+            }
+
             // Ten back-end server ranges and ten server scan addresses, all unset.
             ServerSettingsConfig server = New<ServerSettingsConfig>();
             server.ServerSettings.BES.IP = Enumerable.Range(1, 10)
@@ -88,7 +98,7 @@ namespace CameraStub
             object[] configs =
             {
                 login, admin, basic, system, New<StreamSettingsConfig>(), recording,
-                New<TimeSettingsConfig>(), network, New<WirelessSettingsConfig>(),
+                New<TimeSettingsConfig>(), network, wireless,
                 server, New<ProtocolSettingsConfig>(), camera,
                 New<DeviceSettingsConfig>(), New<OperatingInformationReader>(), uems2
             };
