@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
@@ -110,13 +111,13 @@ namespace BWCConfig.Tests
             }
         }
 
-        private string settingsFile(string name, string timeZone)
+        private string settingsFile(string name, string timeZoneName)
         {
             string cfgPath = Path.Combine(root, name);
             using (ZipArchive zip = new ZipArchive(File.Create(cfgPath), ZipArchiveMode.Create))
             using (StreamWriter writer = new StreamWriter(zip.CreateEntry("config5.xml").Open()))
             {
-                writer.Write("<?xml version=\"1.0\" encoding=\"utf-8\"?><WCAM><TimeSettings><TimeZone><ShortName>" + timeZone + "</ShortName></TimeZone></TimeSettings></WCAM>");
+                writer.Write("<?xml version=\"1.0\" encoding=\"utf-8\"?><WCAM><TimeSettings><TimeZone><ShortName>" + timeZoneName + "</ShortName></TimeZone></TimeSettings></WCAM>");
             }
             return cfgPath;
         }
@@ -138,7 +139,7 @@ namespace BWCConfig.Tests
                 DeviceStatus other = list.Items.Cast<ListViewItem>().Select(v => (DeviceStatus)v.Tag).Single(v => v.RamFolder == otherRam);
 
                 // Nothing authenticated is chosen: the window says so before any file dialog.
-                System.Collections.Generic.List<string> opened = new System.Collections.Generic.List<string>();
+                List<string> opened = new List<string>();
                 using (System.Windows.Forms.Timer answerer = new System.Windows.Forms.Timer { Interval = 100 })
                 {
                     answerer.Tick += delegate { foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray()) { opened.Add(box.Text); box.DialogResult = DialogResult.Cancel; } };
@@ -157,7 +158,7 @@ namespace BWCConfig.Tests
                 MethodInfo apply = typeof(frmListMountPosition).GetMethod("applyConfiguration", BindingFlags.Instance | BindingFlags.NonPublic);
                 foreach (string file in new[] { a, b, a })
                 {
-                    Assert.Equal(0, (int)apply.Invoke(form, new object[] { new System.Collections.Generic.List<DeviceStatus> { other }, file }));
+                    Assert.Equal(0, (int)apply.Invoke(form, new object[] { new List<DeviceStatus> { other }, file }));
                 }
 
                 string[] imported = Directory.GetFiles(Path.Combine(otherRam, "IMPORT"), "config5_*.xml");
