@@ -93,10 +93,8 @@ namespace BWCConfig.Tests
                 // OK logs in on a background worker that reports back on the window's thread, as
                 // under Application.Run; its error message is answered as it opens.
                 System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-                using (Timer answerer = new Timer { Interval = 100 })
+                using (TestSupport.Answerer(box => box.DialogResult = DialogResult.OK))
                 {
-                    answerer.Tick += delegate { foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray()) box.DialogResult = DialogResult.OK; };
-                    answerer.Start();
                     ok.PerformClick();
                     for (DateTime limit = DateTime.Now.AddSeconds(30); !ok.Enabled && DateTime.Now < limit; System.Threading.Thread.Sleep(50)) Application.DoEvents();
                 }

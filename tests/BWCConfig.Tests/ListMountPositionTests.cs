@@ -140,10 +140,8 @@ namespace BWCConfig.Tests
 
                 // Nothing authenticated is chosen: the window says so before any file dialog.
                 List<string> opened = new List<string>();
-                using (System.Windows.Forms.Timer answerer = new System.Windows.Forms.Timer { Interval = 100 })
+                using (TestSupport.Answerer(box => { opened.Add(box.Text); box.DialogResult = DialogResult.Cancel; }))
                 {
-                    answerer.Tick += delegate { foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray()) { opened.Add(box.Text); box.DialogResult = DialogResult.Cancel; } };
-                    answerer.Start();
                     typeof(frmListMountPosition).GetMethod("btnApplyConfiguration_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
                 }
                 Assert.Equal(new[] { "Error" }, opened);

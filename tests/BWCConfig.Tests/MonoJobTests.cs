@@ -25,7 +25,7 @@ namespace BWCConfig.Tests
         private readonly Camera camera;
         private readonly frmMain main;
         private readonly WAPCtrl ctrl;
-        private readonly System.Windows.Forms.Timer answerer = new System.Windows.Forms.Timer();
+        private readonly System.Windows.Forms.Timer answerer;
 
         public MonoJobTests()
         {
@@ -61,22 +61,17 @@ namespace BWCConfig.Tests
             main.SerialNumber = camera.Serial;
             main.Show();
 
-            answerer.Interval = 100;
-            answerer.Tick += delegate
+            answerer = TestSupport.Answerer(dialog =>
             {
-                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                if (dialog.AcceptButton != null)
                 {
-                    if (dialog.AcceptButton != null)
-                    {
-                        dialog.AcceptButton.PerformClick();
-                    }
-                    else
-                    {
-                        dialog.DialogResult = DialogResult.OK;
-                    }
+                    dialog.AcceptButton.PerformClick();
                 }
-            };
-            answerer.Start();
+                else
+                {
+                    dialog.DialogResult = DialogResult.OK;
+                }
+            });
             ShowPage(frmMain.MenuList.MENU_5FIELDS);
         }
 

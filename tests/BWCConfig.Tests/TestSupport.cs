@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using System.Xml.Serialization;
 using Lorvolin.PRIVATRA.ICV.BWCConfig;
 using Lorvolin.PRIVATRA.ICV.SDK3;
@@ -30,6 +32,24 @@ namespace BWCConfig.Tests
         internal static T FromXml<T>(string xml)
         {
             return (T)new XmlSerializer(typeof(T)).Deserialize(new StringReader("<WCAM>" + xml + "</WCAM>"));
+        }
+
+        /// <summary>
+        /// A started timer that hands every modal window open on the test's thread to answer, as a
+        /// user would close it; the program's message boxes and dialogs would block the test.
+        /// </summary>
+        internal static Timer Answerer(Action<Form> answer)
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                {
+                    answer(dialog);
+                }
+            };
+            timer.Start();
+            return timer;
         }
 
         /// <summary>
