@@ -1144,8 +1144,13 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                 }
                 else if (anotherCancelReason.Equals(DialogResult.Cancel))
                 {
-                    // Choosing Cancel keeps the window from being hidden in the finally block.
+                    // Choosing Cancel keeps the window open: the close is cancelled and the
+                    // window is not hidden in the finally block.
                     anotherCancel = false;
+                    if (e != null)
+                    {
+                        e.Cancel = true;
+                    }
                 }
             }
             finally

@@ -26,6 +26,8 @@ namespace BWCConfig.Tests
         private readonly frmMain main;
         private readonly WAPCtrl ctrl;
         private readonly System.Windows.Forms.Timer answerer;
+        // The answer given to the next dialogs; None is their default button.
+        private DialogResult answer = DialogResult.None;
 
         public MonoJobTests()
         {
@@ -63,7 +65,11 @@ namespace BWCConfig.Tests
 
             answerer = TestSupport.Answerer(dialog =>
             {
-                if (dialog.AcceptButton != null)
+                if (answer != DialogResult.None)
+                {
+                    dialog.DialogResult = answer;
+                }
+                else if (dialog.AcceptButton != null)
                 {
                     dialog.AcceptButton.PerformClick();
                 }
@@ -125,6 +131,17 @@ namespace BWCConfig.Tests
         {
             ApplyCameraEdit();
             Assert.Contains(Imported(), f => Path.GetFileName(f).StartsWith("config10_"));
+        }
+
+        [Fact]
+        public void CancelOnApplyChanges_KeepsWindowOpen()
+        {
+            Form page = ShowPage(frmMain.MenuList.MENU_CAMERA);
+            ((SettingPanelBase)page).IsChanged = true;
+            answer = DialogResult.Cancel;
+            main.Close();
+            answer = DialogResult.None;
+            Assert.True(main.Visible && !main.IsDisposed);
         }
 
         [Fact]
