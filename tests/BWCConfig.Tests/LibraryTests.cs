@@ -94,6 +94,14 @@ namespace BWCConfig.Tests
             string[] outParam;
             Assert.Equal(BWCErrorId.Timeout, executor.GetResponseAsync(BWCCommandType.SDFORMAT, out outParam, 0));
             Assert.False(File.Exists(Path.Combine(cmd, "Req02000")));
+
+            // Responses 998 and 999 left from earlier: the sequence goes on at 000, not at 999.
+            string ram2 = NewFolder(), cmd2 = Path.Combine(ram2, "CMD");
+            Directory.CreateDirectory(cmd2);
+            File.WriteAllText(Path.Combine(cmd2, "Res02998"), "200");
+            File.WriteAllText(Path.Combine(cmd2, "Res02999"), "200");
+            Assert.Equal(BWCErrorId.Success, new BWCCommandExecutor(ram2).InvokeRequestAsync(BWCCommandType.SDFORMAT, new[] { "a" }));
+            Assert.True(File.Exists(Path.Combine(cmd2, "Req02000")));
         }
 
         private class Utf8Writer : StringWriter

@@ -85,8 +85,8 @@ namespace Lorvolin.PRIVATRA.ICV.BWCSDK3
         #region Public Methods
 
         /// <summary>
-        /// Checks for the response only once, with no waiting. The request file is always deleted
-        /// in finally, whether the call succeeds or fails.
+        /// Waits up to 5000 ms for the response, checking every 500 ms. The request file is always
+        /// deleted in finally, whether the call succeeds or fails.
         /// </summary>
         public BWCErrorId InvokeRequest(BWCCommandType commandType, string[] inParam, out string[] outparam)
         {
@@ -119,9 +119,15 @@ namespace Lorvolin.PRIVATRA.ICV.BWCSDK3
                 AppLogger.Debug(String.Format("Waiting for Response File: {0}", responseFileName));
                 DateTime responseBWCTime; //ダミーパラメータ
                 DateTime responsePCTime; //ダミーパラメータ
-                if (!GetResponse(responseFileName, out responseText, out responseBWCTime, out responsePCTime))
+                int waitTime = 0;
+                while (!GetResponse(responseFileName, out responseText, out responseBWCTime, out responsePCTime))
                 {
-                    return BWCErrorId.Error;
+                    if (waitTime >= 5000)
+                    {
+                        return BWCErrorId.Error;
+                    }
+                    Thread.Sleep(500);
+                    waitTime += 500;
                 }
 
                 // Analyze the response file.
@@ -710,11 +716,9 @@ namespace Lorvolin.PRIVATRA.ICV.BWCSDK3
                                 continue;
                             }
 
-                            current = numbers[i];
+                            currentCount = numbers[i];
                             break;
                         }
-
-                        currentCount = current;
                     }
                 }
             }
