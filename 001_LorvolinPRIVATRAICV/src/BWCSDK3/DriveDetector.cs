@@ -377,13 +377,11 @@ namespace Lorvolin.PRIVATRA.ICV.BWCSDK3
                                 miscDirs = null;
                             }
 
-                            // A reported folder now holding MISC is taken off the vanished list
-                            // and its camera is marked as having an SD volume. Reported folders
-                            // without MISC are left on the list and are therefore reported as
-                            // unmounted below.
+                            // A reported folder still present is taken off the vanished list; one
+                            // now holding MISC also marks its camera as having an SD volume.
+                            preCheckedDriveList.Remove(drive);
                             if (miscDirs != null && miscDirs.Length > 0)
                             {
-                                preCheckedDriveList.Remove(drive);
                                 // Check root path if SD exists.
                                 string rootdir = Directory.GetParent(drive).FullName;
                                 if (!mountedBwcSDFolders.Contains(rootdir))
@@ -582,8 +580,8 @@ namespace Lorvolin.PRIVATRA.ICV.BWCSDK3
             {
                 newRamFolder = newRamFolders[0];
                 // Success only means one camera reached the mounted state, so newSdFolders can
-                // still be empty here and indexing it then throws.
-                newSdFolder = (isRamOnly) ? "" : newSdFolders[0];
+                // still be empty here; an empty SD folder is then returned.
+                newSdFolder = (isRamOnly || newSdFolders.Count == 0) ? "" : newSdFolders[0];
 
                 return bRemount;
             }
@@ -656,9 +654,9 @@ namespace Lorvolin.PRIVATRA.ICV.BWCSDK3
                         bool isInsideRootDir = false;
 
                         foreach (DirectoryInfo orgRamDir in orgRamDirs) {
-                            // Plain StartsWith, case-sensitive, on the parent path; another camera
-                            // folder whose name begins with the same text also matches.
-                            if (tmpDir.StartsWith(orgRamDir.FullName))
+                            // Plain StartsWith, case-sensitive, on the parent path followed by a
+                            // separator, so only folders inside that camera folder match.
+                            if (tmpDir.StartsWith(orgRamDir.FullName + Path.DirectorySeparatorChar))
                             {
                                 isInsideRootDir = true;
                                 break;
@@ -872,7 +870,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCSDK3
 
                 foreach(DirectoryInfo orgRamDir in orgRamDirs)
                 {
-                    if (preCheckedDrive.StartsWith(orgRamDir.FullName))
+                    if (preCheckedDrive.StartsWith(orgRamDir.FullName + Path.DirectorySeparatorChar))
                     {
                         isMounted = true;
                         break;
