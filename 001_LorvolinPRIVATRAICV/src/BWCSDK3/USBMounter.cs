@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
+using System.Text;
 using System.Xml.Serialization;
 using System.Diagnostics;
 
@@ -21,6 +22,9 @@ namespace Lorvolin.PRIVATRA.ICV.BWCSDK3
         private const int DBT_DEVICEARRIVAL = 0x8000;
         private const int DBT_DEVICEREMOVECOMPLETE = 0x8004;
         private const int DBT_DEVTYP_VOLUME = 0x00000002;
+
+        [DllImport("kernel32.dll", CharSet = CharSet.Unicode, SetLastError = true)]
+        private static extern bool GetVolumeNameForVolumeMountPoint(string lpszVolumeMountPoint, StringBuilder lpszVolumeName, uint cchBufferLength);
 
         public struct DEV_BROADCAST_VOLUME
         {
@@ -71,7 +75,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCSDK3
                             {
                                 // Substring(3) drops the BWR/BWS prefix, so "BWR012345678" is
                                 // mounted under folder "012345678"; driveInfo.Name such as "E:\"
-                                // is the volume passed to mountvol.
+                                // is resolved to the volume name passed to mountvol.
                                 USBMount(driveLetter, driveInfo.VolumeLabel.Substring(3), driveInfo.Name);
                             }
                         }
@@ -92,10 +96,15 @@ namespace Lorvolin.PRIVATRA.ICV.BWCSDK3
                 }
                 string mountPath = Path.Combine(MOUNT_BASEDIR, volumeLabel);
                 Directory.CreateDirectory(mountPath);
+                StringBuilder volumeName = new StringBuilder(260);
+                if (!GetVolumeNameForVolumeMountPoint(serial, volumeName, (uint)volumeName.Capacity))
+                {
+                    return false;
+                }
                 // The drive letter is removed first and the volume is then mounted under the
                 // folder, so afterwards the volume is reached only through the folder path.
                 CMD_exe_Adm("mountvol " + driveLetter + " /d");
-                CMD_exe_Adm("mountvol \"" + mountPath + "\" " + serial);
+                CMD_exe_Adm("mountvol \"" + mountPath + "\" " + volumeName.ToString());
                 return true;
             }
             catch (Exception e)
