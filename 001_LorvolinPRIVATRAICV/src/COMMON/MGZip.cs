@@ -447,9 +447,9 @@ namespace Lorvolin.PRIVATRA.ICV.COMMON
 
                 //ヘッダー情報
                 info.fullPath = path;
-                // Replace removes every occurrence of root, not just the prefix. Root "C:\src" and
+                // Only the leading root is removed. Root "C:\src" and
                 // file "C:\src\logs\a.txt" give path "logs".
-                info.path = offset.Replace(root, "");
+                info.path = offset.StartsWith(root, StringComparison.Ordinal) ? offset.Substring(root.Length) : offset;
                 info.path = info.path.TrimStart(new char[] { '\\' });      //前に付いた"\"を取り除く
                 // Decompress reads exactly srcSize bytes after this record, so the data written
                 // below must have that length.
@@ -488,6 +488,24 @@ namespace Lorvolin.PRIVATRA.ICV.COMMON
         }
 
         /// <summary>
+        /// 指定バイト数を読み込む
+        /// </summary>
+        private static int ReadFull(GZipStream gs, byte[] buf, int count)
+        {
+            int total = 0;
+            while (total < count)
+            {
+                int n = gs.Read(buf, total, count - total);
+                if (n == 0)
+                {
+                    break;
+                }
+                total += n;
+            }
+            return total;
+        }
+
+        /// <summary>
         /// パスが展開先ルート配下にあるか判定する
         /// </summary>
         private static bool IsInsideFolder(string path, string rootFullPath)
@@ -523,7 +541,7 @@ namespace Lorvolin.PRIVATRA.ICV.COMMON
                 do
                 {
                     // メンバヘッダー読み込み
-                    len = gs.Read(buf, 0, memSize);
+                    len = ReadFull(gs, buf, memSize);
                     if (len != memSize)
                     {
                         // Fewer than 4 bytes, including the data ending with no end marker, fails
@@ -535,7 +553,7 @@ namespace Lorvolin.PRIVATRA.ICV.COMMON
                     blkCount = BitConverter.ToInt32(buf, 0);
                     // buf holds 1000 bytes, so a larger member header throws. fullPath and path
                     // together must stay within 984 bytes, about 492 characters.
-                    len = gs.Read(buf, 0, (int)blkCount);
+                    len = ReadFull(gs, buf, (int)blkCount);
                     if (len != blkCount)
                     {
                         throw new Exception("Header error2");
@@ -571,7 +589,7 @@ namespace Lorvolin.PRIVATRA.ICV.COMMON
                     {
                         throw new Exception("Path error");
                     }
-                    fileStream = File.Open(savePath, FileMode.OpenOrCreate);
+                    fileStream = File.Open(savePath, FileMode.Create);
 
                     //ファイルの書き込み
                     total = 0;
