@@ -615,8 +615,8 @@ namespace Lorvolin.PRIVATRA.ICV.COMMON
                 }
                 return false;
             }
-            // Length is checked only for a non-empty password. The kind check below still runs on
-            // an empty one and finds 0 kinds, so an ID with no password never passes.
+            // Length is checked only for a non-empty password. The kind check below likewise
+            // applies only to a non-empty one.
             if (pass.Length > 0)
             {
                 if (pass.Length < 8 || pass.Length > 32)
@@ -650,7 +650,7 @@ namespace Lorvolin.PRIVATRA.ICV.COMMON
             {
                 cnt++;
             }
-            if (cnt < 3)
+            if (pass.Length > 0 && cnt < 3)
             {
                 msg = target + " password must have 3 or more kinds of letters from upper case / lower case / number / other.";
                 if (showMessage == true)
