@@ -67,8 +67,10 @@ namespace Lorvolin.PRIVATRA.ICV.SDK3
 		/// <returns>パターンの文字列</returns>
 		public static string ToString(int streamNo, AspectRatio aspect, FOVValue FOV)
 		{
-			// The index from GetIndex is used directly as a position, so it must stay within 0 to
-			// 6.
+			// The index from GetIndex is used directly as a position: stream 0 in patterns (0 to
+			// 6), any other stream in patterns2 (0 or 1).
+			if (streamNo != 0)
+				return patterns2[GetIndex(streamNo, aspect, FOV)];
 			return patterns[GetIndex(streamNo, aspect, FOV)];
 		}
 
