@@ -672,7 +672,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
         port = null;
         path = null; ;
       }
-      else if (cutA < 0 && cutB > 0)
+      else if (cutA < 0 && cutB >= 0)
       {
         // ":" はない
         domain = ServerURL.Substring(0, cutB);
