@@ -152,14 +152,17 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             if (deviceSettings == null)
                 deviceSettings = new DeviceSettingsConfig();
 
-            // The test is on SystemSettings, but the whole structure is rebuilt with defaults.
+            // Each missing part of the structure is rebuilt with defaults.
             // Bluetooth starts OFF, so IsBluetoothOn reads false, and ConnectionRoute starts at 0.
-            if (deviceSettings.SystemSettings == null)
+            if (deviceSettings.DeviceSettings == null)
             {
                 deviceSettings.DeviceSettings = new DeviceSettingsConfig.DeviceSettingsElement();
                 deviceSettings.DeviceSettings.Bluetooth = new DeviceSettingsConfig.DeviceSettingsElement.BluetoothElement();
                 deviceSettings.DeviceSettings.Bluetooth.sw = "OFF";
                 deviceSettings.DeviceSettings.Bluetooth.DeviceName = "";
+            }
+            if (deviceSettings.SystemSettings == null)
+            {
                 deviceSettings.SystemSettings = new DeviceSettingsConfig.SystemSettingsElement();
                 deviceSettings.SystemSettings.VPUIntegration = new DeviceSettingsConfig.SystemSettingsElement.VPUIntegrationElement();
                 deviceSettings.SystemSettings.VPUIntegration.ConnectionRoute = 0;
