@@ -313,15 +313,20 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                                 _OSD[i].OptionOSDs.First(v => v.id == 2).item = OSDOptionConverter.OptionOSDItemToSetting(OSDOptionConverter.GetOptionOSDItem2(info.stream[i].osdInfo.OptionOSDIndex));
 
                                 int totalItem = OSDOptionConverter.GetOptionOSDItem2(info.stream[i].osdInfo.OptionOSDIndex) == OptionOSDItem.OFF ? 1 : 2;
-                                // Reverses the combined length from GetInfo by an even split. With
-                                // two items, 14 / 2 = 7 for the first and (14 - 1) / 2 = 6 for the
-                                // second, so the device's original 8 and 5 are not restored and
-                                // only the total is kept. With one item the whole length goes to
-                                // the first.
-                                _OSD[i].OptionOSDs.First(v => v.id == 1).len = info.stream[i].osdInfo.OptionOSDLength / totalItem;
-                                // The second length drops the separator character before halving,
-                                // and is zero when only one item is shown.
-                                _OSD[i].OptionOSDs.First(v => v.id == 2).len = (totalItem == 2) ? (info.stream[i].osdInfo.OptionOSDLength - 1) / totalItem : 0;
+                                // When two items are shown and the device's current lengths already
+                                // add up to the combined length, they are kept as they are.
+                                // Otherwise the combined length from GetInfo is reversed by an even
+                                // split. With two items, 14 / 2 = 7 for the first and (14 - 1) / 2 = 6
+                                // for the second. With one item the whole length goes to the first.
+                                int curLen0 = _OSD[i].OptionOSDs.First(v => v.id == 1).len;
+                                int curLen1 = _OSD[i].OptionOSDs.First(v => v.id == 2).len;
+                                if (totalItem != 2 || curLen0 + 1 + curLen1 != info.stream[i].osdInfo.OptionOSDLength)
+                                {
+                                    _OSD[i].OptionOSDs.First(v => v.id == 1).len = info.stream[i].osdInfo.OptionOSDLength / totalItem;
+                                    // The second length drops the separator character before halving,
+                                    // and is zero when only one item is shown.
+                                    _OSD[i].OptionOSDs.First(v => v.id == 2).len = (totalItem == 2) ? (info.stream[i].osdInfo.OptionOSDLength - 1) / totalItem : 0;
+                                }
                                 // The separator mark is set only when two items share the line;
                                 // with a single item it is cleared to an empty string.
                                 _OSD[i].Separator.mark = (totalItem == 2) ? "@" : "";

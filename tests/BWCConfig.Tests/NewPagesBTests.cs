@@ -118,6 +118,14 @@ namespace BWCConfig.Tests
         public void Stream_AppliesAudioAndDateOSD()
         {
             WAPCtrl ctrl = NewStreamCtrl();
+            // Stream 2 shows the camera ID (8 letters) and the officer ID (5) on one line.
+            StreamSettingsConfig.StreamSettingsElement.OSDElement osd = ctrl.streamSettingsConfig.StreamSettings.OSD[1];
+            osd.OptionOSD = "ON";
+            osd.OptionOSDs[0].item = "cameraid";
+            osd.OptionOSDs[0].len = 8;
+            osd.OptionOSDs[1].item = "officerid";
+            osd.OptionOSDs[1].len = 5;
+            osd.Separator.mark = "@";
             using (frmStream page = new frmStream(ctrl, false, false, NewMain(0)))
             {
                 page.Show();
@@ -130,6 +138,7 @@ namespace BWCConfig.Tests
             Assert.Equal("OFF", ctrl.streamSettingsConfig.StreamSettings.CameraIn[0].CamAudioIn.sw);
             Assert.Equal("ON", ctrl.streamSettingsConfig.StreamSettings.CameraIn[1].CamAudioIn.sw);
             Assert.Equal("OFF", ctrl.streamSettingsConfig.StreamSettings.OSD[0].date);
+            Assert.Equal(new[] { 8, 5 }, new[] { osd.OptionOSDs[0].len, osd.OptionOSDs[1].len });
         }
 
         [Fact]
