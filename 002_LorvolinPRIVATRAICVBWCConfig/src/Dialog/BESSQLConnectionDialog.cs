@@ -766,7 +766,21 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig.Dialog
             if (openFileDialog2.ShowDialog() == DialogResult.OK)
             {
                 int count = 0;
-                List<RegistredInformation> list = GetDeviceListFromFile(openFileDialog2.FileName);
+                List<RegistredInformation> list;
+                try
+                {
+                    list = GetDeviceListFromFile(openFileDialog2.FileName);
+                }
+                catch (IOException ex)
+                {
+                    MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+                catch (UnauthorizedAccessException ex)
+                {
+                    MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
                 if (list.Count > 0)
                 {
                     count = RegisterDevice(list, MainForm.IsCameraIDAsSerial);
