@@ -1287,6 +1287,12 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             {
                 ret = serializer.Write(cameraSettingsConfig);
             }
+            if (ret != WAPErrorID.Success) return ret;
+
+            lock (recordingSettingsConfig)
+            {
+                ret = serializer.Write(recordingSettingsConfig);
+            }
             return ret;
         }
 
