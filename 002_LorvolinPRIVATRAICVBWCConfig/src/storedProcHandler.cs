@@ -98,8 +98,11 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                 SqlDataAdapter da = new SqlDataAdapter(FillParams(procName, vals));
                 da.Fill(res);
             }
-            catch
-            { }
+            catch (Exception exp)
+            {
+                string expText = exp.ToString();
+                MessageBox.Show("Stored Proc Error " + expText.Substring(0, Math.Min(300, expText.Length)));
+            }
             return res;
         }
 
