@@ -285,12 +285,14 @@ namespace Lorvolin.PRIVATRA.ICV.WAP
                             streamAttr.resolution = Resolution._1280_720;
                             break;
                     }
-                    // MEDIUM has no case here, so it falls to the default and is written as 6144.
-                    // A stored 3072 therefore becomes 6144 after a read and save.
+                    // Any rate without a case here falls to the default and is written as 6144.
                     switch (info.stream.TransferRate)
                     {
                         case BitRate.HIGH_STANDARD:
                             streamAttr.bps = 4096;
+                            break;
+                        case BitRate.MEDIUM:
+                            streamAttr.bps = 3072;
                             break;
                         case BitRate.LOW:
                             streamAttr.bps = 2048;
