@@ -422,7 +422,7 @@ namespace Lorvolin.PRIVATRA.ICV.WAP
             this.cmbServerName.Name = "cmbServerName";
             this.cmbServerName.Size = new System.Drawing.Size(501, 23);
             this.cmbServerName.TabIndex = 12;
-            this.cmbServerName.TextUpdate += new System.EventHandler(this.SettingValue_Changed);
+            this.cmbServerName.SelectionChangeCommitted += new System.EventHandler(this.SettingValue_Changed);
             // 
             // rbtServerName
             // 
