@@ -10,6 +10,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
     public class frmXmlDisplay : Form
     {
         private WAPCtrl ctrl;
+        private String displayedFilePath;
 
         #region コンストラクタ、デストラクタ
         public frmXmlDisplay(WAPCtrl ctrl)
@@ -153,6 +154,10 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                 writer.Close();
                 // WebBrowserコントロールで表示する。
                 webBrowserXml.Navigate(filePath);
+                // Navigation is asynchronous, so the file is kept until the next display or disposal.
+                DeleteDisplayedFile();
+                displayedFilePath = filePath;
+                filePath = null;
                 return true;
             }
             catch (System.Exception e)
@@ -164,9 +169,9 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             {
                 try
                 {
-                    // This runs on every path. When the method returns before the file exists,
-                    // filePath is null and File.Delete throws. The empty catch absorbs that and
-                    // any other delete failure.
+                    // This runs on every path. After a display, and when the method returns before
+                    // the file exists, filePath is null and File.Delete throws. The empty catch
+                    // absorbs that and any other delete failure.
                     System.IO.File.Delete(filePath);
                 }
                 catch
@@ -175,12 +180,29 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             }
         }
 
+        private void DeleteDisplayedFile()
+        {
+            if (displayedFilePath == null)
+            {
+                return;
+            }
+            try
+            {
+                System.IO.File.Delete(displayedFilePath);
+            }
+            catch
+            {// no operation
+            }
+            displayedFilePath = null;
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
             {
                 components.Dispose();
             }
+            DeleteDisplayedFile();
             base.Dispose(disposing);
         }
 
