@@ -108,8 +108,10 @@ namespace Lorvolin.PRIVATRA.ICV.WAP {
 
                 da.Fill(returnDataSet);
             }
-            catch
+            catch (Exception e)
             {
+                string errorText = e.ToString();
+                MessageBox.Show("Stored Proc Error " + errorText.Substring(0, Math.Min(300, errorText.Length)));
             }
 
             return returnDataSet;
