@@ -58,9 +58,9 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             {
                 get
                 {
-                    if (!Dictionary.Contains((object)name))
-                        Dictionary.Add((object)name, (object)sph.newStoredProc(name));
-                    return (SqlCommand)Dictionary[(object)name];
+                    if (!Dictionary.Contains(name))
+                        Dictionary.Add(name, sph.newStoredProc(name));
+                    return (SqlCommand)Dictionary[name];
                 }
             }
         }
