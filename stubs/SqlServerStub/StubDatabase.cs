@@ -98,8 +98,7 @@ namespace SqlServerStub
                 m = Regex.Match(text, @"^UPDATE (\w+) SET (\w+) = (.+?) WHERE (.+)$", RegexOptions.IgnoreCase);
                 if (m.Success)
                 {
-                    Parser value = new Parser(m.Groups[3].Value, parameters, this);
-                    object newValue = value.Value();
+                    object newValue = new Parser(m.Groups[3].Value, parameters, this).Value();
                     var rows = Where(m.Groups[1].Value, m.Groups[4].Value, parameters);
                     foreach (var row in rows)
                     {

@@ -18,7 +18,7 @@ namespace SqlServerStub
     {
         private const byte PacketSqlBatch = 0x01, PacketRpc = 0x03, PacketReply = 0x04, PacketAttention = 0x06,
             PacketLogin7 = 0x10, PacketPrelogin = 0x12;
-        // Latin1_General_CI_AS: LCID 0x0409, flags 0xD0, sort id 0x34.
+        // SQL_Latin1_General_CP1_CI_AS: LCID 0x0409, flags 0xD0, sort id 0x34 (52).
         private static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 };
 
         private readonly string user;
