@@ -31,20 +31,20 @@ namespace BWCConfig.Tests
         readonly TdsServer server = new TdsServer(0, User, Password, "BESDB", "UEMS1");
         readonly List<Form> modals = new List<Form>();
         readonly List<object> listedDatabases = new List<object>();
-        readonly Timer answer = new Timer { Interval = 50 };
+        readonly Timer answerer = new Timer { Interval = 50 };
         readonly string settingsFile = Path.Combine(Path.GetTempPath(), "BESDatabaseTests", Guid.NewGuid().ToString("N"), "SettingsForDatabase.config");
         WAPCtrl ctrl;
 
         public BESDatabaseTests()
         {
             server.Start();
-            answer.Tick += AnswerModals;
-            answer.Start();
+            answerer.Tick += AnswerModals;
+            answerer.Start();
         }
 
         public void Dispose()
         {
-            answer.Dispose();
+            answerer.Dispose();
             SqlConnection.ClearAllPools();
             server.Dispose();
         }

@@ -61,14 +61,13 @@ namespace BWCConfig.Tests
             container.SdFolder = camera.SdVolume;
             WAPCtrl ctrl = new WAPCtrl();
             int number;
-            long size;
-            Assert.Equal(WAPErrorID.Success, ctrl.CurrentNumberOfContents(out number, out size));
+            Assert.Equal(WAPErrorID.Success, ctrl.CurrentNumberOfContents(out number, out _));
             Assert.Equal(3, number);
 
             Assert.Equal(WAPErrorID.Success, ctrl.FormatSDCard());
 
             Assert.True(Directory.Exists(Path.Combine(container.SdFolder, "MISC")));
-            Assert.Equal(WAPErrorID.Success, ctrl.CurrentNumberOfContents(out number, out size));
+            Assert.Equal(WAPErrorID.Success, ctrl.CurrentNumberOfContents(out number, out _));
             Assert.Equal(0, number);
         }
 

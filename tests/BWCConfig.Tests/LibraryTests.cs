@@ -62,7 +62,7 @@ namespace BWCConfig.Tests
             serializer.Serialize(sw, rule, ns);
             string text = sw.ToString();
             // The list's hash is the MD5 of its serialized HashBlock, from "<HashBlock>" to the
-            // closing tag.
+            // closing tag less its last character, as the program cuts it.
             int start = text.IndexOf("<HashBlock>"), end = text.IndexOf("</HashBlock>") + "<HashBlock>".Length;
             byte[] md5 = MD5.Create().ComputeHash(Encoding.UTF8.GetBytes(text.Substring(start, end - start)));
             rule.Hash = string.Concat(md5.Select(b => b.ToString("x2")));
@@ -91,8 +91,7 @@ namespace BWCConfig.Tests
             Assert.Equal("a\rb", File.ReadAllText(Path.Combine(cmd, "Req02000")));
 
             File.WriteAllText(Path.Combine(cmd, "Res02000"), "401:timeout");
-            string[] outParam;
-            Assert.Equal(BWCErrorId.Timeout, executor.GetResponseAsync(BWCCommandType.SDFORMAT, out outParam, 0));
+            Assert.Equal(BWCErrorId.Timeout, executor.GetResponseAsync(BWCCommandType.SDFORMAT, out _, 0));
             Assert.False(File.Exists(Path.Combine(cmd, "Req02000")));
 
             // Responses 998 and 999 left from earlier: the sequence goes on at 000, not at 999.

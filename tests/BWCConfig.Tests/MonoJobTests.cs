@@ -55,8 +55,7 @@ namespace BWCConfig.Tests
             // One more load gives the serializer back its temporary folder, which frmMain's
             // start-up cleanup removed; then the objects are kept.
             ctrl.InitializeCounter = 1;
-            WAPConfig.CameraInfo loaded;
-            ctrl.GetCameraInfo(out loaded);
+            ctrl.GetCameraInfo(out _);
             ctrl.InitializeCounter = 0;
             // frmMain reads the serial from the basic information, which it gives out only with
             // the (encrypted) network settings.

@@ -27,7 +27,7 @@ namespace BWCConfig.Tests
             try
             {
                 Environment.CurrentDirectory = work;
-                op = new frmOperation((WAPCtrl)null);
+                op = new frmOperation(null);
                 object[] args = { null };
                 bool ok = (bool)typeof(frmOperation).GetMethod("SDSyncMain", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(op, args);
 

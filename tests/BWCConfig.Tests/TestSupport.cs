@@ -64,8 +64,7 @@ namespace BWCConfig.Tests
             StealthApplication.GetDataContainer().RamFolder = ram;
             WAPCtrl ctrl = new WAPCtrl();
             ctrl.InitializeCounter = 1;
-            WAPConfig.BasicInfo unused;
-            ctrl.GetBasicInfo(out unused);
+            ctrl.GetBasicInfo(out _);
             return ctrl;
         }
     }

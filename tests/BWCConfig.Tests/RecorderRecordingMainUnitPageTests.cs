@@ -16,7 +16,7 @@ namespace BWCConfig.Tests
     /// WAPCtrl's config objects come from plain XML and InitializeCounter = 0 keeps them.
     /// </summary>
     [Collection("WinForms")]
-    public class PagesBTests
+    public class RecorderRecordingMainUnitPageTests
     {
 
         private static WAPCtrl Ctrl()
@@ -127,7 +127,7 @@ namespace BWCConfig.Tests
             int start = xml.IndexOf("<HashBlock>");
             int end = xml.IndexOf("</HashBlock>") + "<HashBlock>".Length;
             rule.Hash = string.Concat(MD5.Create().ComputeHash(Encoding.UTF8.GetBytes(xml.Substring(start, end - start))).Select(b => b.ToString("x2")));
-            string file = Path.Combine(Path.GetTempPath(), "PagesBTests", Guid.NewGuid().ToString("N") + ".xml");
+            string file = Path.Combine(Path.GetTempPath(), "RecorderRecordingMainUnitPageTests", Guid.NewGuid().ToString("N") + ".xml");
             Directory.CreateDirectory(Path.GetDirectoryName(file));
             using (StreamWriter w = new StreamWriter(file, false, new UTF8Encoding(false)))
             {
@@ -135,10 +135,9 @@ namespace BWCConfig.Tests
             }
 
             WAPCtrl ctrl = Ctrl();
-            System.Collections.Generic.List<Info> list;
             try
             {
-                Assert.True(ctrl.ReloadCFNRule(file, out list));
+                Assert.True(ctrl.ReloadCFNRule(file, out _));
                 frmRecording page = new frmRecording(ctrl);
                 page.Show();
                 ListBox tags = (ListBox)page.Controls.Find("lbxClassifyList", true).Single();

@@ -13,7 +13,7 @@ namespace BWCConfig.Tests
     /// config objects come from plain XML and InitializeCounter 0 keeps them.
     /// </summary>
     [Collection("WinForms")]
-    public class PagesATests
+    public class AuthenticationCameraSmartphonePageTests
     {
 
         /// <summary>

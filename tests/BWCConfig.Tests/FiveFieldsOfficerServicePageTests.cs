@@ -13,7 +13,7 @@ namespace BWCConfig.Tests
     /// come from plain XML and InitializeCounter 0 keeps them.
     /// </summary>
     [Collection("WinForms")]
-    public class NewPagesATests
+    public class FiveFieldsOfficerServicePageTests
     {
 
         /// <summary>

@@ -15,7 +15,7 @@ namespace BWCConfig.Tests
     /// objects come from plain XML and InitializeCounter 0 keeps them.
     /// </summary>
     [Collection("WinForms")]
-    public class NewPagesBTests
+    public class DeviceStreamPageTests
     {
 
         /// <summary>
