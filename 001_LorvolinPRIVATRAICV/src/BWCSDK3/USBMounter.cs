@@ -84,20 +84,20 @@ namespace Lorvolin.PRIVATRA.ICV.BWCSDK3
                 }
             }
         }
-        private bool USBMount(string driveLetter, string volumeLabel, string serial)
+        private bool USBMount(string driveLetter, string serial, string driveRoot)
         {
             try
             { 
                 // The label is pasted into a cmd.exe command line, so labels holding characters
                 // that cmd treats specially are refused instead of mounted.
-                if (volumeLabel.IndexOfAny("&|<>^\"%".ToCharArray()) >= 0)
+                if (serial.IndexOfAny("&|<>^\"%".ToCharArray()) >= 0)
                 {
                     return false;
                 }
-                string mountPath = Path.Combine(MOUNT_BASEDIR, volumeLabel);
+                string mountPath = Path.Combine(MOUNT_BASEDIR, serial);
                 Directory.CreateDirectory(mountPath);
                 StringBuilder volumeName = new StringBuilder(260);
-                if (!GetVolumeNameForVolumeMountPoint(serial, volumeName, (uint)volumeName.Capacity))
+                if (!GetVolumeNameForVolumeMountPoint(driveRoot, volumeName, (uint)volumeName.Capacity))
                 {
                     return false;
                 }
