@@ -195,10 +195,10 @@ namespace Lorvolin.PRIVATRA.ICV.SDK3
                     lock (obj)
                     {
                         MemoryStream ms = new MemoryStream();
-                        XmlSerializer force = new XmlSerializer(type);
-                        XmlSerializerNamespaces forceNSpace = new XmlSerializerNamespaces();
-                        forceNSpace.Add(string.Empty, string.Empty);
-                        force.Serialize(ms, obj, forceNSpace);
+                        XmlSerializer serializer = new XmlSerializer(type);
+                        XmlSerializerNamespaces noNamespaces = new XmlSerializerNamespaces();
+                        noNamespaces.Add(string.Empty, string.Empty);
+                        serializer.Serialize(ms, obj, noNamespaces);
                         refbuff[type] = ms;
                     }
                 }
@@ -238,10 +238,10 @@ namespace Lorvolin.PRIVATRA.ICV.SDK3
                         Type type = obj.GetType();
                         using (MemoryStream ms = new MemoryStream())
                         {
-                            XmlSerializer force = new XmlSerializer(type);
-                            XmlSerializerNamespaces forceNSpace = new XmlSerializerNamespaces();
-                            forceNSpace.Add(string.Empty, string.Empty);
-                            force.Serialize(ms, obj, forceNSpace);
+                            XmlSerializer serializer = new XmlSerializer(type);
+                            XmlSerializerNamespaces noNamespaces = new XmlSerializerNamespaces();
+                            noNamespaces.Add(string.Empty, string.Empty);
+                            serializer.Serialize(ms, obj, noNamespaces);
                             // Only when a reference snapshot exists and has the same length is a
                             // byte comparison worth doing; any length difference already means the
                             // object changed and goes straight to staging.
