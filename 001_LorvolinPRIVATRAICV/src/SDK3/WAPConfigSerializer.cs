@@ -1104,25 +1104,25 @@ namespace Lorvolin.PRIVATRA.ICV.SDK3
                 // empty namespaces, so differences in formatting or encryption output do not count
                 // as a change; only the data is compared.
                 XmlSerializer deserializer = new XmlSerializer(tp);
-                Object force11 = null;
+                Object savedConfig = null;
                 using (Stream stream1 = File.Open(file, FileMode.Open, FileAccess.Read))
                 {
-                    force11 = deserializer.Deserialize(stream1);
+                    savedConfig = deserializer.Deserialize(stream1);
                 }
-                Object force21 = null;
+                Object originalConfig = null;
                 using (Stream stream2 = File.Open(fileOrig, FileMode.Open, FileAccess.Read))
                 {
-                    force21 = deserializer.Deserialize(stream2);
+                    originalConfig = deserializer.Deserialize(stream2);
                 }
-                XmlSerializerNamespaces forceNSpace = new XmlSerializerNamespaces();
-                forceNSpace.Add(string.Empty, string.Empty);
+                XmlSerializerNamespaces noNamespaces = new XmlSerializerNamespaces();
+                noNamespaces.Add(string.Empty, string.Empty);
                 bool same = false;
                 using (MemoryStream ms1 = new MemoryStream())
                 {
-                    deserializer.Serialize(ms1, force11, forceNSpace);
+                    deserializer.Serialize(ms1, savedConfig, noNamespaces);
                     using (MemoryStream ms2 = new MemoryStream())
                     {
-                        deserializer.Serialize(ms2, force21, forceNSpace);
+                        deserializer.Serialize(ms2, originalConfig, noNamespaces);
                         if (ms1.Length == ms2.Length)
                         {
                             byte[] buf1 = new byte[65536];
