@@ -579,20 +579,20 @@ namespace Lorvolin.PRIVATRA.ICV.SDK3
 
             try
             {
-                List<string> finalfiles = new List<string>(Directory.GetFiles(this.saveDir));
-                finalfiles = finalfiles.ConvertAll<string>(delegate(string v) { return System.IO.Path.GetFileName(v); });
-                List<string> backupfiles = new List<string>(Directory.GetFiles(this.saveDirFinal));
-                backupfiles = backupfiles.ConvertAll<string>(delegate(string v) { return System.IO.Path.GetFileName(v); });
+                List<string> stagedFiles = new List<string>(Directory.GetFiles(this.saveDir));
+                stagedFiles = stagedFiles.ConvertAll<string>(delegate(string v) { return System.IO.Path.GetFileName(v); });
+                List<string> deviceFiles = new List<string>(Directory.GetFiles(this.saveDirFinal));
+                deviceFiles = deviceFiles.ConvertAll<string>(delegate(string v) { return System.IO.Path.GetFileName(v); });
                 if (!anyChanges)
                 {
-                    if (finalfiles.Count > 0)
+                    if (stagedFiles.Count > 0)
                     {
                         result = true;
                     }
                 }
                 if (anyChanges)
                 {
-                    if (finalfiles.Count > 0 || backupfiles.Count > 0)
+                    if (stagedFiles.Count > 0 || deviceFiles.Count > 0)
                     {
                         result = true;
                     }
