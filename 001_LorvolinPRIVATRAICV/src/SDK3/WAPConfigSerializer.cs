@@ -380,7 +380,8 @@ namespace Lorvolin.PRIVATRA.ICV.SDK3
                 try
                 {
                     // destination must contain a path separator; otherwise LastIndexOfAny returns -1,
-                    // Substring throws and the outer handler reports a write error.
+                    // Substring throws and the access-test catch below logs the failure and sets the
+                    // write error, after which the copy still runs.
                     String path = destination.Substring(0, destination.LastIndexOfAny(new char[] { '\\', '/' })) + "\\temp";
                     pathstr = path;
                     try
@@ -999,8 +1000,9 @@ namespace Lorvolin.PRIVATRA.ICV.SDK3
 
         /// <summary>
         /// Returns false when either folder has no copy of this file or on any error. Otherwise it
-        /// keeps only the newest copy in lsaveDir and deletes it as well when its re-serialized
-        /// content equals that of the newest original. Returns true also when nothing was deleted.
+        /// finds the newest copy in lsaveDir, deleting each copy that a newer one replaces during
+        /// the search, and deletes that newest copy as well when its re-serialized content equals
+        /// that of the newest original. Returns true also when nothing was deleted.
         /// </summary>
         public static bool RemoveFileIfSameAsOriginal(string filename, string lsaveDir, string lloadDir, bool needDecrypt, Type tp)
         {
@@ -1023,8 +1025,9 @@ namespace Lorvolin.PRIVATRA.ICV.SDK3
                     return false;
                 }
 
-                // Older copies in lsaveDir are deleted while the newest is found, so at most one
-                // copy remains afterwards.
+                // While the newest copy in lsaveDir is found, the copy held so far is deleted each
+                // time a newer one replaces it; a copy that is not newer than the one held is only
+                // skipped, so more than one copy can remain afterwards.
                 string[] fileArray = files.ToArray();
                 string file = fileArray[0];
                 DateTime fileDate = File.GetLastWriteTime(file);
