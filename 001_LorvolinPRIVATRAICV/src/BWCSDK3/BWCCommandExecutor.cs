@@ -547,7 +547,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCSDK3
             response.Replace("\r\n", "\n");
 
             // Only '\r' splits the fields, so any '\n' stays inside them.
-            string[] strsByLF = response.Split(new char[] { PARAMETER_SEPARATOR });
+            string[] fields = response.Split(new char[] { PARAMETER_SEPARATOR });
             switch (commandType)
             {
                 // One-time code responses are returned as they are and never treated as error
@@ -555,7 +555,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCSDK3
                 case BWCCommandType.USERONETIME:
                 case BWCCommandType.ADMINONETIME:
                 case BWCCommandType.SYSTEMONETIME:
-                    outparam = strsByLF;
+                    outparam = fields;
                     AppLogger.Debug("Response received: (Success)");
                     return BWCErrorId.Success;
             }
@@ -564,10 +564,10 @@ namespace Lorvolin.PRIVATRA.ICV.BWCSDK3
 
             // A first field that starts with a digit is taken as a status, for example "404:xxx"
             // becomes BWCErrorId 404.
-            if (Regex.IsMatch(strsByLF[0], @"^[0-9][0-9][0-9]*"))
+            if (Regex.IsMatch(fields[0], @"^[0-9][0-9][0-9]*"))
             {
                 Int32 rc = 400;
-                string errorcd = strsByLF[0].Split(':')[0];
+                string errorcd = fields[0].Split(':')[0];
 
                 try
                 {
@@ -583,7 +583,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCSDK3
             }
             else
             {
-                outparam = strsByLF;
+                outparam = fields;
                 return BWCErrorId.Success;
             }
 
