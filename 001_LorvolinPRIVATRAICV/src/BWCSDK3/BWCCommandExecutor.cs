@@ -334,7 +334,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCSDK3
             // The number is derived from the files present in the folder rather than from the
             // counters table; only the new value is stored back.
             Int32 number = GetCurrentCount(directoryPath);
-            string returnCode = null;
+            string prefix = null;
             if (newNumber)
             {
                 // The sequence wraps from 999 back to 0.
@@ -345,37 +345,37 @@ namespace Lorvolin.PRIVATRA.ICV.BWCSDK3
             switch (commandType)
             {
                 case BWCCommandType.USERONETIME:
-                    returnCode = REQUEST_COMMAND_USERONETIME;
+                    prefix = REQUEST_COMMAND_USERONETIME;
                     break;
                 case BWCCommandType.AUTHRESULT:
-                    returnCode = REQUEST_COMMAND_AUTHRESULT;
+                    prefix = REQUEST_COMMAND_AUTHRESULT;
                     break;
                 case BWCCommandType.SDFORMAT:
-                    returnCode = REQUEST_COMMAND_SDFORMAT;
+                    prefix = REQUEST_COMMAND_SDFORMAT;
                     break;
                 case BWCCommandType.RESTART:
-                    returnCode = REQUEST_COMMAND_RESTART;
+                    prefix = REQUEST_COMMAND_RESTART;
                     break;
                 case BWCCommandType.ADMINONETIME:
-                    returnCode = REQUEST_COMMAND_ADMINONETIME;
+                    prefix = REQUEST_COMMAND_ADMINONETIME;
                     break;
                 case BWCCommandType.SYSTEMONETIME:
-					returnCode = REQUEST_COMMAND_SYSTEMONETIME;
+					prefix = REQUEST_COMMAND_SYSTEMONETIME;
                     break;
                 case BWCCommandType.FACTORYDEFAULT:
-					returnCode = REQUEST_COMMAND_FACTORYDEFAULT;
+					prefix = REQUEST_COMMAND_FACTORYDEFAULT;
                     break;
                 case BWCCommandType.LED:
-                    returnCode = REQUEST_COMMAND_LED;
+                    prefix = REQUEST_COMMAND_LED;
                     break;
                 case BWCCommandType.BATTERY:
-                    returnCode = REQUEST_COMMAND_BATTERYSTATUS;
+                    prefix = REQUEST_COMMAND_BATTERYSTATUS;
                     break;
                 case BWCCommandType.SETTIME:
-                    returnCode = REQUEST_COMMAND_TIMESYNC;
+                    prefix = REQUEST_COMMAND_TIMESYNC;
                     break;
             }
-            return returnCode + LeftPaddingZero(number);
+            return prefix + LeftPaddingZero(number);
         }
 
         private string GetResponseFileName(BWCCommandType commandType)
@@ -383,42 +383,42 @@ namespace Lorvolin.PRIVATRA.ICV.BWCSDK3
             // Reads the shared counter directly; the constructor or ChangeDirectoryPath must
             // already have set the entry for this path.
             Int32 num = counters[directoryPath];
-            string returnCode = null;
+            string prefix = null;
 
             switch (commandType)
             {
                 case BWCCommandType.USERONETIME:
-                    returnCode = RESPONSE_COMMAND_USERONETIME;
+                    prefix = RESPONSE_COMMAND_USERONETIME;
                     break;
                 case BWCCommandType.AUTHRESULT:
-                    returnCode = RESPONSE_COMMAND_AUTHRESULT;
+                    prefix = RESPONSE_COMMAND_AUTHRESULT;
                     break;
                 case BWCCommandType.SDFORMAT:
-                    returnCode = RESPONSE_COMMAND_SDFORMAT;
+                    prefix = RESPONSE_COMMAND_SDFORMAT;
                     break;
                 case BWCCommandType.RESTART:
-                    returnCode = RESPONSE_COMMAND_RESTART;
+                    prefix = RESPONSE_COMMAND_RESTART;
                     break;
                 case BWCCommandType.ADMINONETIME:
-                    returnCode = RESPONSE_COMMAND_ADMINONETIME;
+                    prefix = RESPONSE_COMMAND_ADMINONETIME;
                     break;
                 case BWCCommandType.SYSTEMONETIME:
-					returnCode = RESPONSE_COMMAND_SYSTEMONETIME;
+					prefix = RESPONSE_COMMAND_SYSTEMONETIME;
                     break;
                 case BWCCommandType.FACTORYDEFAULT:
-					returnCode = RESPONSE_COMMAND_FACTORYDEFAULT;
+					prefix = RESPONSE_COMMAND_FACTORYDEFAULT;
                     break;
                 case BWCCommandType.LED:
-                    returnCode = RESPONSE_COMMAND_LED;
+                    prefix = RESPONSE_COMMAND_LED;
                     break;
                 case BWCCommandType.BATTERY:
-                    returnCode = RESPONSE_COMMAND_BATTERYSTATUS;
+                    prefix = RESPONSE_COMMAND_BATTERYSTATUS;
                     break;
                 case BWCCommandType.SETTIME:
-                    returnCode = RESPONSE_COMMAND_TIMESYNC;
+                    prefix = RESPONSE_COMMAND_TIMESYNC;
                     break;
             }
-            return returnCode + LeftPaddingZero(num);
+            return prefix + LeftPaddingZero(num);
         }
 
         private bool SetFile(string fileName, object[] param)
