@@ -229,7 +229,6 @@ namespace Lorvolin.PRIVATRA.ICV.BWCSDK3
         /// <returns></returns>
         public BWCErrorId GetResponseAsync(BWCCommandType commandType, out string[] outParam, int timeout, out DateTime bwcTime, out DateTime pcTime)
         {
-            BWCErrorId returnResult = BWCErrorId.Success;
             string responseFileName = null;
             outParam = null;
             bwcTime = DateTime.MinValue;
@@ -276,8 +275,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCSDK3
                 }
 
                 // Analyze the response file.
-                returnResult = AnalyzeData(responseText, out outParam, commandType);
-                return returnResult;
+                return AnalyzeData(responseText, out outParam, commandType);
 
             }
             catch (Exception e)
