@@ -240,8 +240,8 @@ namespace Lorvolin.PRIVATRA.ICV.BWCSDK3
                 // Wait for a response file is created.
                 string responseText = null;
                 bool isResponseFound = false;
-                // Polls every 500 ms until the timeout elapses; with 5000 ms that is at most 11
-                // checks, about 5.5 s in all.
+                // Polls every 500 ms until the timeout elapses; with 5000 ms that is at most 10
+                // checks (at 0 to 4500 ms), and it gives up after the tenth sleep, about 5 s in all.
                 int waitInterval = 500;
                 int waitTime = 0;
                 AppLogger.Debug(String.Format("Waiting for Response File: {0}", responseFileName));
