@@ -37,18 +37,18 @@ namespace Lorvolin.PRIVATRA.ICV.COMMON
             /// </summary>
             public void GetBits(out byte[] header)
             {
-                byte[] a;
-                byte[] b;
+                byte[] idBytes;
+                byte[] versionBytes;
 
                 // BitConverter uses machine byte order, so the archive layout follows it
                 // (little-endian on Windows x86/x64).
-                a = BitConverter.GetBytes(id);
-                b = BitConverter.GetBytes(version);
+                idBytes = BitConverter.GetBytes(id);
+                versionBytes = BitConverter.GetBytes(version);
 
                 // buffer構築
-                header = new byte[a.Length + b.Length];
-                Buffer.BlockCopy(a, 0, header, 0, a.Length);
-                Buffer.BlockCopy(b, 0, header, a.Length, b.Length);
+                header = new byte[idBytes.Length + versionBytes.Length];
+                Buffer.BlockCopy(idBytes, 0, header, 0, idBytes.Length);
+                Buffer.BlockCopy(versionBytes, 0, header, idBytes.Length, versionBytes.Length);
             }
 
             /// <summary>
@@ -321,7 +321,7 @@ namespace Lorvolin.PRIVATRA.ICV.COMMON
 
                 // ZIPヘッダーチェック
                 CompHeader header = new CompHeader();
-                uint lngID = header.id;
+                uint expectedId = header.id;
                 // Only header.Size() bytes (8) are used.
                 byte[] buf = new byte[30];                  //headerサイズが30を超えたら見直す
                 // An empty stream skips the id check; DecompressMGZ then fails reading the first
@@ -329,7 +329,7 @@ namespace Lorvolin.PRIVATRA.ICV.COMMON
                 if (gs.Read(buf, 0, header.Size()) != 0)
                 {
                     header.Restore(ref buf);
-                    if (lngID != header.id)
+                    if (expectedId != header.id)
                     {
                         // mgzファイルではない
                         throw new Exception("Not mgz  file");
@@ -436,7 +436,7 @@ namespace Lorvolin.PRIVATRA.ICV.COMMON
                 //ヘッダー情報
                 CompInfo info = new CompInfo();
                 string offset = Path.GetDirectoryName(path);
-                byte[] ch = null;
+                byte[] header = null;
 
                 //srcサイズ
                 byte[] buf = new byte[1000];
@@ -454,8 +454,8 @@ namespace Lorvolin.PRIVATRA.ICV.COMMON
                 // Decompress reads exactly srcSize bytes after this record, so the data written
                 // below must have that length.
                 info.srcSize = fileStream.Length;
-                info.GetBits(out ch);
-                gs.Write(ch, 0, ch.Length);
+                info.GetBits(out header);
+                gs.Write(header, 0, header.Length);
 
                 // 本体
                 while ((len = fileStream.Read(buf, 0, buf.Length)) != 0)
