@@ -792,29 +792,29 @@ namespace Lorvolin.PRIVATRA.ICV.BWCSDK3
                     }
 
                     // Remove vanished candidates.
-                    foreach(string mountedDir in newRamFolders.FindAll(v => !(drives.Contains(v))))
+                    foreach(string lostDir in newRamFolders.FindAll(v => !(drives.Contains(v))))
                     {
-                        newRamFolders.Remove(mountedDir);
+                        newRamFolders.Remove(lostDir);
 
-                        if (mounted.ContainsKey(Path.GetDirectoryName(mountedDir)))
+                        if (mounted.ContainsKey(Path.GetDirectoryName(lostDir)))
                         {
-                            mounted.Remove(Path.GetDirectoryName(mountedDir));
+                            mounted.Remove(Path.GetDirectoryName(lostDir));
                         }
 
-                        AppLogger.Debug(string.Format("RAM candidate is lost: {0}", mountedDir));
+                        AppLogger.Debug(string.Format("RAM candidate is lost: {0}", lostDir));
                     }
-                    foreach (string mountedDir in newSdFolders.FindAll(v => !(drives.Contains(v))))
+                    foreach (string lostDir in newSdFolders.FindAll(v => !(drives.Contains(v))))
                     {
-                        newSdFolders.Remove(mountedDir);
+                        newSdFolders.Remove(lostDir);
 
                         // In RAM-only mode a lost SD volume does not clear the camera state; only
                         // the RAM volume counts there.
-                        if (mounted.ContainsKey(Path.GetDirectoryName(mountedDir)) && !isRamOnly)
+                        if (mounted.ContainsKey(Path.GetDirectoryName(lostDir)) && !isRamOnly)
                         {
-                            mounted.Remove(Path.GetDirectoryName(mountedDir));
+                            mounted.Remove(Path.GetDirectoryName(lostDir));
                         }
 
-                        AppLogger.Debug(string.Format("SD candidate is lost: {0}", mountedDir));
+                        AppLogger.Debug(string.Format("SD candidate is lost: {0}", lostDir));
                     }
 
                     if (mounted.Count > 0)
@@ -866,17 +866,17 @@ namespace Lorvolin.PRIVATRA.ICV.BWCSDK3
             {
                 string preCheckedDrive = preCheckedDrives[index];
 
-                bool isMounted = false;
+                bool isInsideOrgCamera = false;
 
                 foreach(DirectoryInfo orgRamDir in orgRamDirs)
                 {
                     if (preCheckedDrive.StartsWith(orgRamDir.FullName + Path.DirectorySeparatorChar))
                     {
-                        isMounted = true;
+                        isInsideOrgCamera = true;
                         break;
                     }
                 }
-                if (isMounted)
+                if (isInsideOrgCamera)
                 {
                     preCheckedDrives.Remove(preCheckedDrive);
                 }
