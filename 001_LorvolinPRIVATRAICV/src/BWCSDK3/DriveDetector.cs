@@ -603,7 +603,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCSDK3
         /// <summary>
         /// Polls every 500 ms for about 10 s, until each camera folder seen under the parents of
         /// orgRamFolders is stably mounted. A folder counts as stable after DriveDetectedTime / 500
-        /// consecutive sightings; 4000 ms gives 8 sightings, about 4.5 s after the first one. With
+        /// more consecutive sightings; 4000 ms gives 9 in all, about 4 s after the first one. With
         /// isRamOnly only the RAM volume must be stable, and a RAM folder that appears again resets
         /// its camera to not mounted. Otherwise the RAM and SD volumes of a camera must both be
         /// stable. Returns true if any camera reached the mounted state.
