@@ -307,31 +307,31 @@ namespace Lorvolin.PRIVATRA.ICV.COMMON
                 {
                     throw new ArgumentException("Invalid Timezone ", timeZoneInfo.DisplayName);
                 }
-                foreach (TimeZoneInfo.AdjustmentRule var in ruleList)
+                foreach (TimeZoneInfo.AdjustmentRule rule in ruleList)
                 {
                     // Rules whose date range excludes dateTime are skipped; the first rule that
                     // covers it decides the result.
-                    if ((var.DateStart > dateTime) || (var.DateEnd < dateTime))
+                    if ((rule.DateStart > dateTime) || (rule.DateEnd < dateTime))
                     {
                         continue;
                     }
                     // TimeZoneInfo.ConvertTimeToUtc treats an ambiguous time as standard time.
-                    // time12 is the same clock reading taken as daylight time, DaylightDelta
+                    // daylightUtc is the same clock reading taken as daylight time, DaylightDelta
                     // earlier. Example: with a delta of 1 hour, 06:00 UTC becomes 05:00 UTC.
-                    DateTime time11 = TimeZoneInfo.ConvertTimeToUtc(dateTime, timeZoneInfo);
-                    DateTime time12 = time11.Add(-var.DaylightDelta);
+                    DateTime standardUtc = TimeZoneInfo.ConvertTimeToUtc(dateTime, timeZoneInfo);
+                    DateTime daylightUtc = standardUtc.Add(-rule.DaylightDelta);
                     ambiguous = true;
                     // With a positive delta, the daylight reading (the earlier instant) becomes
                     // time1. With a negative delta the order is swapped.
-                    if (TimeSpan.Zero < var.DaylightDelta)
+                    if (TimeSpan.Zero < rule.DaylightDelta)
                     {
-                        time1 = time12;
-                        time2 = time11;
+                        time1 = daylightUtc;
+                        time2 = standardUtc;
                     }
                     else
                     {
-                        time1 = time11;
-                        time2 = time12;
+                        time1 = standardUtc;
+                        time2 = daylightUtc;
                     }
                     return;
                 }
