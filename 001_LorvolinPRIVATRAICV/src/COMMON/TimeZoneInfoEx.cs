@@ -412,8 +412,8 @@ namespace Lorvolin.PRIVATRA.ICV.COMMON
                     // The rule spans years 1 to 9999, so the same transitions apply every year.
                     // The first transition string is the start of daylight time, the second its
                     // end.
-                    TimeZoneInfo.AdjustmentRule adjustmentRules = TimeZoneInfo.AdjustmentRule.CreateAdjustmentRule(new DateTime(1, 1, 1), new DateTime(9999, 12, 31), delta, getTransitionTime(daylightTimeInfoSplit[1]), getTransitionTime(daylightTimeInfoSplit[2]));
-                    wtz = TimeZoneInfo.CreateCustomTimeZone(convertInfo, baseTimeOffset, convertInfo, standardTimeInfo, daylightTimeInfo, new TimeZoneInfo.AdjustmentRule[] { adjustmentRules });
+                    TimeZoneInfo.AdjustmentRule adjustmentRule = TimeZoneInfo.AdjustmentRule.CreateAdjustmentRule(new DateTime(1, 1, 1), new DateTime(9999, 12, 31), delta, getTransitionTime(daylightTimeInfoSplit[1]), getTransitionTime(daylightTimeInfoSplit[2]));
+                    wtz = TimeZoneInfo.CreateCustomTimeZone(convertInfo, baseTimeOffset, convertInfo, standardTimeInfo, daylightTimeInfo, new TimeZoneInfo.AdjustmentRule[] { adjustmentRule });
                 }
             }
             catch
