@@ -66,8 +66,7 @@ namespace Lorvolin.PRIVATRA.ICV.COMMON
             {
                 // The DateTime constructor throws ArgumentOutOfRangeException when wYear or wMonth
                 // is 0, as in the rule form built by GetSystemTime. Only call this on full dates.
-                DateTime dt = new DateTime(wYear, wMonth, wDay, wHour, wMinute, wSecond, wMilliseconds, kind);
-                return dt;
+                return new DateTime(wYear, wMonth, wDay, wHour, wMinute, wSecond, wMilliseconds, kind);
             }
         }
         /// <summary>
