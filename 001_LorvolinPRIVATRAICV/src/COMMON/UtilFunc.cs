@@ -477,20 +477,20 @@ namespace Lorvolin.PRIVATRA.ICV.COMMON
             }
 
             //DisplayNameの中にDSTやSTDは入っていないので、判定して。
-            int i1, i2;
+            int openParen, closeParen;
             // The short name is the text between the first '(' and the first ')'. Without such a
             // pair, both names stay empty.
-            i1 = timeZone.DisplayName.IndexOf('(');
-            i2 = timeZone.DisplayName.IndexOf(')');
-            if (0 <= i1 && i1 < i2)
+            openParen = timeZone.DisplayName.IndexOf('(');
+            closeParen = timeZone.DisplayName.IndexOf(')');
+            if (0 <= openParen && openParen < closeParen)
             {
-                shortAreaName = timeZone.DisplayName.Substring(i1 + 1, i2 - i1 - 1);
+                shortAreaName = timeZone.DisplayName.Substring(openParen + 1, closeParen - openParen - 1);
                 if (supportDST == true)
                 {
                     shortAreaName += ((isDST == true) ? " DST" : " STD");
                 }
                 // "(UTC+09:00) Tokyo" gives "(UTC+09:00 STD) Tokyo " when the suffix applies.
-                longAreaName = "(" + shortAreaName + ")" + timeZone.DisplayName.Substring(i2 + 1) + " ";
+                longAreaName = "(" + shortAreaName + ")" + timeZone.DisplayName.Substring(closeParen + 1) + " ";
                 
                 // A comma, '&' or any non-ASCII character in DisplayName cuts the long name down
                 // to the bracketed part and a space: "(UTC+09:00) Osaka, Sapporo, Tokyo" gives
