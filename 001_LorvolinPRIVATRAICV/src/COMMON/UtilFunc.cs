@@ -394,7 +394,7 @@ namespace Lorvolin.PRIVATRA.ICV.COMMON
 
             bool supportDST = false;
             bool isDST = false;
-            TimeZoneInfo.AdjustmentRule[] arry;
+            TimeZoneInfo.AdjustmentRule[] rules;
 
             if (timeZone.BaseUtcOffset.TotalDays >= 0)
             {
@@ -412,17 +412,17 @@ namespace Lorvolin.PRIVATRA.ICV.COMMON
                             Math.Abs(timeZone.BaseUtcOffset.Seconds));
             }
 
-            arry = timeZone.GetAdjustmentRules();
-            if (timeZone.SupportsDaylightSavingTime && (arry.Length != 0))
+            rules = timeZone.GetAdjustmentRules();
+            if (timeZone.SupportsDaylightSavingTime && (rules.Length != 0))
             {
-                DateTime tm = DateTime.UtcNow;
-                foreach (TimeZoneInfo.AdjustmentRule n in arry)
+                DateTime nowUtc = DateTime.UtcNow;
+                foreach (TimeZoneInfo.AdjustmentRule rule in rules)
                 {
                     // Only the rule that covers the current UTC date is used; other rules are
                     // ignored.
-                    if ((tm >= n.DateStart) && (tm <= n.DateEnd))
+                    if ((nowUtc >= rule.DateStart) && (nowUtc <= rule.DateEnd))
                     {
-                        if (n.DaylightTransitionStart.IsFixedDateRule == true)
+                        if (rule.DaylightTransitionStart.IsFixedDateRule == true)
                         {
                             // A fixed-date rule ends the search with no DST part appended, and
                             // supportDST and isDST stay false.
@@ -431,7 +431,7 @@ namespace Lorvolin.PRIVATRA.ICV.COMMON
 
                         // DST offset is base plus delta, with the sign reversed the same way:
                         // -05:00 + 01:00 gives "DST+04:00:00".
-                        TimeSpan span = timeZone.BaseUtcOffset + n.DaylightDelta;
+                        TimeSpan span = timeZone.BaseUtcOffset + rule.DaylightDelta;
                         
                         if (span.TotalDays >= 0)
                         {
@@ -448,18 +448,18 @@ namespace Lorvolin.PRIVATRA.ICV.COMMON
                         // Sunday is 0. US Eastern gives
                         // "STD+05:00:00DST+04:00:00_M03.2.0/02:00:00_M11.1.0/02:00:00".
                         timeDifference += String.Format("_M{0:00}.{1}.{2}/{3:00}:{4:00}:{5:00}",
-                            n.DaylightTransitionStart.Month, n.DaylightTransitionStart.Week,
-                            (int)n.DaylightTransitionStart.DayOfWeek,
-                            n.DaylightTransitionStart.TimeOfDay.Hour,
-                            n.DaylightTransitionStart.TimeOfDay.Minute,
-                            n.DaylightTransitionStart.TimeOfDay.Second);
+                            rule.DaylightTransitionStart.Month, rule.DaylightTransitionStart.Week,
+                            (int)rule.DaylightTransitionStart.DayOfWeek,
+                            rule.DaylightTransitionStart.TimeOfDay.Hour,
+                            rule.DaylightTransitionStart.TimeOfDay.Minute,
+                            rule.DaylightTransitionStart.TimeOfDay.Second);
 
                         timeDifference += String.Format("_M{0:00}.{1}.{2}/{3:00}:{4:00}:{5:00}",
-                            n.DaylightTransitionEnd.Month, n.DaylightTransitionEnd.Week,
-                            (int)n.DaylightTransitionEnd.DayOfWeek,
-                            n.DaylightTransitionEnd.TimeOfDay.Hour,
-                            n.DaylightTransitionEnd.TimeOfDay.Minute,
-                            n.DaylightTransitionEnd.TimeOfDay.Second);
+                            rule.DaylightTransitionEnd.Month, rule.DaylightTransitionEnd.Week,
+                            (int)rule.DaylightTransitionEnd.DayOfWeek,
+                            rule.DaylightTransitionEnd.TimeOfDay.Hour,
+                            rule.DaylightTransitionEnd.TimeOfDay.Minute,
+                            rule.DaylightTransitionEnd.TimeOfDay.Second);
 
                         supportDST = true;
                         // isDST is set whenever a DST rule was written, not only while daylight
