@@ -41,26 +41,26 @@ public class AppLogger
 
 	private static void deleteOlderLogs(string folder)
 	{
-		int num = 32;
+		int maxLogFiles = 32;
 		if (!Directory.Exists(folder))
 		{
 			return;
 		}
-		List<string> list = null;
+		List<string> logFiles = null;
 		try
 		{
-			list = new List<string>(Directory.GetFiles(folder, prefixLogFile + "*" + postfixLogFile, SearchOption.AllDirectories));
-			list.Sort(delegate(string v, string w)
+			logFiles = new List<string>(Directory.GetFiles(folder, prefixLogFile + "*" + postfixLogFile, SearchOption.AllDirectories));
+			logFiles.Sort(delegate(string v, string w)
 			{
 				DateTime lastWriteTimeUtc = File.GetLastWriteTimeUtc(v);
 				DateTime lastWriteTimeUtc2 = File.GetLastWriteTimeUtc(w);
 				return lastWriteTimeUtc.CompareTo(lastWriteTimeUtc2);
 			});
-			for (int i = 0; i < list.Count - (num - 1); i++)
+			for (int i = 0; i < logFiles.Count - (maxLogFiles - 1); i++)
 			{
 				try
 				{
-					File.Delete(list[i]);
+					File.Delete(logFiles[i]);
 				}
 				catch (Exception)
 				{
@@ -85,12 +85,12 @@ public class AppLogger
 		{
 			return;
 		}
-		List<string> list = new List<string>(Directory.GetFiles(path, "*.*", SearchOption.AllDirectories));
-		List<string> list2 = new List<string>(Directory.GetDirectories(path, "*", SearchOption.AllDirectories));
-		list2.Sort((string v, string w) => -v.CompareTo(w));
-		foreach (string dn in list2)
+		List<string> files = new List<string>(Directory.GetFiles(path, "*.*", SearchOption.AllDirectories));
+		List<string> folders = new List<string>(Directory.GetDirectories(path, "*", SearchOption.AllDirectories));
+		folders.Sort((string v, string w) => -v.CompareTo(w));
+		foreach (string dn in folders)
 		{
-			if (list.Find((string v) => v.StartsWith(dn)) == null)
+			if (files.Find((string v) => v.StartsWith(dn)) == null)
 			{
 				try
 				{
@@ -116,26 +116,26 @@ public class AppLogger
 		string[] files = Directory.GetFiles(path, prefixLogFile + "*", SearchOption.TopDirectoryOnly);
 		if (files.Length != 0)
 		{
-			int num = 0;
+			int maxSequence = 0;
 			string[] array = files;
-			foreach (string path2 in array)
+			foreach (string file in array)
 			{
-				string text = Path.GetFileNameWithoutExtension(path2).Substring(prefixLogFile.Length, 3);
+				string sequenceText = Path.GetFileNameWithoutExtension(file).Substring(prefixLogFile.Length, 3);
 				try
 				{
-					int num2 = int.Parse(text);
-					if (num2 > num)
+					int sequence = int.Parse(sequenceText);
+					if (sequence > maxSequence)
 					{
-						num = num2;
+						maxSequence = sequence;
 					}
 				}
 				catch (Exception)
 				{
 				}
 			}
-			if (num < 999)
+			if (maxSequence < 999)
 			{
-				return prefixLogFile + (num + 1).ToString("D3") + postfixLogFile;
+				return prefixLogFile + (maxSequence + 1).ToString("D3") + postfixLogFile;
 			}
 			return prefixLogFile + "000" + postfixLogFile;
 		}
