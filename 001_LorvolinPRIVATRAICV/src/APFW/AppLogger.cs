@@ -205,8 +205,7 @@ public class AppLogger
 		stackFrame.GetMethod().ToString();
 		stackFrame.GetFileLineNumber().ToString();
 		createLogger();
-		string message = msg;
-		((ILoggerWrapper)logger).Logger.Log(MethodBase.GetCurrentMethod().DeclaringType, Level.Error, message, ex);
+		((ILoggerWrapper)logger).Logger.Log(MethodBase.GetCurrentMethod().DeclaringType, Level.Error, msg, ex);
 	}
 
 	public static void Warn(string msg)
@@ -229,7 +228,6 @@ public class AppLogger
 		stackFrame.GetMethod().ToString();
 		stackFrame.GetFileLineNumber().ToString();
 		createLogger();
-		string message = msg;
-		((ILoggerWrapper)logger).Logger.Log(MethodBase.GetCurrentMethod().DeclaringType, Level.Debug, message, ex);
+		((ILoggerWrapper)logger).Logger.Log(MethodBase.GetCurrentMethod().DeclaringType, Level.Debug, msg, ex);
 	}
 }
