@@ -34,7 +34,7 @@ public class AppLogger
 			if (createDirectory(logFolderPath))
 			{
 				fileAppender.File = Path.Combine(logFolderPath, getLogFileName(logFolderPath));
-				((AppenderSkeleton)fileAppender).ActivateOptions();
+				fileAppender.ActivateOptions();
 			}
 		}
 	}
