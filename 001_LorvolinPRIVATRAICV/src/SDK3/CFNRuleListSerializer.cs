@@ -108,16 +108,16 @@ namespace Lorvolin.PRIVATRA.ICV.SDK3
             ns.Add(String.Empty, String.Empty);
 
             // StringWriterを生成してシリアライズ
-            StringWriter ms = new StringWriterUTF8();
+            StringWriter writer = new StringWriterUTF8();
 
             // The first pass produces the text that gets hashed. Its Hash element still holds
             // whatever value came in.
-            serializer.Serialize(ms, rule, ns);
+            serializer.Serialize(writer, rule, ns);
 
             // シリアライズ実行
-            string xmlString = ms.ToString();
-            ms.Close();
-            ms.Dispose();
+            string xmlString = writer.ToString();
+            writer.Close();
+            writer.Dispose();
 
             // ハッシュ値の作成
             int  hashBlockStartIndex = xmlString.IndexOf("<HashBlock>");
@@ -156,15 +156,15 @@ namespace Lorvolin.PRIVATRA.ICV.SDK3
             rule.Hash = strBuilder.ToString();
 
             // Hash値を含めてシリアライズ
-            ms = new StringWriterUTF8();
+            writer = new StringWriterUTF8();
             // This second pass embeds the fresh hash. Only the text outside the block changes, so
             // the hash stays valid for the returned text.
-            serializer.Serialize(ms, rule, ns);
+            serializer.Serialize(writer, rule, ns);
 
             // シリアライズ実行
-            xmlString = ms.ToString();
-            ms.Close();
-            ms.Dispose();
+            xmlString = writer.ToString();
+            writer.Close();
+            writer.Dispose();
 
             return xmlString;
         }
@@ -196,10 +196,10 @@ namespace Lorvolin.PRIVATRA.ICV.SDK3
             }
 
             XmlSerializer serializer = new XmlSerializer(typeof(CFNRule));
-            StringReader cd = new StringReader(text);
-            CFNRule rule = (CFNRule)serializer.Deserialize(cd);
-            cd.Close();
-            cd.Dispose();
+            StringReader reader = new StringReader(text);
+            CFNRule rule = (CFNRule)serializer.Deserialize(reader);
+            reader.Close();
+            reader.Dispose();
             return rule;
         }
 
