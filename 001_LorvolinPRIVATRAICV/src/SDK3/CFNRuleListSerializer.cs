@@ -177,8 +177,7 @@ namespace Lorvolin.PRIVATRA.ICV.SDK3
         private CFNRule deserializeCFNRule(StreamReader stream)
         {
             XmlSerializer serializer = new XmlSerializer(typeof(CFNRule));
-            CFNRule rule = (CFNRule)serializer.Deserialize(stream);
-            return rule;
+            return (CFNRule)serializer.Deserialize(stream);
         }
 
         /// <summary>
