@@ -482,7 +482,7 @@ namespace Lorvolin.PRIVATRA.ICV.SDK3
                 Format = UtilFunc.TrimAllSpace(Format);
                 // Length is checked after cleaning and before the anchors are added, so the
                 // compiled pattern can reach 258 characters.
-                if (Format.Length > 256)
+                if (Format.Length > CFN.MAX_LENGTH_FORMAT)
                 {
                     return null;
                 }
@@ -534,7 +534,7 @@ namespace Lorvolin.PRIVATRA.ICV.SDK3
                 Example = UtilFunc.TrimAllSpace(Example);
                 // An Example over 50 characters rejects the whole tag, unlike names and
                 // descriptions, which are cut.
-                if (Example.Length > 50)
+                if (Example.Length > CFN.MAX_LENGTH_EXAMPLE)
                 {
                     return null;
                 }
@@ -563,10 +563,10 @@ namespace Lorvolin.PRIVATRA.ICV.SDK3
             {
                 Description = UtilFunc.InvalidCharacterToSpace(Description);
                 Description = UtilFunc.TrimAllSpace(Description);
-                if (Description.Length > 1024)
+                if (Description.Length > CFN.MAX_LENGTH_DESCRIPTION)
                 {
                     // もし1024文字超であれば1024文字に切り捨てる
-                    Description = Description.Substring(0, 1024);
+                    Description = Description.Substring(0, CFN.MAX_LENGTH_DESCRIPTION);
                 }
             }
             inf.CFN.Description = Description;
