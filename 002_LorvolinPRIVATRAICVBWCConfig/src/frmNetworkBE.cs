@@ -164,7 +164,7 @@
               else { cmbMTUEither.SelectedIndex = index; }
 
               // vii-11 : zero polling function is added.
-              this.nudPollingInterval.Value = (decimal)(this._info.BeScanPeriod / 1000); // expressed in msec in WBT.xml.
+              this.nudPollingInterval.Value = this._info.BeScanPeriod / 1000; // expressed in msec in WBT.xml.
 
               this.lstBESList.SelectedIndex = -1;
               this.lstBESList.Items.Clear();
@@ -448,21 +448,21 @@
 
               int iTemp = 0;
               int iTemp2 = 0;
-              bool bIsFqdn = System.Text.RegularExpressions.Regex.IsMatch(tbxBESAddress.Text, @"(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)");
+              bool isIPv4 = System.Text.RegularExpressions.Regex.IsMatch(tbxBESAddress.Text, @"(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)");
 
-              string octet14 = bIsFqdn ? tbxBESAddress.Text.Substring(tbxBESAddress.Text.LastIndexOf('.') + 1) : "0";
+              string octet14 = isIPv4 ? tbxBESAddress.Text.Substring(tbxBESAddress.Text.LastIndexOf('.') + 1) : "0";
               _ = int.TryParse(octet14, out iTemp);
 
               bool lret = int.TryParse(tbxBESAddressLastOctet.Text, out iTemp2);
 
               // For an IPv4 entry, the range end must lie between the start's last octet and 255,
               // or be left empty. Start 20 accepts 20..255 and rejects 10.
-              bool bFullIPValid = bIsFqdn ? (lret ? (iTemp <= iTemp2 && iTemp2 <= 255) : (tbxBESAddressLastOctet.Text.Length == 0)) : false;
+              bool bFullIPValid = isIPv4 ? (lret ? (iTemp <= iTemp2 && iTemp2 <= 255) : (tbxBESAddressLastOctet.Text.Length == 0)) : false;
               // Non-IPv4 text passes if it contains at least one character from the set, because
               // this pattern is not anchored either.
-              bool bValidAddress2 = bIsFqdn ? false : System.Text.RegularExpressions.Regex.IsMatch(tbxBESAddress.Text, @"[\w/:%#\$&\?\(\)~\.=\+\-]+");
+              bool bValidAddress2 = isIPv4 ? false : System.Text.RegularExpressions.Regex.IsMatch(tbxBESAddress.Text, @"[\w/:%#\$&\?\(\)~\.=\+\-]+");
 
-              tbxBESAddressLastOctet.Enabled = bIsFqdn && tbxBESAddress.Enabled;
+              tbxBESAddressLastOctet.Enabled = isIPv4 && tbxBESAddress.Enabled;
 
               // At most 10 servers may be added.
               btnBESAdd.Enabled = (lstBESList.Items.Count < 10) && (bFullIPValid || bValidAddress2);
@@ -477,14 +477,14 @@
               btnBESSMoveDown.Enabled = (0 <= this.lstBESSList.SelectedIndex && this.lstBESSList.SelectedIndex < this.lstBESSList.Items.Count - 1);
 
               int iTemp4 = 0;
-              bool bIsFqdn2 = System.Text.RegularExpressions.Regex.IsMatch(tbxBESSAddress.Text, @"(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)");
+              bool isIPv4Bess = System.Text.RegularExpressions.Regex.IsMatch(tbxBESSAddress.Text, @"(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)");
 
-              string str2 = bIsFqdn ? tbxBESSAddress.Text.Substring(tbxBESSAddress.Text.LastIndexOf('.') + 1) : "0";
+              string str2 = isIPv4 ? tbxBESSAddress.Text.Substring(tbxBESSAddress.Text.LastIndexOf('.') + 1) : "0";
               _ = int.TryParse(str2, out iTemp4);
 
-              bool bFullIPValid2 = bIsFqdn2;
+              bool bFullIPValid2 = isIPv4Bess;
 
-              bool bValidAddress4 = bIsFqdn2 ? false : System.Text.RegularExpressions.Regex.IsMatch(tbxBESSAddress.Text, @"[\w/:%#\$&\?\(\)~\.=\+\-]+");
+              bool bValidAddress4 = isIPv4Bess ? false : System.Text.RegularExpressions.Regex.IsMatch(tbxBESSAddress.Text, @"[\w/:%#\$&\?\(\)~\.=\+\-]+");
 
               btnBESSAdd.Enabled = (lstBESSList.Items.Count < 10) && (bFullIPValid2 || bValidAddress4);
               btnBESSUpdate.Enabled = (lstBESSList.SelectedIndex >= 0) && (bFullIPValid2 || bValidAddress4);
@@ -503,12 +503,12 @@
               // The colouring only marks the box and does not block apply. The host must be
               // dot-separated word labels or contain a dotted quad, any port must be 1..65535, and
               // no path is allowed. A disabled group always shows as valid.
-              if ((ConfigCtrlNetworkBE.ExtractURLElements(tbxServerURL.Text, out string serverElements, out string serverCodes, out string serverDir) && (
-                      (System.Text.RegularExpressions.Regex.IsMatch(serverElements, @"^[\w\-]+(\.[\w\-]+)*$")
-                      || System.Text.RegularExpressions.Regex.IsMatch(serverElements, @"(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)")
+              if ((ConfigCtrlNetworkBE.ExtractURLElements(tbxServerURL.Text, out string serverHost, out string serverPort, out string serverPath) && (
+                      (System.Text.RegularExpressions.Regex.IsMatch(serverHost, @"^[\w\-]+(\.[\w\-]+)*$")
+                      || System.Text.RegularExpressions.Regex.IsMatch(serverHost, @"(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)")
                     ) && (
-                    serverCodes == null || (int.TryParse(serverCodes, out int port) && port > 0 && port < 65536))
-                    && (serverDir == null)))
+                    serverPort == null || (int.TryParse(serverPort, out int port) && port > 0 && port < 65536))
+                    && (serverPath == null)))
                   || (!grpUEMS2.Enabled)) { // passed Accepted
                   tbxServerURL.ForeColor = tbxCustomerID.ForeColor;
                   tbxServerURL.BackColor = tbxCustomerID.BackColor;
@@ -528,11 +528,11 @@
 
               // A fallback URL must carry no port and must have a path part. Empty address and
               // port boxes together count as valid.
-              if ((ConfigCtrlNetworkBE.ExtractURLElements(tbxFallbackURL.Text, out string backupElements, out string backupCodes, out string backupDir) && (
-                     (System.Text.RegularExpressions.Regex.IsMatch(backupElements, @"^[\w\-]+(\.[\w\-]+)*$")
-                     || System.Text.RegularExpressions.Regex.IsMatch(backupElements, @"(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)")
+              if ((ConfigCtrlNetworkBE.ExtractURLElements(tbxFallbackURL.Text, out string backupHost, out string backupPort, out string backupPath) && (
+                     (System.Text.RegularExpressions.Regex.IsMatch(backupHost, @"^[\w\-]+(\.[\w\-]+)*$")
+                     || System.Text.RegularExpressions.Regex.IsMatch(backupHost, @"(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)")
                     ) && (
-                    backupCodes == null && backupDir != null)))
+                    backupPort == null && backupPath != null)))
                     || ((tbxFallbackPort.TextLength == 0 && tbxFallbackURL.TextLength == 0) || !grpUEMS2.Enabled)) { // passed Accepted
                   tbxFallbackURL.ForeColor = tbxCustomerID.ForeColor;
                   tbxFallbackURL.BackColor = tbxCustomerID.BackColor;
@@ -557,11 +557,11 @@
 
               // This depends on pnlProxy.Enabled set just above. A proxy address must not carry
               // its own port, and an empty box is accepted.
-              if ((ConfigCtrlNetworkBE.ExtractURLElements(tbxProxyAddress.Text, out string proxyElements, out string proxyCodes, out string proxyDir) && ((
-                      System.Text.RegularExpressions.Regex.IsMatch(proxyElements, @"^[\w\-]+(\.[\w\-]+)*$")
-                      || System.Text.RegularExpressions.Regex.IsMatch(proxyElements, @"(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)")
+              if ((ConfigCtrlNetworkBE.ExtractURLElements(tbxProxyAddress.Text, out string proxyHost, out string proxyPort, out string proxyPath) && ((
+                      System.Text.RegularExpressions.Regex.IsMatch(proxyHost, @"^[\w\-]+(\.[\w\-]+)*$")
+                      || System.Text.RegularExpressions.Regex.IsMatch(proxyHost, @"(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)")
                     ) && (
-                    proxyCodes == null)))
+                    proxyPort == null)))
                     || ((tbxProxyAddress.TextLength == 0) || !pnlProxy.Enabled || !grpUEMS2.Enabled)) { // clear
                   tbxProxyAddress.ForeColor = tbxCustomerID.ForeColor;
                   tbxProxyAddress.BackColor = tbxCustomerID.BackColor;
@@ -634,8 +634,8 @@
               if (item.ServerIPFrom == null) { return ""; }
 
               // occicore-300: Fix processing when it is originally an IP address
-              bool bIsFqdn = Regex.IsMatch(item.ServerIPFrom, @"(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)");
-              if (bIsFqdn)
+              bool isIPv4 = Regex.IsMatch(item.ServerIPFrom, @"(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)");
+              if (isIPv4)
               {
                   // If it's an IP address, but the last octet hasn't been entered yet, "ServerIPTo" will be empty
                   string octet14 = item.ServerIPFrom.Substring(item.ServerIPFrom.LastIndexOf('.') + 1);
