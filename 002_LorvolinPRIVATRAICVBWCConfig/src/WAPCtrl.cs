@@ -85,7 +85,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
         private bool isExiting = false;
         private ConfigCtrlBasicInformation configCtrlBasic = new ConfigCtrlBasicInformation();
         private ConfigCtrlCamera configCtrlCamera = new ConfigCtrlCamera();
-        private ConfigCtrlDevice configCtrlDateTime = new ConfigCtrlDevice();
+        private ConfigCtrlDevice configCtrlDevice = new ConfigCtrlDevice();
         private ConfigCtrlFiveFields configCtrlFiveFields = new ConfigCtrlFiveFields();
         private ConfigCtrlNetworkBE configCtrlNetworkBE = new ConfigCtrlNetworkBE();
         private ConfigCtrlNetworkRecorder configCtrlNetworkRecorder = new ConfigCtrlNetworkRecorder();
@@ -947,7 +947,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             if (basicInformationConfig == null || systemSettingsConfig == null || timeSettingsConfig == null || serverSettingsConfig == null)
                 return;
 
-            info = configCtrlDateTime.GetInfo(ref basicInformationConfig, ref systemSettingsConfig,
+            info = configCtrlDevice.GetInfo(ref basicInformationConfig, ref systemSettingsConfig,
                 ref timeSettingsConfig, ref serverSettingsConfig, ref deviceSettingsConfig,
                 ref loginInfoConfig, ref uems2SettingsConfig);
 
@@ -974,7 +974,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             serializer.BufferReference(loginInfoConfig, false);
             serializer.BufferReference(uems2SettingsConfig, false);
 
-            configCtrlDateTime.SetInfo(ref systemSettingsConfig, ref timeSettingsConfig,
+            configCtrlDevice.SetInfo(ref systemSettingsConfig, ref timeSettingsConfig,
                 ref serverSettingsConfig, ref deviceSettingsConfig, ref loginInfoConfig,
                 ref uems2SettingsConfig, info);
 
@@ -1020,7 +1020,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
         }
         public ConfigCtrlDevice.TimeZone[] GetTimeZoneList()
         {
-            return configCtrlDateTime.timeZoneList;
+            return configCtrlDevice.timeZoneList;
         }
 
         /// <summary>
@@ -1721,25 +1721,21 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 
         public WAPErrorID CurrentNumberOfContents(out int number, out long size)
         {
-            var ret = BWCSDK3.BWCAPI.NumberOfContents(StealthApplication.GetDataContainer().SdFolder, out number, out size);
-            return ret;
+            return BWCSDK3.BWCAPI.NumberOfContents(StealthApplication.GetDataContainer().SdFolder, out number, out size);
         }
         public static WAPErrorID CurrentNumberOfContents(string sdFolder, out int number, out long size)
         {
-            var ret = BWCSDK3.BWCAPI.NumberOfContents(sdFolder, out number, out size);
-            return ret;
+            return BWCSDK3.BWCAPI.NumberOfContents(sdFolder, out number, out size);
         }
 
         public WAPErrorID AllPathsOfContents(out List<string> list)
         {
-            var ret = BWCSDK3.BWCAPI.AllPathsOfContents(StealthApplication.GetDataContainer().SdFolder, out list);
-            return ret;
+            return BWCSDK3.BWCAPI.AllPathsOfContents(StealthApplication.GetDataContainer().SdFolder, out list);
         }
 
         private static WAPErrorID AllPathsOfContents(string sdFolder, out List<string> list)
         {
-            var ret = BWCSDK3.BWCAPI.AllPathsOfContents(sdFolder, out list);
-            return ret;
+            return BWCSDK3.BWCAPI.AllPathsOfContents(sdFolder, out list);
         }
 
 
@@ -1751,15 +1747,13 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
         /// <returns></returns>
         public WAPErrorID WriteToBWC()
         {
-            var result = serializer.WriteFinal();
-            return result;
+            return serializer.WriteFinal();
         }
         public static WAPErrorID WriteToBWC(string ramFolder)
         {
             // Arguments go in this order: temporary folder, then IMPORT, then EXPORT, the same
             // order LoadAndApplyConfiguration uses.
-            var result = WAPConfigSerializer.WriteFinal(getPathForTemporary(ramFolder), getPathForSave(ramFolder), getPathForLoad(ramFolder));
-            return result;
+            return WAPConfigSerializer.WriteFinal(getPathForTemporary(ramFolder), getPathForSave(ramFolder), getPathForLoad(ramFolder));
         }
 
         public WAPErrorID DeleteTempraryConfiguration()
@@ -1776,8 +1770,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
         /// <returns></returns>
         public WAPErrorID DeleteFromBWC()
         {
-            var result = serializer.DeleteFiles(false, true);
-            return result;
+            return serializer.DeleteFiles(false, true);
         }
 
         /// <summary>
@@ -1801,7 +1794,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             // failed import writes nothing and returns false.
             string tempFolder = getPathForTemporary(ramFolder);
             string workFolder = WAPConfigSerializer.getWorkFolderForImport();
-            string sdFolder = getPathForSave(ramFolder);
+            string importFolder = getPathForSave(ramFolder);
             // The import copies into the BWC's temporary folder, which frmMain's start-up cleanup removes.
             Directory.CreateDirectory(tempFolder);
           
@@ -1819,7 +1812,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                     AppLogger.Info("Config loading: RAM folder= " + ramFolder);
                     AppLogger.Info("------------------------------------");
 
-                    return WAPConfigSerializer.WriteFinal(tempFolder, sdFolder, getPathForLoad(ramFolder)).Equals(WAPErrorID.Success);
+                    return WAPConfigSerializer.WriteFinal(tempFolder, importFolder, getPathForLoad(ramFolder)).Equals(WAPErrorID.Success);
                 }
                 else
                     AppLogger.Error("Loading BWC configuration failed.");
@@ -1835,8 +1828,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
         /// <returns></returns>
         public static WAPErrorID WipeOutConfiguration(string ramFolder)
         {
-            WAPErrorID result = WAPConfigSerializer.DeleteFiles(getPathForTemporary(ramFolder), getPathForSave(ramFolder));
-            return result;
+            return WAPConfigSerializer.DeleteFiles(getPathForTemporary(ramFolder), getPathForSave(ramFolder));
         }
         /// <summary>
         /// Import configurations from the cfg file exported before, and it applies to all the other files on the same WCAM/export folder.
