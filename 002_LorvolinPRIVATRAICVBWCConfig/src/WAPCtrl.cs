@@ -66,8 +66,8 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 
         #region General (interface methods)
         /// <summary>
-        /// If the value is true, ConfigCtrlCamera.SetInfo() replaces default CameraID by Serial Number when cameraIDIfNull is NULL.
-        /// If SetInfo() does not replace, the camera ID will be set to empty string.
+        /// Nothing reads this flag. ConfigCtrlCamera.SetInfo() does not touch the camera ID whatever
+        /// its value.
         /// </summary>
         public bool IsReplacingCameraIDToSerialIfNull = false;
         
@@ -915,8 +915,8 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 
             serializer.BufferReference(cameraSettingsConfig, false);
             serializer.BufferReference(recordingSettingsConfig, false);
-            // The recording settings are changed and written as well, after the camera settings. A
-            // failed camera write leaves the recording settings edited in memory but not written.
+            // SetInfo changes only the camera settings. The recording settings are written again
+            // as they are, after the camera settings, and not at all if the camera write fails.
             configCtrlCamera.SetInfo(ref cameraSettingsConfig, ref recordingSettingsConfig, info);
 
             WAPErrorID ret;
@@ -1854,7 +1854,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
         /// <summary>
         /// Retrieve nomber of contents and detected anomaly.
         /// Consider file log issue - find missing and number of underfined CESD (corrupt medata), and also metadata file size = 0 (failed locking) .
-        /// Return null if contents is zero or error. Return -1 if setting file is not found.
+        /// Return 0 if no matching event folder holds any content. Return -1 if the folder is missing or an error occurs.
         /// </summary>
         /// <param name="SerialNumber">Specify NULL to check all files regardless serial number </param>
         /// <param name="dcContentsVsAnomaly">event folder name = (undefined, print) or (anomaly name) or (empty string = OK)</param>
