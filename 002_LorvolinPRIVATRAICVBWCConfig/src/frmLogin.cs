@@ -142,11 +142,10 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                 var textSender = sender as TextBox;
                 if (textSender != null)
                 {
-                    string usableString = UtilFunc.ForbiddenCharacters;
                     this.toolTip1.ToolTipIcon = ToolTipIcon.Error;
                     this.toolTip1.ToolTipTitle = "Forbidden characters";
                     this.toolTip1.SetToolTip(textSender, "Forbidden character");
-                    this.toolTip1.Show("These characters can't be used: " + usableString + " multi-byte chars", textSender, 3000);
+                    this.toolTip1.Show("These characters can't be used: " + UtilFunc.ForbiddenCharacters + " multi-byte chars", textSender, 3000);
                 }
             }
         }
