@@ -40,13 +40,13 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                 return true;
             }
 
-            var ch = checkNetworkIDChars ? UtilFunc.forbiddenCharsForNetworkID : "";
+            var checkChars = checkNetworkIDChars ? UtilFunc.forbiddenCharsForNetworkID : "";
             string st = textSender.Text;
             for (int i = 0; i < st.Length; i++)
             {
-                char ch2 = st[i];
-                if (!UtilFunc.IsValidCharacter(ch2, false) ||
-                    (ch.Length > 0 && ch.Contains(ch2)))
+                char c = st[i];
+                if (!UtilFunc.IsValidCharacter(c, false) ||
+                    (checkChars.Length > 0 && checkChars.Contains(c)))
                 {
                     validString = false;
                 }
