@@ -245,19 +245,19 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
         }
         public void SearchDatabase()
         {
-            string dbInstance;
-            SqlDialog.SQLConnectStatus = searchDatabase(SqlDialog.SQLNameInstance, SqlDialog.SQLUserID, SqlDialog.SQLPassword, out dbInstance);
-            SqlDialog.SQLDBName = dbInstance;
+            string databaseName;
+            SqlDialog.SQLConnectStatus = searchDatabase(SqlDialog.SQLNameInstance, SqlDialog.SQLUserID, SqlDialog.SQLPassword, out databaseName);
+            SqlDialog.SQLDBName = databaseName;
         }
 
         /// <summary>
         /// Lists user databases on the named server and lets the operator pick one. Returns "" on
-        /// success, otherwise an error message. dbInstance stays null when the query fails, and the
+        /// success, otherwise an error message. databaseName stays null when the query fails, and the
         /// list dialog decides it when the operator closes it without choosing.
         /// </summary>
-        public static string searchDatabase(string dbname, string userId, string password, out string dbInstance)
+        public static string searchDatabase(string serverInstance, string userId, string password, out string databaseName)
         {
-            dbInstance = null;
+            databaseName = null;
             string dbConnectStatus = "";
 
             SqlConnection sqlconn = null;
@@ -265,7 +265,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             {
                 SqlConnectionStringBuilder connBuilder = new SqlConnectionStringBuilder();
                 // Null inputs become empty strings, because the builder rejects null values.
-                connBuilder.DataSource = dbname ?? "";
+                connBuilder.DataSource = serverInstance ?? "";
                 connBuilder.UserID = userId ?? "";
                 connBuilder.Password = password ?? "";
                 string connectionString = connBuilder.ConnectionString;
@@ -281,7 +281,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                 {
                     BESDatabaseListDialog dbList = new BESDatabaseListDialog(dataTable, "name");
                     dbList.ShowDialog();
-                    dbInstance = dbList.dbname;
+                    databaseName = dbList.dbname;
                     dbList.Dispose();
                     dbConnectStatus = "";
                 }
