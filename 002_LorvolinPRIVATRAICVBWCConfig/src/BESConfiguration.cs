@@ -522,8 +522,9 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                         {
                             break;
                         }
-                        // Tries the update first, then falls back to an insert when the row does
-                        // not exist.
+                        // Tries the update first. The fallback, RegisterCameraOnInstallSoftTable,
+                        // inserts nothing and always returns false, so a failed update breaks the
+                        // loop.
                         regFlag = UpdateCameraOnInstallSoftTable(sqlconn, firmware, existingHardwareId, softId);
                         if (!regFlag)
                         {
