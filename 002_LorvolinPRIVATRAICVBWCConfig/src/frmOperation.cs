@@ -116,10 +116,10 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
         /// </summary>
         public override void DisplayInfo()
         {
-            int deleteFile = 0;
-            long deleteTotal = 0;
-            int deleteTotalGb = 0;
-            int deleteTotalGbDotPart = 0;
+            int contentCount = 0;
+            long contentBytes = 0;
+            int contentGb = 0;
+            int contentGbTenths = 0;
             try
             {
                 // Clock-set times are kept per serial number. A unit with no record gets back the
@@ -127,20 +127,20 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                 this.lblSetClock.Text = (this.listTimeClockSet.ContainsKey(managementForm.SerialNumber) ?
                     "Performed at " + this.listTimeClockSet[managementForm.SerialNumber].ToLocalTime().ToString() : this.initialStringForClockSet);
 
-                this.ctrl.CurrentNumberOfContents(out deleteFile, out deleteTotal);
+                this.ctrl.CurrentNumberOfContents(out contentCount, out contentBytes);
                 // Integer division truncates to whole GB and the part after the point to tenths of
                 // a GB. For example 3,500,000,000 bytes shows 3.2 here. If the count query throws,
                 // every figure stays 0 and the label reads "0.0GB (0)".
-                deleteTotalGb = (int)((deleteTotal / 1024 / 1024 / 1024));
-                deleteTotalGbDotPart = (int)(((deleteTotal / 1024 / 1024) % 1024 * 10) / 1024);
+                contentGb = (int)((contentBytes / 1024 / 1024 / 1024));
+                contentGbTenths = (int)(((contentBytes / 1024 / 1024) % 1024 * 10) / 1024);
             }
             catch (Exception)
             {
             }
 
             this.lblExportContents.Text = "Contents to be exported: "
-                + deleteTotalGb.ToString() + "." + deleteTotalGbDotPart.ToString() + "GB"
-                + " (" + deleteFile.ToString() + ")";
+                + contentGb.ToString() + "." + contentGbTenths.ToString() + "GB"
+                + " (" + contentCount.ToString() + ")";
 
             this.rbtUEMS1.Checked = this.managementForm.GetControlForUEMSVersion().SelectedIndex == 0;
 
