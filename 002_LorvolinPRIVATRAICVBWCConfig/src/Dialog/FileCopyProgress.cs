@@ -71,7 +71,6 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig.Dialog
             bool cancelFileCopy = false;
             foreach (string srcPath in pathList)
             {
-                string fileToCopy = srcPath;
                 // The pathSrcDir prefix is swapped for pathDstDir, e.g. src "C:\a", dst "D:\b",
                 // file "C:\a\x\f.bin" gives "D:\b\x\f.bin". Both roots must agree on a trailing
                 // separator, since none is added.
@@ -83,7 +82,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig.Dialog
                     if (!Directory.Exists(dstDir))
                         Directory.CreateDirectory(dstDir);
 
-                    using (FileStream SourceStream = new FileStream(fileToCopy, FileMode.Open))
+                    using (FileStream SourceStream = new FileStream(srcPath, FileMode.Open))
                     {
                         // FileMode.Create truncates an existing destination file.
                         using (FileStream DestinationStream = new FileStream(destPath, FileMode.Create))
@@ -186,26 +185,26 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig.Dialog
                     return;
                 }
 
-                List<string> LUWzzFoldersFromSource = new List<string>();
-                List<string> LUWzzFoldersFromDest = new List<string>();
-                List<string> detcFoldersIngredientsSRC = new List<string>();
-                List<string> detcFoldersIngredientsDEST = new List<string>();
+                List<string> anomalousFoldersInSource = new List<string>();
+                List<string> anomalousFoldersInDest = new List<string>();
+                List<string> intactFoldersInSource = new List<string>();
+                List<string> intactFoldersInDest = new List<string>();
                 Dictionary<string, string> anomalies = null;
 
-                // retrieves LUW folders and Dir delta folders along with anomaly for source and destination
+                // sorts the event folders of source and destination into anomalous and intact ones
                 if (copyType == FileStatus.GoodOnly || copyType == FileStatus.CorruptedOnly)
                 {
-                    // Keys with a non-empty value go to the LUW list and empty ones to the detc
-                    // list; keys are later matched against each file's immediate parent folder
+                    // Keys with a non-empty value go to the anomalous list and empty ones to the
+                    // intact list; keys are later matched against each file's immediate parent folder
                     // name. The same anomalies variable is reused for the destination.
                     if (WAPCtrl.CheckContentAnomaly(null, pathSrcDir, out anomalies) > 0)
                     {
                         foreach (string basename in anomalies.Keys)
                         {
                             if (!String.IsNullOrEmpty(anomalies[basename]))
-                                LUWzzFoldersFromSource.Add(basename);
+                                anomalousFoldersInSource.Add(basename);
                             else
-                                detcFoldersIngredientsSRC.Add(basename);
+                                intactFoldersInSource.Add(basename);
                         }
                     }
 
@@ -214,9 +213,9 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig.Dialog
                         foreach (string basename in anomalies.Keys)
                         {
                             if (!String.IsNullOrEmpty(anomalies[basename]))
-                                LUWzzFoldersFromDest.Add(basename);
+                                anomalousFoldersInDest.Add(basename);
                             else
-                                detcFoldersIngredientsDEST.Add(basename);
+                                intactFoldersInDest.Add(basename);
                         }
                     }
                 }
@@ -229,9 +228,9 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig.Dialog
                     List<string> srcFileList = new List<string>(Directory.GetFiles(pathSrcDir, "*.*", SearchOption.AllDirectories));
                     if (this.importMode)
                     {
-                        // Criteria: Not a detcFile that already exists on the destination (under the assumption that at least one valid LUW already exists within the destination
+                        // Criteria: Not in a folder that is already intact on the destination (under the assumption that at least one valid folder already exists within the destination
                         foreach(string f in srcFileList)
-                            if(!detcFoldersIngredientsDEST.Contains(Path.GetFileName(Path.GetDirectoryName(f)))) // If not a detc file that already exists in the dest folder...
+                            if(!intactFoldersInDest.Contains(Path.GetFileName(Path.GetDirectoryName(f)))) // If not in a folder that is already intact in the dest folder...
                                 pathList.Add(f);
                     }
                     else // Export or GoodFile overwrite
@@ -239,15 +238,15 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig.Dialog
                         bool taskIsFileOverwrite = copyType == FileStatus.CorruptedOnly;
                         foreach (string f in srcFileList)
                         {
-                            bool isLUWSrc = LUWzzFoldersFromSource.Contains(Path.GetFileName(Path.GetDirectoryName(f)));
-                            bool isDetcSrcThatExistsInDest = detcFoldersIngredientsDEST.Contains(Path.GetFileName(Path.GetDirectoryName(f)));
+                            bool isInAnomalousSource = anomalousFoldersInSource.Contains(Path.GetFileName(Path.GetDirectoryName(f)));
+                            bool isInIntactDest = intactFoldersInDest.Contains(Path.GetFileName(Path.GetDirectoryName(f)));
 
-                            // GoodOnly drops files in source LUW folders; CorruptedOnly keeps only
-                            // those. Both also drop files whose parent is a detc folder in the
+                            // GoodOnly drops files in anomalous source folders; CorruptedOnly keeps
+                            // only those. Both also drop files whose parent is an intact folder in the
                             // destination.
-                            bool conditionalXOR = !taskIsFileOverwrite && isLUWSrc;
-                            bool conditionalIMP = taskIsFileOverwrite && !isLUWSrc;
-                            if (conditionalXOR || conditionalIMP || isDetcSrcThatExistsInDest)
+                            bool goodOnlySkipsAnomalous = !taskIsFileOverwrite && isInAnomalousSource;
+                            bool corruptedOnlySkipsNonAnomalous = taskIsFileOverwrite && !isInAnomalousSource;
+                            if (goodOnlySkipsAnomalous || corruptedOnlySkipsNonAnomalous || isInIntactDest)
                                     continue;
 
                             pathList.Add(f);
