@@ -279,22 +279,22 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             }
 
             //空白でない場合に[#VEHICLEID]が含んでる場合のみ色を変える
-            bool replaceMode;
-            bool isEnabled;
+            bool templateValid;
+            bool templateGreyed;
 
-            replaceMode = string.IsNullOrEmpty(tbxST1SSIDToBeReplaced.Text) || hasSpecialCharacters(tbxST1SSIDToBeReplaced.Text, AP_SpecialCharacters);
-            isEnabled = !chkSSIDUsingSpecialString.Checked;
-            // isEnabled is true when the check box is off, and the template box then shows greyed
+            templateValid = string.IsNullOrEmpty(tbxST1SSIDToBeReplaced.Text) || hasSpecialCharacters(tbxST1SSIDToBeReplaced.Text, AP_SpecialCharacters);
+            templateGreyed = !chkSSIDUsingSpecialString.Checked;
+            // templateGreyed is true when the check box is off, and the template box then shows greyed
             // colours. When it is on, a non-empty template without the placeholder turns dark red,
             // matching the check in ConfirmBeforeApplyChanges.
-            tbxST1SSIDToBeReplaced.BackColor = isEnabled ? SystemColors.Control : replaceMode ? SystemColors.Window : Color.DarkRed;
-            tbxST1SSIDToBeReplaced.ForeColor = isEnabled ? SystemColors.ControlText : replaceMode ? SystemColors.WindowText : Color.White;
+            tbxST1SSIDToBeReplaced.BackColor = templateGreyed ? SystemColors.Control : templateValid ? SystemColors.Window : Color.DarkRed;
+            tbxST1SSIDToBeReplaced.ForeColor = templateGreyed ? SystemColors.ControlText : templateValid ? SystemColors.WindowText : Color.White;
 
             //空白でない場合に[#VEHICLEID]が含んでる場合のみ色を変える
-            replaceMode = string.IsNullOrEmpty(tbxST1KeyToBeReplaced.Text) || hasSpecialCharacters(tbxST1KeyToBeReplaced.Text, AP_SpecialCharacters);
-            isEnabled = !chkKeyUsingSpecialString.Checked;
-            tbxST1KeyToBeReplaced.BackColor = isEnabled ? SystemColors.Control : replaceMode ? SystemColors.Window : Color.DarkRed;
-            tbxST1KeyToBeReplaced.ForeColor = isEnabled ? SystemColors.ControlText : replaceMode ? SystemColors.WindowText : Color.White;
+            templateValid = string.IsNullOrEmpty(tbxST1KeyToBeReplaced.Text) || hasSpecialCharacters(tbxST1KeyToBeReplaced.Text, AP_SpecialCharacters);
+            templateGreyed = !chkKeyUsingSpecialString.Checked;
+            tbxST1KeyToBeReplaced.BackColor = templateGreyed ? SystemColors.Control : templateValid ? SystemColors.Window : Color.DarkRed;
+            tbxST1KeyToBeReplaced.ForeColor = templateGreyed ? SystemColors.ControlText : templateValid ? SystemColors.WindowText : Color.White;
         }
 
         /// <summary>
