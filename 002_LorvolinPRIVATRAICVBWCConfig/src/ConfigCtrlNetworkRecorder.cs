@@ -209,11 +209,11 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             //Set config
             bool bST3 = true;
             bool bST1 = false;
-            bool bNotST3 = false;
+            bool keepST1Switch = false;
 
             // Set the value which is related to simultaneous recording
             string strSyncRecord = "";
-            int nSimulRec = -1;
+            int connectionRoute = -1;
 
             switch (info.MethodCommToVPU)
             {
@@ -222,7 +222,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                     // "ENABLE", while CTBBLE writes "DISABLE".
                     bST1 |= bST3;
                     strSyncRecord = "ON";
-                    nSimulRec = 1;
+                    connectionRoute = 1;
 
                     break;
                 case CommMethod.CTBALL:
@@ -230,24 +230,24 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                     // CTB2 is written only when simultaneous recording between cameras is off.
                     // This makes the value round-trip with GetInfo.
                     strSyncRecord = (info.IsSimulRecBtwBWCs) ? "CTB" : "CTB2";
-                    nSimulRec = 1;
+                    connectionRoute = 1;
                     break;
                 case CommMethod.CTBBLE:
                     strSyncRecord = (info.IsSimulRecBtwBWCs) ? "CTB" : "CTB2";
-                    nSimulRec = 1;
+                    connectionRoute = 1;
                     break;
                 case CommMethod.CTBLAN:
                     bST1 |= bST3;
                     strSyncRecord = (info.IsSimulRecBtwBWCs) ? "CTB" : "CTB2";
-                    nSimulRec = 1;
+                    connectionRoute = 1;
 
                     break;
                 // NONE and any other unlisted method write "OFF". They also keep the ST1 switch
                 // and ConnectionRoute as they were in the file.
                 default:
-                    bNotST3 =true;
+                    keepST1Switch =true;
                     strSyncRecord = "OFF";
-                    nSimulRec = -1;
+                    connectionRoute = -1;
                     break;
             }
             lock (recordingSettings)
@@ -259,9 +259,9 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             lock (networkSettings)
             {
 
-                // bNotST3 is set only by the default case, so the ST1 switch is left untouched
+                // keepST1Switch is set only by the default case, so the ST1 switch is left untouched
                 // when there is no VPU link.
-                if (!bNotST3)
+                if (!keepST1Switch)
                     networkSettings.NetworkSettings.WlanModeSwitch.ST1 = (bST1) ? "ENABLE" : "DISABLE";
 
                 // Save Static routing for LAN 1
@@ -325,11 +325,11 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                     deviceSettings.SystemSettings.VPUIntegration.ConnectionRoute = 0;
                 }
 
-                // nSimulRec is 1 for every linked mode and -1 for NONE. The route is therefore set
+                // connectionRoute is 1 for every linked mode and -1 for NONE. The route is therefore set
                 // to 1 when linked and otherwise keeps its current value.
-                if (nSimulRec >=0)
+                if (connectionRoute >=0)
                 {
-                    deviceSettings.SystemSettings.VPUIntegration.ConnectionRoute = nSimulRec;
+                    deviceSettings.SystemSettings.VPUIntegration.ConnectionRoute = connectionRoute;
                 }
             }
 
