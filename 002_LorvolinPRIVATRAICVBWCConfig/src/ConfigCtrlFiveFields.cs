@@ -28,7 +28,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
         {
             // Entries keep the order of FieldDefinitions; an empty definition list gives an empty
             // list, not null.
-            List<FiveFieldsInfo> dict = new List<FiveFieldsInfo>();
+            List<FiveFieldsInfo> fields = new List<FiveFieldsInfo>();
 
             // The lock is taken on the settings object itself, so it only excludes other code that
             // locks the same instance.
@@ -61,11 +61,11 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                             break;
                     }
                     fiveFileds.FieldDefault = node.FieldDefault;
-                    dict.Add(fiveFileds);
+                    fields.Add(fiveFileds);
                 }
             }
 
-            return dict;
+            return fields;
         }
 
         /// <summary>
