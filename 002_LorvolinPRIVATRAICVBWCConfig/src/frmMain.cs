@@ -1087,7 +1087,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 
         private void frmMain_FormClosing(object sender, FormClosingEventArgs e)
         {
-            bool anotherCancel = true;
+            bool hideOnCancel = true;
 
             isFormClosing = true;
 
@@ -1115,12 +1115,12 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                     (pnlSettingItems.Controls[0] as SettingPanelBase).SaveSettingBeforeClose();
                 }
 
-                DialogResult anotherCancelReason = DialogResult.None;
+                DialogResult applyAnswer = DialogResult.None;
                 if (ctrl.IsConfigurationUpdated(false) || isChanged)
                 {
-                    anotherCancelReason = MessageBox.Show("Apply changes?", "Confirmation", MessageBoxButtons.YesNoCancel);
+                    applyAnswer = MessageBox.Show("Apply changes?", "Confirmation", MessageBoxButtons.YesNoCancel);
 
-                    if (anotherCancelReason.Equals(DialogResult.Yes))
+                    if (applyAnswer.Equals(DialogResult.Yes))
                     {
                         // The apply receives the real sender, so its result message is shown. The
                         // null EventArgs means no result is returned.
@@ -1129,7 +1129,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                     }
                 }
 
-                if (anotherCancelReason.Equals(DialogResult.No))
+                if (applyAnswer.Equals(DialogResult.No))
                 {
                     // Choosing No drops unapplied changes and puts the mode combo back to the
                     // camera's value.
@@ -1142,11 +1142,11 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                         return;
                     }
                 }
-                else if (anotherCancelReason.Equals(DialogResult.Cancel))
+                else if (applyAnswer.Equals(DialogResult.Cancel))
                 {
                     // Choosing Cancel keeps the window open: the close is cancelled and the
                     // window is not hidden in the finally block.
-                    anotherCancel = false;
+                    hideOnCancel = false;
                     if (e != null)
                     {
                         e.Cancel = true;
@@ -1159,7 +1159,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                 // IsExiting is always cleared on the way out, whichever branch returned.
                 ctrl.IsExiting = false;
 
-                if (e != null && e.Cancel && anotherCancel)
+                if (e != null && e.Cancel && hideOnCancel)
                 {
                     this.WindowState = FormWindowState.Normal;
                     this.Hide();
