@@ -258,10 +258,10 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             try
             {
                 //BWCFirmwareブロック解析
-                var BWCProjects = from nodes in LoadSettingsElement(fullPath).Elements("BWCFirmware") select nodes;
-                if (BWCProjects != null)
+                var firmwareElements = from nodes in LoadSettingsElement(fullPath).Elements("BWCFirmware") select nodes;
+                if (firmwareElements != null)
                 {
-                    foreach (var node2 in BWCProjects)
+                    foreach (var node2 in firmwareElements)
                     {
                         // With several BWCFirmware blocks, the last one wins. A missing Filename
                         // keeps the earlier value.
@@ -282,10 +282,10 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             try
             {
                 //BWCRecorderSettingブロック解析
-                var BWCProjects = from nodes in LoadSettingsElement(fullPath).Elements("BWCRecorderSetting") select nodes;
-                if (BWCProjects != null)
+                var recorderSettingElements = from nodes in LoadSettingsElement(fullPath).Elements("BWCRecorderSetting") select nodes;
+                if (recorderSettingElements != null)
                 {
-                    foreach (var node2 in BWCProjects)
+                    foreach (var node2 in recorderSettingElements)
                     {
                         try { BWCRecorderSettingFilename = node2.Element("Filename").Value.Trim(); }
                         catch { }
@@ -303,11 +303,11 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             try
             {
                 //SQLConnectionsブロック解析
-                var projects = from nodes in LoadSettingsElement(fullPath).Elements("SQLConnections")
+                var sqlConnectionElements = from nodes in LoadSettingsElement(fullPath).Elements("SQLConnections")
                                select nodes;
-                if (projects != null)
+                if (sqlConnectionElements != null)
                 {
-                    foreach (var node2 in projects)
+                    foreach (var node2 in sqlConnectionElements)
                     {
                         var XmlBodies = from nodes2 in node2.Elements("SQLConnection")
                                         select nodes2;
@@ -358,10 +358,9 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                     Directory.CreateDirectory(Path.GetDirectoryName(BWCConfigurationTool_Config));
                 }
                 catch { }
-                string fileName = BWCConfigurationTool_Config;
                 try
                 {
-                    File.Delete(fileName);
+                    File.Delete(BWCConfigurationTool_Config);
                 }
                 catch { }
                 XmlWriterSettings settings = new XmlWriterSettings();
