@@ -838,9 +838,8 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                 {
                     spb = dictForm[MenuList.MENU_NETWORK_BE] as SettingPanelBase;
                     spb.IsChanged = true;
-                    // Index 6 is MENU_NETWORK_BE. The page on screen is skipped here because the
-                    // single Apply below covers it.
-                    if (lstSettingGroup.SelectedIndex != 6)
+                    // The page on screen is skipped here because the single Apply below covers it.
+                    if (lstSettingGroup.SelectedIndex != (int)MenuList.MENU_NETWORK_BE)
                     {
                         spb.DisplayInfo();
                         spb.Apply(false);
@@ -848,9 +847,8 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 
                     spb = dictForm[MenuList.MENU_NETWORK_SMARTPHONE] as SettingPanelBase;
                     spb.IsChanged = true;
-                    // Index 8 is MENU_NETWORK_SMARTPHONE. It is skipped when shown, for the same
-                    // reason as above.
-                    if (lstSettingGroup.SelectedIndex != 8)
+                    // It is skipped when shown, for the same reason as above.
+                    if (lstSettingGroup.SelectedIndex != (int)MenuList.MENU_NETWORK_SMARTPHONE)
                     {
                         spb.DisplayInfo();
                         spb.Apply(false);
@@ -858,9 +856,8 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 
                     spb = dictForm[MenuList.MENU_STREAM] as SettingPanelBase;
                     spb.IsChanged = true;
-                    // Index 2 is MENU_STREAM. It is skipped when shown, for the same reason as
-                    // above.
-                    if (lstSettingGroup.SelectedIndex != 2)
+                    // It is skipped when shown, for the same reason as above.
+                    if (lstSettingGroup.SelectedIndex != (int)MenuList.MENU_STREAM)
                     {
                         spb.DisplayInfo();
                         spb.Apply(false);
@@ -874,9 +871,8 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                 spb = dictForm[(MenuList)lstSettingGroup.SelectedIndex] as SettingPanelBase;
 
 
-                // Pages 12 (MENU_BASIC_INFO) and 10 (MENU_OPERATION) are never applied from this
-                // button.
-                if (lstSettingGroup.SelectedIndex != 12 && lstSettingGroup.SelectedIndex != 10)
+                // The basic info and operation pages are never applied from this button.
+                if (lstSettingGroup.SelectedIndex != (int)MenuList.MENU_BASIC_INFO && lstSettingGroup.SelectedIndex != (int)MenuList.MENU_OPERATION)
                 {
                     spb.Apply(false);
                 }
@@ -1408,9 +1404,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 
                 if (networkBEPanel != null)
                 {
-                    // Indices 6, 2, 10, 8 and 1 are MENU_NETWORK_BE, MENU_STREAM, MENU_OPERATION,
-                    // MENU_NETWORK_SMARTPHONE and MENU_UNITFUNCTION.
-                    if (lstSettingGroup.SelectedIndex == 6) //IF the NW page is showing, do UI adjustment
+                    if (lstSettingGroup.SelectedIndex == (int)MenuList.MENU_NETWORK_BE) //IF the NW page is showing, do UI adjustment
                     {
                         networkBEPanel.updateUEMSVersionToControl();
                     }
@@ -1425,7 +1419,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 
                 if (streamPanel != null)
                 {
-                    if (lstSettingGroup.SelectedIndex == 2)//IF the stream page is showing, do UI adjustment
+                    if (lstSettingGroup.SelectedIndex == (int)MenuList.MENU_STREAM)//IF the stream page is showing, do UI adjustment
                     {
                         streamPanel.updateUEMSVersionToControl(true);
                     }
@@ -1433,7 +1427,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                 }
                 if (opePanel != null)
                 {
-                    if (lstSettingGroup.SelectedIndex == 10)//IF the operation page is showing, do UI adjustment
+                    if (lstSettingGroup.SelectedIndex == (int)MenuList.MENU_OPERATION)//IF the operation page is showing, do UI adjustment
                     {
                         opePanel.DisplayInfo();
                     }
@@ -1441,7 +1435,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                 }
                 if (networkSPPanel != null)
                 {
-                    if (lstSettingGroup.SelectedIndex == 8) //IF the NW page is showing, do UI adjustment
+                    if (lstSettingGroup.SelectedIndex == (int)MenuList.MENU_NETWORK_SMARTPHONE) //IF the NW page is showing, do UI adjustment
                     {
                         networkSPPanel.updateUEMSVersionToControl(false);
                     }
@@ -1450,7 +1444,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 
                 if (funcPanel != null)
                 {
-                    if (lstSettingGroup.SelectedIndex == 1)//IF the function page is showing, do UI adjustment
+                    if (lstSettingGroup.SelectedIndex == (int)MenuList.MENU_UNITFUNCTION)//IF the function page is showing, do UI adjustment
                     {
                         /*0001710: [BWC][不具合No.224回目][1.3.0092] 登録周りの用途と処理方式表(BorderPass) _#3*/
                         funcPanel.updateUEMSVersionToControl(cmbUEMSVersion.SelectedIndex + 1);
@@ -1963,7 +1957,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 
         /// <summary>
         /// Values 0 to 12 double as list indices. btnApply_Click and
-        /// cmbUEMSVersion_SelectedIndexChanged compare against these numbers directly.
+        /// cmbUEMSVersion_SelectedIndexChanged compare the list index against them.
         /// </summary>
         public enum MenuList
         {
