@@ -313,8 +313,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                 info.UEMS2.CustomerID = uems2Settings.UEMS2Settings.DMInfo.CustomerID;
                 string domain;
 
-                string str = uems2Settings.UEMS2Settings.DMInfo.Domain;
-                domain = str;
+                domain = uems2Settings.UEMS2Settings.DMInfo.Domain;
                 string str2 = uems2Settings.UEMS2Settings.DMInfo.Port;
                 int port;
                 // A port that is empty, not numeric, or outside 1 to 65535 becomes 0. SetInfo
@@ -336,11 +335,9 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                 info.UEMS2.ServerAuthID = uems2Settings.UEMS2Settings.DMInfo.UserName;
                 info.UEMS2.ServerAuthPass = uems2Settings.UEMS2Settings.DMInfo.Password;
                 string fallbackuri;
-                str = uems2Settings.UEMS2Settings.CMInfo.Domain;
-                domain = str;
+                domain = uems2Settings.UEMS2Settings.CMInfo.Domain;
                 str2 = uems2Settings.UEMS2Settings.CMInfo.Port;
-                str = uems2Settings.UEMS2Settings.CMInfo.UrlPath;
-                var resourceid = str;
+                var urlPath = uems2Settings.UEMS2Settings.CMInfo.UrlPath;
                 
                 if (string.IsNullOrEmpty(domain))
                 {
@@ -351,7 +348,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                     // The fallback address combines domain and path as "domain/path", and the port
                     // stays separate. For example, "cm.example" and "api" give "cm.example/api".
                     // With no domain, the path is dropped.
-                    fallbackuri = domain + "/" + resourceid;
+                    fallbackuri = domain + "/" + urlPath;
                 }
                 if (string.IsNullOrEmpty(str2))
                 {
