@@ -84,7 +84,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             }
             lock (deviceSettingsConfig)
             {
-                //（BWM-241） 暫定対応
+                // 暫定対応
                 if (deviceSettingsConfig.DeviceSettings.ConfigurableButton == null)
                 {
                     // When the button element is absent, the stored settings get a default layout
@@ -96,7 +96,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                     deviceSettingsConfig.DeviceSettings.ConfigurableButton.B4 = "Brightness";
                     deviceSettingsConfig.DeviceSettings.ConfigurableButton.B5 = "Snapshot";
                 }
-                //（BWM-243） 暫定対応
+                // 暫定対応
                 if (deviceSettingsConfig.DeviceSettings.Battery.LED1WarnLevel == null)
                 {
                     // Only LED1WarnLevel is created here. LED2WarnLevel and LED3WarnLevel are
@@ -125,7 +125,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                 result.Indicator.BatteryLED2 = deviceSettingsConfig.DeviceSettings.Battery.LED2WarnLevel.green;
                 result.Indicator.BatteryLEDOrange = deviceSettingsConfig.DeviceSettings.Battery.LED3WarnLevel.green;
                 result.Indicator.BatteryLEDRed = deviceSettingsConfig.DeviceSettings.Battery.LED3WarnLevel.orange;
-                //（BWM-241） 暫定対応
+                // 暫定対応
                 if (deviceSettingsConfig.DeviceSettings.Battery.PowerSaving == null)
                 {
                     // The default is power saving off with a 10 second LED time, so LEDOffTime
@@ -194,14 +194,14 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             lock (deviceSettingsConfig)
             {
 
-                //（BWM-241） 暫定対応
+                // 暫定対応
                 if (deviceSettingsConfig.DeviceSettings.ConfigurableButton == null)
                 {
                     // Only an empty element is created here, because all five buttons are assigned
                     // right after.
                     deviceSettingsConfig.DeviceSettings.ConfigurableButton = new DeviceSettingsConfig.DeviceSettingsElement.ConfigurableButtonElement();
                 }
-                //（BWM-243） 暫定対応
+                // 暫定対応
                 if (deviceSettingsConfig.DeviceSettings.Battery.LED1WarnLevel == null)
                 {
                     deviceSettingsConfig.DeviceSettings.Battery.LED1WarnLevel = new DeviceSettingsConfig.DeviceSettingsElement.BatteryElement.LED12WarnLevelElement();
@@ -215,7 +215,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                 deviceSettingsConfig.DeviceSettings.Battery.LED2WarnLevel.green = info.Indicator.BatteryLED2;
                 deviceSettingsConfig.DeviceSettings.Battery.LED3WarnLevel.green = info.Indicator.BatteryLEDOrange;
                 deviceSettingsConfig.DeviceSettings.Battery.LED3WarnLevel.orange = info.Indicator.BatteryLEDRed;
-                //（BWM-241） 暫定対応
+                // 暫定対応
                 if (deviceSettingsConfig.DeviceSettings.Battery.PowerSaving == null)
                 {
                     // The new element's sw and ledtime are set below. Its ledtime stays at the

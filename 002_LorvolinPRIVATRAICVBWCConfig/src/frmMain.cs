@@ -251,7 +251,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
         {
             string fullPath = BWCConfigurationTool_Config;
 
-            // 0002689: [bwc1.3.1067]SettingsForDatabase.configが存在しない場合の挙動について///////////////////
+            // SettingsForDatabase.configが存在しない場合の挙動について///////////////////
             if (!File.Exists(fullPath)) return;
             ///////////////////////////////////////////////////////////////////////////////////////////////////
 
@@ -1046,7 +1046,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                                     // ConfigAppliedTime callers.
                                     appliedTime[this.SerialNumber] = DateTime.MinValue;
 
-                                    //0001696: [UT002回/不具合No.308][BWC1.3.0092] Start Overボタン押下で30分間保持が消されない
+                                    //Start Overボタン押下で30分間保持が消されない
                                     existsUpdateInfo[this.SerialNumber] = true;
                                 }
                             }
@@ -1446,7 +1446,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                 {
                     if (lstSettingGroup.SelectedIndex == (int)MenuList.MENU_UNITFUNCTION)//IF the function page is showing, do UI adjustment
                     {
-                        /*0001710: [BWC][不具合No.224回目][1.3.0092] 登録周りの用途と処理方式表(BorderPass) _#3*/
+                        /*登録周りの用途と処理方式表(BorderPass)*/
                         funcPanel.updateUEMSVersionToControl(cmbUEMSVersion.SelectedIndex + 1);
                     }
                 }

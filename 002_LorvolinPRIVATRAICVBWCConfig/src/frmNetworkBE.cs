@@ -38,7 +38,6 @@
               this._mainForm = frm;
           }
 
-          // ii-23
           private void ObtainAllControls(Control pc)
           {
               // Hooks every IPAddressTextBox anywhere in the control tree. It recurses only into
@@ -163,7 +162,7 @@
               if (0 > index) { cmbMTUEither.SelectedIndex = 0; }
               else { cmbMTUEither.SelectedIndex = index; }
 
-              // vii-11 : zero polling function is added.
+              // zero polling function is added.
               this.nudPollingInterval.Value = this._info.BeScanPeriod / 1000; // expressed in msec in WBT.xml.
 
               this.lstBESList.SelectedIndex = -1;
@@ -345,7 +344,6 @@
 
               try
               {
-                  // vii-11: 
                   int sec = (int)this.nudPollingInterval.Value;
                   // Seconds back to milliseconds. The largest allowed value, 1048575 s, gives
                   // 1,048,575,000 ms, which still fits in an int.
@@ -406,7 +404,7 @@
               // is not chosen. A locked adapter is forced to Enabled. That change fires
               // SettingValue_Changed, which re-enters this method once; the second pass finds it
               // already checked and does not recurse further.
-              pnlUseST2.Enabled = !_info.InitialWLANState.Equals(WLANMode.ST23) && _mainForm.GetControlForUEMSVersion().SelectedIndex == 0; // 1.15.12 no.ab
+              pnlUseST2.Enabled = !_info.InitialWLANState.Equals(WLANMode.ST23) && _mainForm.GetControlForUEMSVersion().SelectedIndex == 0;
               if (!pnlUseST2.Enabled) { rbtST2Enable.Checked = true; }
 
               //ST2設定
@@ -633,7 +631,7 @@
               if (item == null) { return ""; }
               if (item.ServerIPFrom == null) { return ""; }
 
-              // occicore-300: Fix processing when it is originally an IP address
+              // Fix processing when it is originally an IP address
               bool isIPv4 = Regex.IsMatch(item.ServerIPFrom, @"(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)");
               if (isIPv4)
               {
