@@ -771,12 +771,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig.Dialog
                 {
                     list = GetDeviceListFromFile(openFileDialog2.FileName);
                 }
-                catch (IOException ex)
-                {
-                    MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    return;
-                }
-                catch (UnauthorizedAccessException ex)
+                catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
                 {
                     MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
