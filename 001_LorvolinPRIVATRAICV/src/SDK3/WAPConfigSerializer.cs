@@ -744,8 +744,8 @@ namespace Lorvolin.PRIVATRA.ICV.SDK3
 
         /// <summary>
         /// Only objects whose type maps to a file marked exportable are written, unless ignoreFlag
-        /// is set, which exports every non-null object. The return value is always true; the result
-        /// of the inner export is not passed on.
+        /// is set, which exports every non-null object. The result is that of the inner export:
+        /// false when the archive was not written.
         /// </summary>
         public bool ExportSettings(String targetPath, List<object> listAllObj, bool ignoreFlag, List<KeyValuePair<Type, string>> listExclude)
         {
@@ -766,7 +766,7 @@ namespace Lorvolin.PRIVATRA.ICV.SDK3
                     }
                 }
             }
-            this.exportSettings(targetPath, listObj, listExclude);
+            result = this.exportSettings(targetPath, listObj, listExclude);
             return result;
         }
 
@@ -935,7 +935,10 @@ namespace Lorvolin.PRIVATRA.ICV.SDK3
                 UtilFunc.CreateDirectory(targetPath, true);
                 if (Path.GetExtension(cfgFile) == ".cgz")
                 {
-                    MGZip.Decompress(cfgFile, targetPath);
+                    if (!MGZip.Decompress(cfgFile, targetPath))
+                    {
+                        return false;
+                    }
                 }
                 else
                 {
