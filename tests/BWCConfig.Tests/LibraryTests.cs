@@ -49,6 +49,14 @@ namespace BWCConfig.Tests
                 Assert.Equal("ContStop", back.RecordingSettings.RecordingMode);
                 Assert.Equal("30", back.RecordingSettings.RecContinueTime);
             }
+
+            // An archive that cannot be written, or one that does not expand, is reported as a failure.
+            Assert.False(new WAPConfigSerializer(load, save, false, "BWR0001").ExportSettings(Path.Combine(dir, "missing", "settings.zip"), new List<object> { rec }, true, null));
+            string bad = Path.Combine(dir, "bad.cgz");
+            var junk = new byte[700];
+            new Random(27).NextBytes(junk);
+            File.WriteAllBytes(bad, junk);
+            Assert.False(WAPConfigSerializer.ImportSettings(Path.Combine(dir, "work"), save, bad, load));
         }
 
         [Fact]
