@@ -46,10 +46,11 @@ namespace Lorvolin.PRIVATRA.ICV.COMMON
         /// <returns>成功 or 失敗</returns>
         public static bool CreateDirectory(string path, bool cleanup)
         {
-            // The rule gives the world SID full control and is inherited by files and subfolders,
-            // so anything created below later gets it too.
+            // The rule gives the creator owner full control and is inherited by files and
+            // subfolders, so whoever creates a file below gets full control of it; other users
+            // get nothing from it.
             FileSystemAccessRule accessRule = new FileSystemAccessRule(
-                new SecurityIdentifier(WellKnownSidType.WorldSid, null),
+                new SecurityIdentifier(WellKnownSidType.CreatorOwnerSid, null),
                 FileSystemRights.FullControl,
                 InheritanceFlags.ObjectInherit | InheritanceFlags.ContainerInherit,
                 PropagationFlags.None,
