@@ -175,7 +175,7 @@ namespace Lorvolin.PRIVATRA.ICV.COMMON
             {
                 throw new ArgumentOutOfRangeException("TzSpecificLocalTimeToSystemTime() return false.");
             }
-            return toDate.ToDateTime(DateTimeKind.Local);
+            return toDate.ToDateTime(DateTimeKind.Utc);
         }
 
         /// <summary>
@@ -212,7 +212,7 @@ namespace Lorvolin.PRIVATRA.ICV.COMMON
             {
                 throw new ArgumentOutOfRangeException("SystemTimeToTzSpecificLocalTime() return false.");
             }
-            return toDate.ToDateTime(DateTimeKind.Utc);
+            return toDate.ToDateTime(DateTimeKind.Local);
         }
 
         /// <summary>
