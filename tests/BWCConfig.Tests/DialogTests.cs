@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Lorvolin.PRIVATRA.ICV.BWCConfig;
@@ -29,6 +30,22 @@ namespace BWCConfig.Tests
                 dlg.LegacyConfigType = true;
                 Assert.Equal(new[] { true, true, true, true, true }, dlg.SaveField);
                 Assert.True(dlg.SaveCameraID);
+            }
+        }
+
+        [Fact]
+        public void FileCopyProgress_StoppedByAFailedWriteIsNotOK()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "DialogTests", System.Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(root, "src", "event"));
+            File.WriteAllText(Path.Combine(root, "src", "event", "f.bin"), "data");
+            // A file where the event folder is to be made stops the copy.
+            Directory.CreateDirectory(Path.Combine(root, "dst"));
+            File.WriteAllText(Path.Combine(root, "dst", "event"), "");
+            using (Timer answerer = TestSupport.Answerer(dialog => { if (!(dialog is FileCopyProgress)) dialog.DialogResult = DialogResult.OK; }))
+            using (FileCopyProgress progress = new FileCopyProgress(Path.Combine(root, "src"), Path.Combine(root, "dst"), FileStatus.All, false))
+            {
+                Assert.Equal(DialogResult.Abort, progress.ShowDialog());
             }
         }
 

@@ -10,8 +10,8 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig.Dialog
     public partial class FileCopyProgress : Form
     {
         /// <summary>
-        /// Returned by RunWorkerCompleted; it only becomes Cancel from the Cancel button, so a copy
-        /// stopped by an error still returns OK, with errMsg shown at closing.
+        /// Returned by RunWorkerCompleted; it becomes Cancel from the Cancel button and Abort when a
+        /// copy is stopped by an error, whose errMsg is shown at closing.
         /// </summary>
         private DialogResult myDiagResult = DialogResult.OK;
         private FileStatus copyType;
@@ -148,6 +148,7 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig.Dialog
                     // The first failing file stops the whole copy; the message is shown when the
                     // form closes.
                     this.errMsg = ex.Message;
+                    this.myDiagResult = DialogResult.Abort;
                     return;
                 }
                 if (cancelFileCopy)
