@@ -1067,9 +1067,9 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                     {
                         MessageBox.Show("Failed to discard changes that have not yet applied.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
-                }
 
-                spb.Cancel(false);
+                    spb.Cancel(false);
+                }
             }
             else
             {

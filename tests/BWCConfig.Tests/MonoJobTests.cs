@@ -148,6 +148,14 @@ namespace BWCConfig.Tests
         {
             ApplyCameraEdit();
             Assert.NotEmpty(Imported());
+            // Answered No, an edit not yet applied stays on the page.
+            Form page = ShowPage(frmMain.MenuList.MENU_CAMERA);
+            Find<RadioButton>(page, "rbtDayNightAuto").Checked = true;
+            ((SettingPanelBase)page).IsChanged = true;
+            answer = DialogResult.No;
+            Find<Button>(main, "btnStartOver").PerformClick();
+            answer = DialogResult.None;
+            Assert.True(Find<RadioButton>(page, "rbtDayNightAuto").Checked);
             Find<Button>(main, "btnStartOver").PerformClick();
             Assert.Empty(Imported());
         }
