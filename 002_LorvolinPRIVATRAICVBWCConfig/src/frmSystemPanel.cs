@@ -67,6 +67,9 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 
 
             // Battery LED
+            // Red is cleared first, so the orange value is not held up to the red one of an
+            // earlier display.
+            this.cmbBatteryThRed.SelectedIndex = -1;
             this.cmbBatteryThOrange.SelectedIndex = info.Indicator.BatteryLEDOrange / 5 - 1;
             this.cmbBatteryThRed.SelectedIndex = info.Indicator.BatteryLEDRed / 5 - 1;
             this.numBatteryLED1.Value = Math.Max(0, Math.Min(100, info.Indicator.BatteryLED1));

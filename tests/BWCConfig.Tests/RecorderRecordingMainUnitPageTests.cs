@@ -90,6 +90,23 @@ namespace BWCConfig.Tests
         }
 
         [Fact]
+        public void SystemPanel_RedisplayShowsStoredBatteryThresholds()
+        {
+            frmSystemPanel page = new frmSystemPanel(Ctrl());
+            page.Show();
+            ComboBox orange = (ComboBox)page.Controls.Find("cmbBatteryThOrange", true).Single();
+            ComboBox red = (ComboBox)page.Controls.Find("cmbBatteryThRed", true).Single();
+            orange.SelectedItem = "50";
+            red.SelectedItem = "20";
+            // Discarding the edits shows the stored orange 15 and red 5 again.
+            page.Cancel(false);
+            Assert.Equal("15", orange.SelectedItem);
+            Assert.Equal("5", red.SelectedItem);
+            page.Close();
+            page.Dispose();
+        }
+
+        [Fact]
         public void NetworkRecorder_SetActualValue_FillsVehicleIDIntoSSID()
         {
             WAPCtrl ctrl = Ctrl();
