@@ -150,6 +150,8 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
 
         private void cmbAPDHCP_SelectionChangeCommitted(object sender, EventArgs e)
         {
+            if (info == null) return;
+
             tbxAPIPAddress.Text = info.IPAddrListFixed[cmbAPDHCP.SelectedIndex].IP;
             tbxAPSubnet.Text = info.IPAddrListFixed[cmbAPDHCP.SelectedIndex].Mask;
             tbxAPGateway.Text = info.IPAddrListFixed[cmbAPDHCP.SelectedIndex].GW;

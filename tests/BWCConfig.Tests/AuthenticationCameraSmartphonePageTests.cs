@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using Lorvolin.PRIVATRA.ICV.BWCConfig;
@@ -91,6 +92,16 @@ namespace BWCConfig.Tests
                 Assert.False(channels.GetItemChecked(channels.Items.IndexOf("ch157")));
                 channels.SetItemChecked(channels.Items.IndexOf("ch157"), true);
                 page.Apply(false);
+                // Without the wireless settings the page holds no info, and a new address source
+                // chosen in the combo shows nothing.
+                WirelessSettingsConfig wireless = ctrl.wirelessSettingsConfig;
+                ctrl.wirelessSettingsConfig = null;
+                page.DisplayInfo();
+                ComboBox source = Find<ComboBox>(page, "cmbAPDHCP");
+                source.SelectedIndex = 0;
+                typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(source, new object[] { EventArgs.Empty });
+                Assert.Equal("192.168.0.1", Find<Control>(page, "tbxAPIPAddress").Text);
+                ctrl.wirelessSettingsConfig = wireless;
                 page.Close();
             }
             Assert.Equal("ON", ctrl.wirelessSettingsConfig.WirelessSettings.AP.ChanList50.ch157);
