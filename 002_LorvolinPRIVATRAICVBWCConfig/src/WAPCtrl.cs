@@ -147,11 +147,11 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
         /// Reads every settings file through a new serializer that reads from EXPORT and writes to
         /// IMPORT. When isOverwritingWithSavedValue is true and OverwriteValue is set, the camera
         /// ID, the officer, the officer password and fields 1 to 5 are resolved against
-        /// OverwriteValue and written back. Any exception is caught at the end. Fields already
-        /// assigned keep their new objects, later ones keep what they held before, and nothing
-        /// further is written.
+        /// OverwriteValue and written back. Any exception is caught at the end and gives false.
+        /// Fields already assigned keep their new objects, later ones keep what they held before,
+        /// and nothing further is written.
         /// </summary>
-        private void Initialize(bool isOverwritingWithSavedValue)
+        private bool Initialize(bool isOverwritingWithSavedValue)
         {
             try
             {
@@ -477,8 +477,9 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
             }
             catch (Exception e)
             {
-
+                return false;
             }
+            return true;
         }
 
         /// <summary>
@@ -1838,8 +1839,9 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
         {
             bool result = serializer.ImportSettings(cfgFile);
             // Initialize(true) ignores InitializeCounter and applies OverwriteValue, so the
-            // identity values set there are carried into the imported settings and written.
-            if (result == true) { Initialize(true); } //temporary folder + sd card folder
+            // identity values set there are carried into the imported settings and written; its
+            // failure is the result.
+            if (result == true) { result = Initialize(true); } //temporary folder + sd card folder
             return result;
         }
 

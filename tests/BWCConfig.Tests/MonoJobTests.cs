@@ -186,6 +186,9 @@ namespace BWCConfig.Tests
             ctrl.ExportMenu(cgz, false, new List<string>());
             Assert.True(frmMain.DoApplyConfiguration(cgz, camera.RamVolume, null));
             Assert.Contains(Imported(), f => Path.GetFileName(f).StartsWith("config10_"));
+            // Loaded into this window, the identity step needs config0 and config2, which the
+            // hidden key leaves unread here: the load is reported failed.
+            Assert.False(ctrl.LoadConfiguration(cgz));
         }
 
         [Fact]
