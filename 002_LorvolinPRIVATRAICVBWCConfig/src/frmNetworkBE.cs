@@ -123,12 +123,10 @@
               tbxLANGateway.Text = _info.Nwconf2.DefaultGW;
               cbxForceST2MK3.Checked = _info.IsForceStation2;
 
-              // Both DNS boxes are empty on the first display. They are also empty after any
-              // earlier updateControlStatus run with the option not at index 2, because that run
-              // clears them. In either case a DHCP interface forces Obtain, overriding the
-              // device's value. This needs the DHCP radios to be set first, which happens just
-              // above.
-              if (tbxPreferredDNS.Text.Length == 0 && tbxAlternateDNS.Text.Length == 0) {
+              // When the device holds no DNS server address, a DHCP interface forces Obtain,
+              // overriding the device's value. This needs the DHCP radios to be set first, which
+              // happens just above.
+              if (String.IsNullOrEmpty(_info.PreferredDNSServerIp) && String.IsNullOrEmpty(_info.AlternateDNSServerIp)) {
                   // if the value from the device has not been obtained, set the initial value to the page.
                   if (rbtUseDHCPST2.Checked || rbtUseDHCPLAN.Checked) {
                       _info.DNSMethod = DNSType.Obtain;

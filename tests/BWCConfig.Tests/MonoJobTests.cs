@@ -192,6 +192,33 @@ namespace BWCConfig.Tests
         }
 
         [Fact]
+        public void NetworkBackEnd_KeepsSpecifiedDNSOfADHCPDevice()
+        {
+            // The settings the page reads behind the hidden key, from the stand-in's plain files.
+            T Read<T>(string prefix)
+            {
+                using (FileStream file = File.OpenRead(Directory.GetFiles(Path.Combine(camera.RamVolume, "EXPORT"), prefix + "*.xml").Single()))
+                {
+                    return (T)new System.Xml.Serialization.XmlSerializer(typeof(T)).Deserialize(file);
+                }
+            }
+            ctrl.loginInfoConfig = Read<LoginInfoConfig>("config0_");
+            ctrl.systemSettingsConfig = Read<SystemSettingsConfig>("config2_");
+            ctrl.networkSettingsConfig = Read<NetworkSettingsConfig>("config6_");
+            ctrl.wirelessSettingsConfig = Read<WirelessSettingsConfig>("config7_");
+            ctrl.serverSettingsConfig = Read<ServerSettingsConfig>("config8_");
+            ctrl.protocolSettingsConfig = Read<ProtocolSettingsConfig>("config9_");
+            ctrl.uems2SettingsConfig = Read<UEMS2Config>("config40_");
+            // Its wired LAN is a DHCP client.
+            ctrl.serverSettingsConfig.ServerSettings.DNS.sw = "ON";
+            ctrl.serverSettingsConfig.ServerSettings.DNS.mode = "MANUAL";
+            ctrl.serverSettingsConfig.ServerSettings.DNS.Primary = "10.1.2.53";
+            Form page = ShowPage(frmMain.MenuList.MENU_NETWORK_BE);
+            Assert.Equal(2, Find<ComboBox>(page, "cmbDNSOption").SelectedIndex);
+            Assert.Equal("10.1.2.53", Find<Control>(page, "tbxPreferredDNS").Text);
+        }
+
+        [Fact]
         public void ContentCheck_FindsRecordingWithoutStill()
         {
             Dictionary<string, string> anomalies;
