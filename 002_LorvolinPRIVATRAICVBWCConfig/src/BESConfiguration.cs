@@ -537,8 +537,11 @@ namespace Lorvolin.PRIVATRA.ICV.BWCConfig
                     }
                      
                 }
-                // Runs even when the loop broke on a failure, so a failed update can still end in
-                // success.
+                // A failed update ends here, before the partner row is added.
+                if (!regFlag)
+                {
+                    return false;
+                }
                 int replaceHardwareId = 0;
                 regFlag = RegisterCameraOnHardwareTable(sqlconn, cameraID, MAC, firmware, serialnum, timeAdj, fiveFields, officer, model, basicInfo,
                                                         replaceCameraID, out replaceHardwareId);
