@@ -93,7 +93,7 @@ namespace BWCConfig.Tests
                 channels.SetItemChecked(channels.Items.IndexOf("ch157"), true);
                 page.Apply(false);
                 // Without the wireless settings the page holds no info, and a new address source
-                // chosen in the combo shows nothing.
+                // chosen in the combo leaves the shown addresses as they are.
                 WirelessSettingsConfig wireless = ctrl.wirelessSettingsConfig;
                 ctrl.wirelessSettingsConfig = null;
                 page.DisplayInfo();
